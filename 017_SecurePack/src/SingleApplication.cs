@@ -1,0 +1,125 @@
+using System;
+using System.Runtime.Remoting;
+using System.Threading;
+using System.Diagnostics;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Ipc;
+using SecurePack.MainForms;
+using SecurePack;
+using System.Windows.Forms;
+
+/// <summary>
+/// Hands a second start over to the running instance over IPC; only the first instance opens the
+/// main window directly.
+/// </summary>
+public class SingleApplication
+{
+    public static void Run(bool first_instance)
+    {
+        string[] args = Environment.GetCommandLineArgs();
+        // With the single argument "wait", this start polls once a second until no other process
+        // of the same name is left, then opens its own main window.
+        if (args.Length == 2 && args[1] == "wait")
+        {
+            while (SingleApplication.IsAlreadyRunning())
+            {
+                Thread.Sleep(1000);
+            }
+            Application.Run(new MainForm());
+        }
+        if (first_instance == false)
+        {
+            try
+            {
+                // The named semaphore lets only one later start talk to the running instance at a
+                // time; if it cannot be opened, the exception is dropped and the hand-over goes
+                // ahead without waiting.
+                System.Threading.Semaphore s = System.Threading.Semaphore.OpenExisting("sem1_47B6495A-74E7-4589-8FD6-4AD02CE23F14");
+                s.WaitOne();
+            }
+            catch (Exception e)
+            {
+
+            }
+
+            string channelName = "MeldeVikChannel";
+
+            IpcClientChannel ipcCh = new IpcClientChannel(channelName, null);
+            ChannelServices.RegisterChannel(ipcCh, false);
+
+            MainForm mf = null;
+            // Up to 20 attempts, 5 seconds apart (about 100 seconds in all), give the running
+            // instance time to publish its remoting object.
+            for (int l = 0; l < 20; l++)
+            {
+                try
+                {
+                    mf = (MainForm)(RemotingServices.Connect(typeof(MainForm), $"ipc://{channelName}/{channelName}"));
+                }
+                catch
+                {
+                    Thread.Sleep(5000);
+                    continue;
+                }
+                break;
+            }
+
+            // No connection after every attempt ends this process with exit code -1.
+            if (mf == null)
+            {
+                Environment.Exit(-1);
+            }
+
+            var runType = SecurePack.Utils.GetAppRunTypeFromAppArguments();
+            if (runType == SecurePack.Utils.AppRunType.ContextMenuSign || runType == SecurePack.Utils.AppRunType.ContextMenuVerify)
+            {
+                for (int l = 0; l < 20; l++)
+                {
+                    try
+                    {
+                    }
+                    catch
+                    {
+                        Thread.Sleep(5000);
+                        continue;
+                    }
+                    break;
+                }
+            }
+            ChannelServices.UnregisterChannel(ipcCh);
+            mf = null;
+            try
+            {
+                // Pairs with the WaitOne above so the next waiting start can connect.
+                System.Threading.Semaphore s = System.Threading.Semaphore.OpenExisting("sem1_47B6495A-74E7-4589-8FD6-4AD02CE23F14");
+                s.Release();
+            }
+            catch (Exception e)
+            {
+            }
+
+            return;
+        }
+
+        Application.Run(new MainForm());
+    }
+
+
+    /// <summary>
+    /// Matches by process name only, across every process on the machine, so another user's session
+    /// or a copy started from another folder also counts.
+    /// </summary>
+    public static bool IsAlreadyRunning()
+    {
+        Process current_process = Process.GetCurrentProcess();
+
+        foreach (Process process in Process.GetProcesses())
+        {
+            if (process.ProcessName == current_process.ProcessName && process.Id != current_process.Id)
+            {
+                return true;
+            }
+        }
+        return false;
+    }
+}
