@@ -4,8 +4,6 @@ using System.Diagnostics;
 using System.Threading;
 using unoidl.com.sun.star.lang;
 using unoidl.com.sun.star.frame;
-using unoidl.com.sun.star.view;
-using unoidl.com.sun.star.awt;
 using unoidl.com.sun.star.beans;
 using uno.util;
 
