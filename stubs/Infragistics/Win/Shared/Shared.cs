@@ -1,0 +1,48 @@
+// Stand-in for the Infragistics WinForms suite (v12.1), written from the program's callers:
+// namespace Infragistics.Shared (customised resource strings, date spin increments).
+using System.Collections;
+
+namespace Infragistics.Shared
+{
+    /// <summary>
+    /// Customised resource strings of one assembly of the suite, by resource name.
+    /// </summary>
+    public sealed class ResourceCustomizer
+    {
+        private readonly Hashtable customizedStrings = new Hashtable();
+
+        /// <summary>
+        /// The customised string of the resource, or null when it has none.
+        /// </summary>
+        public string GetCustomizedString(string name)
+        {
+            return customizedStrings[name] as string;
+        }
+
+        /// <summary>
+        /// Sets the customised string of the resource; null resets it.
+        /// </summary>
+        public void SetCustomizedString(string name, string customizedText)
+        {
+            customizedStrings.Remove(name);
+            if (customizedText != null)
+                customizedStrings.Add(name, customizedText);
+        }
+
+        /// <summary>
+        /// The customised string of the resource, or the built-in text.
+        /// </summary>
+        internal string GetString(string name, string builtIn)
+        {
+            return GetCustomizedString(name) ?? builtIn;
+        }
+    }
+
+    /// <summary>
+    /// How far one spin of a date editor moves.
+    /// </summary>
+    public class DateTimeIncrement
+    {
+        public int Days { get; set; }
+    }
+}
