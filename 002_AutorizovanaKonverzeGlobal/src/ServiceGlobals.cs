@@ -14,7 +14,20 @@ namespace AutorizovanaKonverze.Global
         /// </summary>
         None = 0,
         ElektronickaDoListinne = 1,
-        ListinnaDoElektronicke = 2
+        ListinnaDoElektronicke = 2,
+        // Names the callers use for the same two types.
+        EL = ElektronickaDoListinne,
+        ToListinna = ElektronickaDoListinne,
+        ElektronickoListinna = ElektronickaDoListinne,
+        ElektronickaListina = ElektronickaDoListinne,
+        ActElToAnalogic = ElektronickaDoListinne,
+        LEtoEL = ElektronickaDoListinne,
+        ZasilateleDokumentu = ElektronickaDoListinne,
+        LE = ListinnaDoElektronicke,
+        ToElektronicka = ListinnaDoElektronicke,
+        ListinneElektronicka = ListinnaDoElektronicke,
+        CPtoCI = ListinnaDoElektronicke,
+        ELtoLE = ListinnaDoElektronicke
     }
 
 
@@ -38,6 +51,12 @@ namespace AutorizovanaKonverze.Global
         /// <summary>
         /// konverze selhala
         /// </summary>
-        Failed = 3
+        Failed = 3,
+        // Names the callers use for the same states.
+        NotProcessed = Ready,
+        New = Ready,
+        ToProcess = Progress,
+        Verified = Converted,
+        Error = Failed
     }
 }

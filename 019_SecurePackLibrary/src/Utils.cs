@@ -160,7 +160,10 @@ namespace SecurePackLibrary
         {
             Supported = 0,
             Unsupported,
-            UnsupportedXPServicePack
+            UnsupportedXPServicePack,
+            AllowedToRun = Supported,
+            NotAllowedToRun = Unsupported,
+            XPWithoutSP3 = UnsupportedXPServicePack
         }
 
         /// <summary>
@@ -186,6 +189,9 @@ namespace SecurePackLibrary
         public static OSType GetOSType()
         {
             OperatingSystem os = Environment.OSVersion;
+            // Mono on Linux stands in for Windows.
+            if (os.Platform == PlatformID.Unix)
+                return OSType.Supported;
             OSVERSIONINFOEX osVersionInfo = new OSVERSIONINFOEX();
             // GetVersionEx reads this size to know which structure it was given, so it must be set
             // before the call.

@@ -36,6 +36,7 @@ using SBPAdES;
 using SBXMLSig;
 using SBHashFunction;
 using SecurePack;
+using Crypto2 = AutorizovanaKonverze.Global.Utils.Crypto2;
 using System.Linq;
 using SBWinCertStorage;
 
@@ -781,7 +782,7 @@ namespace SecurePackLibrary.Signing
 					try
 					{
 						Stream convertedStream = this.initType == InitType.UseFilePath ? GetOriginalFileStream()
-							: new MemoryStream(fileWithContent.Content);
+							: (Stream)new MemoryStream(fileWithContent.Content);
 						using (Stream stream = convertedStream)
 						{
 							fileBuffer = ConversionToPdfLogic.ConvertToPdf(PDFConversionType, Path.GetExtension(originalFileName), stream);
@@ -921,7 +922,7 @@ namespace SecurePackLibrary.Signing
 					// iTextSharp page numbers start at 1, so the last page is NumberOfPages.
 					int pageNum = PDFWidgetConfig.WidgetOnFirstPageNotLastPage ? 1 : reader.NumberOfPages;
 					iTextSharp.text.Rectangle pageBounds = reader.GetPageSize(pageNum);
-					PdfArray annotsArray = reader.GetPageN(pageNum).GetAsArray(PdfName.ANNOTS);
+					PdfArray annotsArray = reader.GetPageN(pageNum).GetAsArray(PdfName.Annots);
 					List<IRectangle> AnnotsRects = annotsArray == null ? null : new List<IRectangle>(annotsArray.Size);
 					if (annotsArray != null)
                     {
@@ -929,7 +930,7 @@ namespace SecurePackLibrary.Signing
 						{
 							// Annotations without a four-element Rect are ignored. Rect values are
 							// truncated to whole units.
-							PdfArray currRectPdfArray = annotsArray.GetAsDict(i).GetAsArray(PdfName.RECT);
+							PdfArray currRectPdfArray = annotsArray.GetAsDict(i).GetAsArray(PdfName.Rect);
 							if (currRectPdfArray != null && currRectPdfArray.Size == 4)
 							{
 								// The four Rect values are taken as x, y, width, height plus
@@ -1050,6 +1051,7 @@ namespace SecurePackLibrary.Signing
 							sig.Invisible = true;
 							break;
 						case PDFSignatureType.Visible:
+						case PDFSignatureType.VisibleName:
 							sig.Invisible = false;
 							break;
 						case PDFSignatureType.MDP:
@@ -1634,6 +1636,10 @@ namespace SecurePackLibrary.Signing
 					return 1;
 				case XMLCanonicalizationMethod.CanonComment:
 					return 2;
+				case XMLCanonicalizationMethod.WithoutCommentsExclusive:
+					return 3;
+				case XMLCanonicalizationMethod.WithCommentsExclusive:
+					return 4;
 				case XMLCanonicalizationMethod.Canon1_1:
 					return 6;
 				case XMLCanonicalizationMethod.CanonComment1_1:

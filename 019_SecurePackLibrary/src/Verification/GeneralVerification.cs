@@ -1,4 +1,3 @@
-using SecurePackLibrary.Verification.CompressedFile;
 using SBX509;
 using System;
 using System.Collections.Generic;

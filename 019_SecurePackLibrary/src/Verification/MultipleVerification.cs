@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using SecurePackLibrary.Verification;
-using SecurePackLibrary.Verification.CompressedFile;
 
 namespace SecurePackLibrary.Verification
 {

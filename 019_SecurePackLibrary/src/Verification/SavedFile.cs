@@ -1,4 +1,5 @@
 using System.IO;
+using Crypto2 = AutorizovanaKonverze.Global.Utils.Crypto2;
 
 namespace SecurePackLibrary.Verification
 {

@@ -10,7 +10,6 @@ using SBXMLAdESIntf;
 using SBXMLSec;
 using SBXMLSig;
 using SBXMLTransform;
-using SecurePackLibrary.Utilities;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -6,7 +6,6 @@ using SBTSPCommon;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using SecurePackLibrary.Utilities;
 
 namespace SecurePackLibrary.Verification
 {
