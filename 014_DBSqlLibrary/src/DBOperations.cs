@@ -20,6 +20,7 @@ using AuditFile = DBSqlLibrary.DB.AuditFile;
 using UserAuditFile = DBSqlLibrary.DB.UserAuditFile;
 using DetachedSignatureFile = DBSqlLibrary.DB.DetachedSignatureFile;
 using Log = DBSqlLibrary.DB.Log;
+using Crypto2 = AutorizovanaKonverze.Global.Utils.Crypto2;
 
 namespace DBSqlLibrary
 {
@@ -458,7 +459,7 @@ namespace DBSqlLibrary
                         // A row is written when a stream exists or when timestamping was
                         // requested. With a null stream, SaveFileToDBAndToStore returns null, so
                         // the row keeps only the failure result and has no SavedFile.
-                        if (tmstmpStream != null || stfFile.TimestampingResult != FileToSignAndTimestamp.TimestampingResultEnum.NoTimestampingRequested)
+                        if (tmstmpStream != null || stfFile.TimestampingResult != FileToSignAndTimestamp.TimestampingResultEnum.None)
                         {
                             DB.SavedFile sf = SaveFileToDBAndToStore(db, tmstmpStream, false);
                             DB.CreatedSignature cs = new DB.CreatedSignature();
@@ -1401,6 +1402,41 @@ namespace DBSqlLibrary
             }
         }
 
+        /// <summary>
+        /// With a null creatorGuid, the audits of all creators are returned. Files and their users
+        /// are read while the context is open.
+        /// </summary>
+        public static IEnumerable<AuditOfCreator> SelectAuditsCreatedByUser(Guid? creatorGuid)
+        {
+            using (var db = new MeldeVik(connectionString))
+            {
+                IQueryable<Audit> audits = db.Audit;
+                if (creatorGuid != null)
+                    audits = audits.Where(a => a.UserGuid == creatorGuid.Value.ToString());
+
+                return audits.ToArray().Select(a => new AuditOfCreator
+                    {
+                        CreatorFullName = a.User.FullName,
+                        CreatorGuid = new Guid(a.UserGuid),
+                        Audit = a,
+                        AuditFileDetails = a.AuditFile.Select(af => new AuditFileWithUsersDetail
+                            {
+                                FileID = af.ID,
+                                FileName = af.FileName,
+                                FileExtension = af.FileExtension,
+                                MIMEType = af.MIMEType,
+                                Users = af.UserAuditFile.Select(uaf => new AuditUserDetail
+                                    {
+                                        User = uaf.User,
+                                        SigningTime = uaf.SigningTime,
+                                        SigningNote = uaf.SigningNote
+                                    }).ToArray()
+                            }).ToArray(),
+                        FilesCount = a.AuditFile.Count
+                    }).ToArray();
+            }
+        }
+
         public static void UpdateAuditFileSigningTime(int fileID, Guid userGuid, DateTime signingTime, string signingNote)
         {
             // Required joins an ambient scope, such as one from CreateTransactionScope. Complete
@@ -1528,6 +1564,23 @@ namespace DBSqlLibrary
                     db.SubmitChanges();
                     scope.Complete();
                 }
+            }
+        }
+
+        /// <summary>
+        /// Signatures and timestamps stored for the audit file, each with the full name of the
+        /// user who made it.
+        /// </summary>
+        public static IEnumerable<DetachedFile> SelectDetachedFiles(int fileID)
+        {
+            using (var db = new MeldeVik(connectionString))
+            {
+                return db.DetachedSignatureFile.Where(dsf => dsf.IDAuditFile == fileID).Select(dsf => new DetachedFile
+                {
+                    Content = dsf.Content.ToArray(),
+                    UserName = dsf.User.FullName,
+                    IsSignatureNotTimestamp = dsf.SignatureNotTimestamp
+                }).ToArray();
             }
         }
 
