@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using iTextSharp.text;
+using iTextSharp.text.pdf;
+using SecurePack;
+using SecurePackLibrary;
+using SecurePackLibrary.Signing;
+using SecurePackLibrary.Verification;
+using Xunit;
+
+namespace SecurePack.Tests
+{
+  /// <summary>
+  /// Signs PDFs inside the document as the signing wizard does (the PDF signature settings, one
+  /// MultipleSigning) and verifies them as the verification wizard does.
+  /// </summary>
+  public class PdfSigningTests : IClassFixture<TestPki>
+  {
+    readonly TestPki pki;
+    readonly string dir;
+    readonly CommonSignatureConfig common = new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 };
+    readonly FilePathsConfig paths = new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL };
+    readonly TimeConfig time = new TimeConfig { TimeType = TimeType.DEFAULT };
+
+    public PdfSigningTests(TestPki pki)
+    {
+      this.pki = pki;
+      dir = Path.Combine(pki.Dir, Guid.NewGuid().ToString("N"));
+      Directory.CreateDirectory(dir);
+    }
+
+    /// <summary>A two-page PDF with uncompressed text, optionally encrypted with a password.</summary>
+    string NewPdf(string name, string password = null)
+    {
+      string path = Path.Combine(dir, name);
+      using (var file = new FileStream(path, FileMode.Create))
+      {
+        var document = new Document(PageSize.A4);
+        PdfWriter writer = PdfWriter.GetInstance(document, file);
+        writer.CompressionLevel = 0;
+        if (password != null)
+          writer.SetEncryption(PdfWriter.ENCRYPTION_AES_128, password, password, PdfWriter.AllowPrinting);
+        document.Open();
+        document.Add(new Paragraph("Hello, this is the first page."));
+        document.NewPage();
+        document.Add(new Paragraph("And the last page."));
+        document.Close();
+      }
+      return path;
+    }
+
+    static PDFSignatureConfig Visible(PDFSignatureType type)
+    {
+      return new PDFSignatureConfig
+      {
+        InnerSignature = true, PDFSignatureType = type, SignatureReason = "Schváleno", UsePAdES = true, SaveSignedPDF = true,
+        WidgetSettings = new PDFWidgetSettings { WidgetOnFirstPageNotLastPage = false, UpperPagePosNotLower = true, LeftPagePosNotRight = false }
+      };
+    }
+
+    FileToSignAndTimestamp Sign(string pdf, PDFSignatureConfig config, bool timestamp = false)
+    {
+      SBX509.TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null);
+      TimestampConfig? tsa = timestamp ? new TimestampConfig { UseTimestamp = true, TimestampAuthorityServerURL = pki.TsaUrl, HashAlgorithm = HashAlgorithm.SHA256 } : (TimestampConfig?)null;
+      var signing = new MultipleSigning(cert.SubjectName.CommonName, "guid", "login", "test", false, false, null, null, config.EncryptSignedPDF,
+        new[] { pdf }, null, cert, CertUtils.GetX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null), time,
+        new XmlSignatureConfig(), new ZfoSignatureConfig(), new ISDOCSignatureConfig(), new OOXMLSignatureConfig(),
+        common, paths, new FileSignatureConfig(), config, tsa, PDFConversionType.None, new FileExtensionsConfig());
+      Assert.True(signing.SignAndTimestamp());
+      return signing.FilesToSignAndTimestamp[0];
+    }
+
+    SigVerification[] Verify(string pdf)
+    {
+      var verification = new MultipleVerification("guid", "login", "test", new[] { pdf }, time, new FileExtensionsConfig());
+      Assert.True(verification.Verify(pki.CACerts));
+      return verification.FilesVerifications.Single().GeneralVerifications.Cast<SigVerification>().ToArray();
+    }
+
+    [Fact]
+    public void VisiblyTimestampedPdfVerifiesOk()
+    {
+      FileToSignAndTimestamp file = Sign(NewPdf("doc.pdf"), Visible(PDFSignatureType.Visible), true);
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.Ok, file.SigningResult);
+      Assert.Equal(FileToSignAndTimestamp.TimestampingResultEnum.Ok, file.TimestampingResult);
+
+      SigVerification v = Verify(file.GetSignedFilePath()).Single();
+      Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.VerificationResult);
+      Assert.Equal("PAdES-T Basic", v.SignatureForm);
+      Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.TimestampsVerifications.Single().VerificationResult);
+      // The widget sits in the upper right corner of the last page, its text in the FreeSerif font.
+      using (var reader = new PdfReader(file.GetSignedFilePath()))
+      {
+        string name = reader.AcroFields.GetSignatureNames().Single();
+        float[] box = reader.AcroFields.GetFieldPositions(name);
+        Assert.Equal(new float[] { 2, 595 - 12, 842 - 12 }, new[] { box[0], box[3], box[4] });
+        Assert.Contains("/BaseFont/FreeSerif", Encoding.ASCII.GetString(File.ReadAllBytes(file.GetSignedFilePath())));
+      }
+    }
+
+    [Fact]
+    public void ChangedPdfFailsVerification()
+    {
+      string pdf = Sign(NewPdf("doc.pdf"), new PDFSignatureConfig { InnerSignature = true, PDFSignatureType = PDFSignatureType.Invisible }).GetSignedFilePath();
+      byte[] bytes = File.ReadAllBytes(pdf);
+      int at = Encoding.ASCII.GetString(bytes).IndexOf("Hello", StringComparison.Ordinal);
+      bytes[at] = (byte)'J';
+      File.WriteAllBytes(pdf, bytes);
+
+      SigVerification v = Verify(pdf).Single();
+      Assert.Equal("Standard", v.SignatureForm);
+      Assert.Equal(GeneralVerification.VerificationResultEnum.InvalidDigest, v.VerificationResult);
+    }
+
+    [Fact]
+    public void CertifiedPdfTakesASecondSignatureButNoSecondCertification()
+    {
+      PDFSignatureConfig mdp = Visible(PDFSignatureType.MDP);
+      mdp.AllowFillInForms = true;
+      string pdf = Sign(NewPdf("doc.pdf"), mdp).GetSignedFilePath();
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.Ok, Sign(pdf, Visible(PDFSignatureType.Visible)).SigningResult);
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.MDPsignatureExist, Sign(pdf, mdp).SigningResult);
+
+      SigVerification[] v = Verify(pdf);
+      Assert.Equal(new[] { true, false }, v.Select(s => s.IsMDPSig));
+      Assert.All(v, s => Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, s.VerificationResult));
+    }
+
+    [Fact]
+    public void EncryptedOutputOpensWithThePassword()
+    {
+      PDFSignatureConfig config = Visible(PDFSignatureType.Visible);
+      config.EncryptSignedPDF = true;
+      config.EncryptSettings = new PDFEncryptSettings { EncryptionPassword = "heslo" };
+      string pdf = Sign(NewPdf("doc.pdf"), config).GetSignedFilePath();
+
+      Assert.Throws<BadPasswordException>(() => new PdfReader(pdf));
+      using (var reader = new PdfReader(pdf, Encoding.ASCII.GetBytes("heslo")))
+      {
+        string name = reader.AcroFields.GetSignatureNames().Single();
+        Assert.True(reader.AcroFields.VerifySignature(name).Verify());
+      }
+    }
+
+    [Fact]
+    public void EncryptedInputIsNotSigned()
+    {
+      FileToSignAndTimestamp file = Sign(NewPdf("doc.pdf", "heslo"), Visible(PDFSignatureType.Visible));
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.EncryptedPDFdocument, file.SigningResult);
+      Assert.True(file.ErrorOccured);
+    }
+  }
+}
