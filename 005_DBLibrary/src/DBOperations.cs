@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.Data.OleDb;
+using Mono.Data.Sqlite;
 using System.Linq;
 using System.IO;
 using SecurePack;
@@ -12,6 +12,7 @@ using SBX509;
 using SBTSPClient;
 using System.Security.Cryptography.X509Certificates;
 using SecurePackLibrary;
+using Crypto2 = AutorizovanaKonverze.Global.Utils.Crypto2;
 using EncapsulatedMultipleVerificationDataTable = DBLibrary.SecurePackDataSet.EncapsulatedMultipleVerificationDataTable;
 
 
@@ -65,11 +66,11 @@ namespace DBLibrary
         /// </summary>
         public static void UpdateDatabase()
         {
-            OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=|DataDirectory|\\SecurePackDB.mdb;Jet OLEDB:Database Password=YOUR_DB_PASSWORD;Persist Security Info=True;");
+            SqliteConnection conn = new SqliteConnection(Properties.Settings.Default.SecurePackDBConnectionString);
             conn.Open();
             bool checkEncr = false;
             bool checkCUZK = false;
-            foreach (System.Data.DataRow item in conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, "MultipleSigning" }).Rows)
+            foreach (System.Data.DataRow item in conn.GetSchema("Columns", new string[] { null, null, "MultipleSigning" }).Rows)
             {
                 if ("Encrypt" == (string)item["COLUMN_NAME"])
                     checkEncr = true;
@@ -78,7 +79,7 @@ namespace DBLibrary
             }
             if (!checkEncr)
             {
-                OleDbCommand cmd1 = new OleDbCommand(
+                SqliteCommand cmd1 = new SqliteCommand(
                             "ALTER TABLE MultipleSigning ADD COLUMN Encrypt Bit DEFAULT 0 NOT NULL", conn);
                 cmd1.ExecuteNonQuery();
             }
@@ -86,10 +87,10 @@ namespace DBLibrary
             {
                 // Adding a NOT NULL column may fail on a table that already has rows, so the
                 // following UPDATE fills existing rows with an empty string.
-                OleDbCommand cmd2 = new OleDbCommand(
-                            "ALTER TABLE MultipleSigning ADD COLUMN CUZKNumber Nvarchar(255) NOT NULL", conn);
+                SqliteCommand cmd2 = new SqliteCommand(
+                            "ALTER TABLE MultipleSigning ADD COLUMN CUZKNumber Nvarchar(255) DEFAULT '' NOT NULL", conn);
                 cmd2.ExecuteNonQuery();
-                OleDbCommand cmd3 = new OleDbCommand(
+                SqliteCommand cmd3 = new SqliteCommand(
                             "UPDATE MultipleSigning SET CUZKNumber = \"\"", conn);
                 cmd3.ExecuteNonQuery();
             }
@@ -141,8 +142,8 @@ namespace DBLibrary
             string CUZKNumber = null;
             string createdSignatureFileName = null, createdTimestampFileName = null;
             string savedTimestampFileGuid = null, savedSignatureFileGuid = null;
-            FileToSignAndTimestamp.SigningResultEnum signingResult = FileToSignAndTimestamp.SigningResultEnum.NOTNEEDED;
-            FileToSignAndTimestamp.TimestampingResultEnum tmpingResult = FileToSignAndTimestamp.TimestampingResultEnum.NOTNEEDED;
+            FileToSignAndTimestamp.SigningResultEnum signingResult = 0;
+            FileToSignAndTimestamp.TimestampingResultEnum tmpingResult = FileToSignAndTimestamp.TimestampingResultEnum.None;
             string originalFileName = null;
             string signedFileName = null;
             string originalFileGuid = null;
@@ -214,8 +215,6 @@ namespace DBLibrary
                         savedTimestampFileGuid = null;
                         createdSignatureFileName = null;
                         createdTimestampFileName = null;
-                        // 0 is written as the enum's zero value, which is not guaranteed to be
-                        // NOTNEEDED, the value used for the very first file.
                         signingResult = 0;
                         tmpingResult = 0;
                         originalFileGuid = table[i].OriginalFileGuid;
@@ -652,7 +651,7 @@ namespace DBLibrary
                         // timestamping was at least attempted, so failed attempts still leave a
                         // record with no file.
                         if (tsStream != null ||
-                            fileToSign.TimestampingResult != FileToSignAndTimestamp.TimestampingResultEnum.NOTNEEDED)
+                            fileToSign.TimestampingResult != FileToSignAndTimestamp.TimestampingResultEnum.None)
                         {
                             // Timestamps skip the hash lookup and are always stored as a new file.
                             SecurePackDataSet.SavedFileRow tsFileRow = SaveFileToDBAndToStore(tsStream, false);
@@ -898,7 +897,7 @@ namespace DBLibrary
         /// <summary>
         /// Only successful inserts take the identity; updates and failed rows keep their values.
         /// </summary>
-        private static void mulSigTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void mulSigTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
             {
@@ -906,7 +905,7 @@ namespace DBLibrary
             }
         }
 
-        private static void fileToSignTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void fileToSignTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
             {
@@ -914,7 +913,7 @@ namespace DBLibrary
             }
         }
 
-        private static void createdSigTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void createdSigTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -923,7 +922,7 @@ namespace DBLibrary
             }
         }
 
-        private static void savedFileTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void savedFileTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -932,7 +931,7 @@ namespace DBLibrary
             }
         }
 
-        private static void mulVerTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void mulVerTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -941,7 +940,7 @@ namespace DBLibrary
             }
         }
 
-        private static void verFileTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void verFileTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -950,7 +949,7 @@ namespace DBLibrary
             }
         }
 
-        private static void verSigTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void verSigTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -959,7 +958,7 @@ namespace DBLibrary
             }
         }
 
-        private static void verCertTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void verCertTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
 
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
@@ -968,7 +967,7 @@ namespace DBLibrary
             }
         }
 
-        private static void verCertReqTA_RowUpdated(object sender, OleDbRowUpdatedEventArgs e)
+        private static void verCertReqTA_RowUpdated(object sender, System.Data.Common.RowUpdatedEventArgs e)
         {
             if (e.StatementType == System.Data.StatementType.Insert && e.Status == System.Data.UpdateStatus.Continue)
             {
