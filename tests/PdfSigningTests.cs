@@ -16,7 +16,8 @@ namespace SecurePack.Tests
   /// Signs PDFs inside the document as the signing wizard does (the PDF signature settings, one
   /// MultipleSigning) and verifies them as the verification wizard does.
   /// </summary>
-  public class PdfSigningTests : IClassFixture<TestPki>
+  [Collection("Pki")]
+  public class PdfSigningTests
   {
     readonly TestPki pki;
     readonly string dir;
@@ -31,7 +32,7 @@ namespace SecurePack.Tests
       Directory.CreateDirectory(dir);
     }
 
-    /// <summary>A two-page PDF with uncompressed text, optionally encrypted with a password.</summary>
+    /// <summary>A two-page A4 PDF, optionally encrypted with a password.</summary>
     string NewPdf(string name, string password = null)
     {
       string path = Path.Combine(dir, name);
@@ -39,7 +40,6 @@ namespace SecurePack.Tests
       {
         var document = new Document(PageSize.A4);
         PdfWriter writer = PdfWriter.GetInstance(document, file);
-        writer.CompressionLevel = 0;
         if (password != null)
           writer.SetEncryption(PdfWriter.ENCRYPTION_AES_128, password, password, PdfWriter.AllowPrinting);
         document.Open();
@@ -86,27 +86,27 @@ namespace SecurePack.Tests
       Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.Ok, file.SigningResult);
       Assert.Equal(FileToSignAndTimestamp.TimestampingResultEnum.Ok, file.TimestampingResult);
 
-      SigVerification v = Verify(file.GetSignedFilePath()).Single();
+      SigVerification v = Verify(file.GetSignaturePath()).Single();
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.VerificationResult);
       Assert.Equal("PAdES-T Basic", v.SignatureForm);
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.TimestampsVerifications.Single().VerificationResult);
       // The widget sits in the upper right corner of the last page, its text in the FreeSerif font.
-      using (var reader = new PdfReader(file.GetSignedFilePath()))
+      using (var reader = new PdfReader(file.GetSignaturePath()))
       {
         string name = reader.AcroFields.GetSignatureNames().Single();
         float[] box = reader.AcroFields.GetFieldPositions(name);
         Assert.Equal(new float[] { 2, 595 - 12, 842 - 12 }, new[] { box[0], box[3], box[4] });
-        Assert.Contains("/BaseFont/FreeSerif", Encoding.ASCII.GetString(File.ReadAllBytes(file.GetSignedFilePath())));
+        Assert.Contains("/BaseFont/FreeSerif", Encoding.ASCII.GetString(File.ReadAllBytes(file.GetSignaturePath())));
       }
     }
 
     [Fact]
     public void ChangedPdfFailsVerification()
     {
-      string pdf = Sign(NewPdf("doc.pdf"), new PDFSignatureConfig { InnerSignature = true, PDFSignatureType = PDFSignatureType.Invisible }).GetSignedFilePath();
+      string pdf = Sign(NewPdf("doc.pdf"), new PDFSignatureConfig { InnerSignature = true, PDFSignatureType = PDFSignatureType.Invisible }).GetSignaturePath();
       byte[] bytes = File.ReadAllBytes(pdf);
-      int at = Encoding.ASCII.GetString(bytes).IndexOf("Hello", StringComparison.Ordinal);
-      bytes[at] = (byte)'J';
+      // The first page grows by one point: same length, changed content.
+      bytes[Encoding.ASCII.GetString(bytes).IndexOf("595 842", StringComparison.Ordinal) + 2] = (byte)'6';
       File.WriteAllBytes(pdf, bytes);
 
       SigVerification v = Verify(pdf).Single();
@@ -119,7 +119,7 @@ namespace SecurePack.Tests
     {
       PDFSignatureConfig mdp = Visible(PDFSignatureType.MDP);
       mdp.AllowFillInForms = true;
-      string pdf = Sign(NewPdf("doc.pdf"), mdp).GetSignedFilePath();
+      string pdf = Sign(NewPdf("doc.pdf"), mdp).GetSignaturePath();
       Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.Ok, Sign(pdf, Visible(PDFSignatureType.Visible)).SigningResult);
       Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.MDPsignatureExist, Sign(pdf, mdp).SigningResult);
 
@@ -134,7 +134,7 @@ namespace SecurePack.Tests
       PDFSignatureConfig config = Visible(PDFSignatureType.Visible);
       config.EncryptSignedPDF = true;
       config.EncryptSettings = new PDFEncryptSettings { EncryptionPassword = "heslo" };
-      string pdf = Sign(NewPdf("doc.pdf"), config).GetSignedFilePath();
+      string pdf = Sign(NewPdf("doc.pdf"), config).GetSignaturePath();
 
       Assert.Throws<BadPasswordException>(() => new PdfReader(pdf));
       using (var reader = new PdfReader(pdf, Encoding.ASCII.GetBytes("heslo")))

@@ -13,7 +13,8 @@ namespace SecurePack.Tests
   /// Signs files as the signing wizard does (the signer's certificate from the user's store, the
   /// settings' configs, one MultipleSigning) and verifies them as the verification wizard does.
   /// </summary>
-  public class SigningTests : IClassFixture<TestPki>
+  [Collection("Pki")]
+  public class SigningTests
   {
     readonly TestPki pki;
     readonly string dir;

@@ -15,6 +15,7 @@ using Org.BouncyCastle.X509;
 using SecurePack;
 using SecurePackLibrary;
 using SecurePackLibrary.Verification;
+using Xunit;
 using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace SecurePack.Tests
@@ -134,5 +135,11 @@ namespace SecurePack.Tests
       store.Close();
       Directory.Delete(Dir, true);
     }
+  }
+
+  /// <summary>Mono keeps the first store folder of the process, so every test of the PKI shares one.</summary>
+  [CollectionDefinition("Pki")]
+  public class PkiCollection : ICollectionFixture<TestPki>
+  {
   }
 }

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Text;
 using SecurePack;
 using SecurePackLibrary;
 using SecurePackLibrary.Signing;
@@ -16,7 +15,8 @@ namespace SecurePack.Tests
   /// signs (one MultipleSigning with the settings' configs) and verified as the verification wizard
   /// verifies.
   /// </summary>
-  public class XmlOfficeSigningTests : IClassFixture<TestPki>
+  [Collection("Pki")]
+  public class XmlOfficeSigningTests
   {
     const string Fo = "<?xml version=\"1.0\" encoding=\"utf-8\"?><fo:root xmlns:fo=\"http://www.w3.org/1999/XSL/Format\"><fo:block>Žádost o výpis</fo:block></fo:root>";
     const string Isdoc = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Invoice xmlns=\"http://isdoc.cz/namespace/2013\" version=\"6.0.1\">\n  <ID>FV-1</ID>\n  <Note>Žádost o výpis</Note>\n</Invoice>";
@@ -67,7 +67,7 @@ namespace SecurePack.Tests
     {
       if (!path.EndsWith(".xml") && !path.EndsWith(".isdoc"))
       {
-        using (var zip = new ZipArchive(File.Open(path, FileMode.Open), ZipArchiveMode.Update))
+        using (var zip = new ZipArchive(new FileStream(path, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite), ZipArchiveMode.Update))
           foreach (ZipArchiveEntry entry in zip.Entries.Where(e => e.FullName == "form.fo" || e.FullName.EndsWith(".isdoc") || e.FullName == "word/document.xml").ToList())
           {
             string text;
@@ -91,10 +91,14 @@ namespace SecurePack.Tests
         xml, new ZfoSignatureConfig { InnerSignature = true }, new ISDOCSignatureConfig { InnerSignature = true }, new OOXMLSignatureConfig { InnerSignature = true, UseXAdESSigForm = true },
         new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 }, new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL },
         new FileSignatureConfig(), new PDFSignatureConfig(), tsa, PDFConversionType.None, new FileExtensionsConfig());
-      Assert.True(signing.SignAndTimestamp());
-      FileToSignAndTimestamp file = signing.FilesToSignAndTimestamp[0];
-      Assert.True(signing.IsOverallOK, file.SigningResultMsg);
-      return file;
+      signing.SignAndTimestamp();
+      return signing.FilesToSignAndTimestamp[0];
+    }
+
+    static string Signed(FileToSignAndTimestamp file)
+    {
+      Assert.True(file.SigningResult == FileToSignAndTimestamp.SigningResultEnum.Ok, file.SigningResultMsg);
+      return file.GetSignaturePath();
     }
 
     SigVerification Verify(string path)
@@ -113,7 +117,7 @@ namespace SecurePack.Tests
     public void SignedDocumentVerifiesAndFailsOnceChanged(string name, string form)
     {
       var xml = new XmlSignatureConfig { InnerSignature = true, UseXAdESSigForm = true, CanonicalizationMethod = XMLCanonicalizationMethod.WithoutComments };
-      string path = Sign(Document(name), xml, true).GetSignedFilePath();
+      string path = Signed(Sign(Document(name), xml, true));
 
       SigVerification signature = Verify(path);
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, signature.VerificationResult);
@@ -135,11 +139,25 @@ namespace SecurePack.Tests
     public void XmlSignsWithEachCanonicalization(XMLSignatureType type, XMLCanonicalizationMethod method)
     {
       var xml = new XmlSignatureConfig { InnerSignature = true, SignatureType = type, CanonicalizationMethod = method };
-      string path = Sign(Document("request.xml"), xml, false).GetSignedFilePath();
+      string path = Signed(Sign(Document("request.xml"), xml, false));
 
       SigVerification signature = Verify(path);
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, signature.VerificationResult);
       Assert.Equal("XMLDSig", signature.SignatureForm);
+    }
+
+    [Fact]
+    public void EncryptedZfoIsRefused()
+    {
+      string path = Document("form.zfo");
+      byte[] zip = File.ReadAllBytes(path);
+      // Sets the encrypted flag of each entry in the central directory.
+      for (int i = 0; i + 8 < zip.Length; i++)
+        if (zip[i] == 'P' && zip[i + 1] == 'K' && zip[i + 2] == 1 && zip[i + 3] == 2)
+          zip[i + 8] |= 1;
+      File.WriteAllBytes(path, zip);
+
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.EncryptedZFO, Sign(path, new XmlSignatureConfig(), false).SigningResult);
     }
   }
 }

@@ -50,6 +50,15 @@ namespace SBArcBase
             Directory = new TElZipArchiveDirectoryEntry(null);
             try
             {
+                if (HasEncryptedEntry(stream))
+                {
+                    // System.IO.Compression reads no encrypted entries, so a password can't help.
+                    string password = Password;
+                    bool cancel = false;
+                    if (OnPasswordNeeded != null)
+                        OnPasswordNeeded(this, null, ref password, ref cancel);
+                    throw new InvalidDataException("The archive is encrypted.");
+                }
                 using (ZipArchive archive = new ZipArchive(stream, ZipArchiveMode.Read, true, NamesEncoding))
                 {
                     foreach (ZipArchiveEntry entry in archive.Entries)
@@ -69,6 +78,36 @@ namespace SBArcBase
                 if (!tryContinue)
                     throw;
             }
+        }
+
+        /// <summary>
+        /// Whether an entry has the encrypted flag (bit 0) in the central directory, which
+        /// System.IO.Compression does not tell.
+        /// </summary>
+        static bool HasEncryptedEntry(Stream stream)
+        {
+            BinaryReader reader = new BinaryReader(stream);
+            for (long end = stream.Length - 22; end >= Math.Max(0, stream.Length - 22 - ushort.MaxValue); end--)
+            {
+                stream.Position = end;
+                if (reader.ReadUInt32() != 0x06054b50)
+                    continue;
+                stream.Position = end + 10;
+                int count = reader.ReadUInt16();
+                stream.Position = end + 16;
+                stream.Position = reader.ReadUInt32();
+                for (int i = 0; i < count; i++)
+                {
+                    long header = stream.Position;
+                    stream.Position = header + 8;
+                    if ((reader.ReadUInt16() & 1) != 0)
+                        return true;
+                    stream.Position = header + 28;
+                    stream.Position = header + 46 + reader.ReadUInt16() + reader.ReadUInt16() + reader.ReadUInt16();
+                }
+                return false;
+            }
+            return false;
         }
 
         internal virtual Encoding NamesEncoding

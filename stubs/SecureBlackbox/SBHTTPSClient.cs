@@ -72,7 +72,8 @@ namespace SBHTTPSClient
                 {
                     TElX509Certificate certificate = null;
                     OnCertificateNeededEx(this, ref certificate);
-                    if (certificate != null)
+                    // A certificate whose PFX did not load is no certificate.
+                    if (certificate != null && certificate.Certificate != null)
                         request.ClientCertificates.Add(certificate.ToX509Certificate2());
                 }
                 request.ServerCertificateValidationCallback = ValidateServerCertificate;

@@ -231,7 +231,7 @@ namespace SBMessages
                 }
                 try
                 {
-                    if (!signer.Verify(certificate))
+                    if (!signer.Verify(certificate.GetPublicKey()))
                         return MessageErrors.InvalidSignature;
                 }
                 catch (CmsException)

@@ -350,8 +350,10 @@ namespace SBOfficeSecurity
                 if (!signedRelationships.ContainsKey(source))
                     signedRelationships[source] = new List<string>();
                 signedRelationships[source].Add(relationship.GetAttribute("Id"));
+                if (relationship.GetAttribute("TargetMode") == "External")
+                    continue;
                 string target = SBOffice.TElOfficeOpenXMLDocument.Target(source, relationship);
-                if (relationship.GetAttribute("TargetMode") != "External" && !signedParts.Contains(target) && Document.GetPart(target) != null)
+                if (!signedParts.Contains(target) && Document.GetPart(target) != null)
                 {
                     signedParts.Add(target);
                     AddRelated(target, null);

@@ -108,7 +108,7 @@ namespace SBPDF
             {
                 encrypted = true;
             }
-            catch (Exception ex) when (ex is IOException || ex is InvalidPdfException)
+            catch (IOException ex)
             {
                 // The reader rebuilds a damaged cross-reference table; what still fails is a
                 // trailer it can't find or rebuild, or data that is no PDF.
@@ -398,7 +398,7 @@ namespace SBPDF
     /// <summary>
     /// The base of the PDF security handlers (encryption and signature).
     /// </summary>
-    public class TElPDFSecurityHandler
+    public abstract class TElPDFSecurityHandler
     {
         public bool EncryptMetadata { get; set; }
         public int StreamEncryptionAlgorithm { get; set; }
@@ -410,10 +410,7 @@ namespace SBPDF
         /// Sets the stamper to encrypt the document with this handler. The program only asks for
         /// algorithm 28679 (AES) with the default key length, done as AES-256.
         /// </summary>
-        internal virtual void Encrypt(PdfStamper stamper)
-        {
-            throw new InvalidOperationException("This security handler does not encrypt documents");
-        }
+        internal abstract void Encrypt(PdfStamper stamper);
 
         internal int EncryptionType
         {
@@ -621,7 +618,9 @@ namespace SBPDF
 
         public void AddRange(int firstCid, int lastCid, int width)
         {
-            Array.Add(new PdfArray(new int[] { firstCid, lastCid, width }));
+            Array.Add(new PdfNumber(firstCid));
+            Array.Add(new PdfNumber(lastCid));
+            Array.Add(new PdfNumber(width));
         }
     }
 

@@ -109,7 +109,7 @@ namespace SBTSPClient
             return hash != null && imprint != null && hash.SequenceEqual(imprint);
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
         }
 

@@ -147,9 +147,16 @@ namespace SBX509
             {
                 if (privateKey == null && storeCertificate != null && storeCertificate.HasPrivateKey)
                 {
-                    AsymmetricAlgorithm key = storeCertificate.PrivateKey;
-                    privateKey = key is RSA ? DotNetUtilities.GetRsaKeyPair((RSA)key).Private
-                        : key is DSA ? DotNetUtilities.GetDsaKeyPair((DSA)key).Private : null;
+                    try
+                    {
+                        AsymmetricAlgorithm key = storeCertificate.PrivateKey;
+                        privateKey = key is RSA ? DotNetUtilities.GetRsaKeyPair((RSA)key).Private
+                            : key is DSA ? DotNetUtilities.GetDsaKeyPair((DSA)key).Private : null;
+                    }
+                    catch (Exception ex) when (ex is CryptographicException || ex is NotSupportedException)
+                    {
+                        // A key the store can't hand out counts as none.
+                    }
                 }
                 return privateKey;
             }

@@ -89,7 +89,7 @@ namespace SBXMLAdESIntf
                 writer.Add(digest, "DigestMethod").SetAttribute("Algorithm", digestUri);
                 writer.Add(digest, "DigestValue", Convert.ToBase64String(XmlDSig.Hash(digestUri, certificate.CertificateBinary)));
                 XmlElement issuerSerial = add(cert, "IssuerSerial", null);
-                writer.Add(issuerSerial, "X509IssuerName", certificate.Certificate.IssuerDN.ToString());
+                writer.Add(issuerSerial, "X509IssuerName", certificate.Certificate.IssuerDN.ToString(true, Org.BouncyCastle.Asn1.X509.X509Name.RFC2253Symbols));
                 writer.Add(issuerSerial, "X509SerialNumber", certificate.Certificate.SerialNumber.ToString());
             }
             if (form == FormT && TSPClient != null)

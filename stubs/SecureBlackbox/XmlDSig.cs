@@ -18,9 +18,9 @@ using SBXMLSig;
 namespace SecureBlackbox
 {
     /// <summary>
-    /// Canonical XML 1.1, which the framework lacks. It differs from Canonical XML 1.0 only in how
-    /// xml:id and xml:base of ancestors pass to a document subset; the framework passes neither
-    /// when it checks, so the 1.0 transform gives the output. Public only because CryptoConfig
+    /// Canonical XML 1.1, which the framework lacks. It differs from Canonical XML 1.0 only for a
+    /// document subset whose ancestors carry xml:id or xml:base; this hands on to the 1.0
+    /// transform, whose output is the same wherever they don't. Public only because CryptoConfig
     /// takes public types alone.
     /// </summary>
     public class C14N11Transform : XmlDsigC14NTransform
@@ -239,15 +239,22 @@ namespace SecureBlackbox
 
         /// <summary>
         /// Checks the signature value and the references of SignedInfo with the framework's
-        /// SignedXml and the certificate's key.
+        /// SignedXml and the certificate's key; a reference that no longer resolves fails too.
         /// </summary>
         public static bool Check(XmlElement signature, TElX509Certificate certificate)
         {
             SignedXml signed = new SignedXml(signature.OwnerDocument);
             signed.SafeCanonicalizationMethods.Add(C14N11);
             signed.SafeCanonicalizationMethods.Add(C14N11WithComments);
-            signed.LoadXml(signature);
-            return signed.CheckSignature(new X509Certificate2(certificate.CertificateBinary), true);
+            try
+            {
+                signed.LoadXml(signature);
+                return signed.CheckSignature(new X509Certificate2(certificate.CertificateBinary), true);
+            }
+            catch (CryptographicException)
+            {
+                return false;
+            }
         }
 
         /// <summary>
