@@ -1,8 +1,10 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the program's callers: bands
-// and their columns.
+// and their columns. Band and column keys are matched without regard to case, as the designers
+// name them ("colExtension" for the property ColExtension).
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
@@ -10,25 +12,34 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridBand
     {
         private readonly ColumnsCollection columns;
-        private readonly BandHeader header = new BandHeader();
+        private readonly BandHeader header;
         private readonly SortedColumnsCollection sortedColumns;
         private readonly UltraGridOverride @override = new UltraGridOverride();
+        private readonly Dictionary<UltraGridColumn, string> filters = new Dictionary<UltraGridColumn, string>();
+        private bool hidden;
 
         public UltraGridBand(string key, int parentIndex)
         {
             Key = key;
             ParentIndex = parentIndex;
             columns = new ColumnsCollection(this);
+            header = new BandHeader(this);
             sortedColumns = new SortedColumnsCollection(this);
         }
 
         public string Key { get; private set; }
 
-        internal int ParentIndex { get; private set; }
-
         public int Index { get; internal set; }
 
-        public bool Hidden { get; set; }
+        public bool Hidden
+        {
+            get { return hidden; }
+            set
+            {
+                hidden = value;
+                OnLayoutChanged();
+            }
+        }
 
         public ColumnsCollection Columns { get { return columns; } }
 
@@ -37,56 +48,184 @@ namespace Infragistics.Win.UltraWinGrid
         public SortedColumnsCollection SortedColumns { get { return sortedColumns; } }
 
         public UltraGridOverride Override { get { return @override; } }
+
+        internal int ParentIndex { get; set; }
+
+        internal UltraGrid Grid { get; set; }
+
+        /// <summary>
+        /// The properties leading from the grid's list to this band's lists; null while the data
+        /// source has no such list (band 0 has an empty path).
+        /// </summary>
+        internal PropertyDescriptor[] ListAccessors { get; set; }
+
+        internal UltraGridBand ParentBand
+        {
+            get { return Grid != null && ParentIndex >= 0 ? Grid.DisplayLayout.Bands[ParentIndex] : null; }
+        }
+
+        internal int Depth
+        {
+            get { return ParentBand == null ? 0 : ParentBand.Depth + 1; }
+        }
+
+        /// <summary>
+        /// The shown columns in the order of their header positions.
+        /// </summary>
+        internal List<UltraGridColumn> VisibleColumns
+        {
+            get
+            {
+                return columns.Where(c => !c.Hidden && !c.IsChaptered)
+                    .OrderBy(c => c.Header.VisiblePosition).ThenBy(c => columns.IndexOf(c)).ToList();
+            }
+        }
+
+        internal DefaultableBoolean AllowUpdate
+        {
+            get { return @override.AllowUpdate != DefaultableBoolean.Default || Grid == null ? @override.AllowUpdate : Grid.DisplayLayout.Override.AllowUpdate; }
+        }
+
+        internal CellClickAction CellClickAction
+        {
+            get { return @override.CellClickAction != CellClickAction.Default || Grid == null ? @override.CellClickAction : Grid.DisplayLayout.Override.CellClickAction; }
+        }
+
+        /// <summary>
+        /// The text each filtered column's cells must contain (the filter row's entries).
+        /// </summary>
+        internal Dictionary<UltraGridColumn, string> Filters { get { return filters; } }
+
+        internal bool PassesFilters(UltraGridRow row)
+        {
+            return filters.All(f => row.Cells[f.Key].DisplayText.IndexOf(f.Value, StringComparison.CurrentCultureIgnoreCase) >= 0);
+        }
+
+        internal void OnLayoutChanged()
+        {
+            if (Grid != null) Grid.OnLayoutChanged();
+        }
     }
 
     public class BandHeader
     {
-        public string Caption { get; set; }
+        private readonly UltraGridBand band;
+        private string caption;
+
+        internal BandHeader(UltraGridBand band)
+        {
+            this.band = band;
+        }
+
+        /// <summary>
+        /// The band's key until a caption is set.
+        /// </summary>
+        public string Caption { get { return caption ?? band.Key; } set { caption = value; } }
     }
 
     public class ColumnHeader
     {
-        public string Caption { get; set; }
+        private readonly UltraGridColumn column;
+        private string caption;
+        private int visiblePosition;
 
-        public int VisiblePosition { get; set; }
+        internal ColumnHeader(UltraGridColumn column)
+        {
+            this.column = column;
+        }
+
+        /// <summary>
+        /// The column's key until a caption is set.
+        /// </summary>
+        public string Caption
+        {
+            get { return caption ?? column.Key; }
+            set
+            {
+                caption = value;
+                column.OnLayoutChanged();
+            }
+        }
+
+        public int VisiblePosition
+        {
+            get { return visiblePosition; }
+            set
+            {
+                visiblePosition = value;
+                column.OnLayoutChanged();
+            }
+        }
     }
 
     public class UltraGridColumn
     {
-        private readonly ColumnHeader header = new ColumnHeader();
+        private readonly ColumnHeader header;
+        private int width = 100;
+        private bool hidden;
+        private string format;
+        private ColumnStyle style;
+        private ValueList valueList;
+        private SortIndicator sortIndicator;
 
         public UltraGridColumn(string key)
-            : this(key, -1)
-        {
-        }
-
-        public UltraGridColumn(string key, int index)
         {
             Key = key;
-            Width = 100;
+            header = new ColumnHeader(this);
         }
 
-        public UltraGridColumn(string key, int index, object valueList, int sortIndicatorIndex, SortIndicator sortIndicator, bool hidden)
-            : this(key, index)
+        /// <summary>
+        /// A column the designer adds by position; one the data has no property for holds the
+        /// values the code sets.
+        /// </summary>
+        public UltraGridColumn(string key, int index)
+            : this(key)
         {
-            ValueList = valueList as ValueList;
-            SortIndicator = sortIndicator;
-            Hidden = hidden;
         }
 
-        public string Key { get; private set; }
+        /// <summary>
+        /// A column the designer saved sorted, and grouped when isGroupByColumn is set.
+        /// </summary>
+        public UltraGridColumn(string key, int index, object valueList, int sortIndex, SortIndicator sortIndicator, bool isGroupByColumn)
+            : this(key)
+        {
+            this.valueList = valueList as ValueList;
+            this.sortIndicator = sortIndicator;
+            IsGroupByColumn = isGroupByColumn;
+        }
+
+        /// <summary>
+        /// The key; binding gives it the spelling of the data's property.
+        /// </summary>
+        public string Key { get; internal set; }
 
         public UltraGridBand Band { get; internal set; }
 
         public ColumnHeader Header { get { return header; } }
 
-        public int Width { get; set; }
+        public int Width
+        {
+            get { return width; }
+            set
+            {
+                width = value;
+                OnLayoutChanged();
+            }
+        }
 
         public int MinWidth { get; set; }
 
         public int MaxWidth { get; set; }
 
-        public bool Hidden { get; set; }
+        public bool Hidden
+        {
+            get { return hidden; }
+            set
+            {
+                hidden = value;
+                OnLayoutChanged();
+            }
+        }
 
         public Activation CellActivation { get; set; }
 
@@ -96,17 +235,98 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Type DataType { get; set; }
 
-        public ColumnStyle Style { get; set; }
+        public ColumnStyle Style
+        {
+            get { return style; }
+            set
+            {
+                style = value;
+                OnLayoutChanged();
+            }
+        }
 
-        public SortIndicator SortIndicator { get; set; }
+        /// <summary>
+        /// Ascending or descending sorts the band by this column (it joins the band's sorted
+        /// columns); None takes it out of them; Disabled also stops header clicks sorting by it.
+        /// </summary>
+        public SortIndicator SortIndicator
+        {
+            get { return sortIndicator; }
+            set
+            {
+                if (Band != null && (value == SortIndicator.Ascending || value == SortIndicator.Descending))
+                {
+                    Band.SortedColumns.Add(this, value == SortIndicator.Descending, IsGroupByColumn);
+                    return;
+                }
+                sortIndicator = value;
+                if (Band != null) Band.SortedColumns.Remove(this);
+            }
+        }
 
         public string MaskInput { get; set; }
 
-        public string Format { get; set; }
+        public string Format
+        {
+            get { return format; }
+            set
+            {
+                format = value;
+                OnLayoutChanged();
+            }
+        }
 
         public DefaultableBoolean AllowGroupBy { get; set; }
 
-        public ValueList ValueList { get; set; }
+        public ValueList ValueList
+        {
+            get { return valueList; }
+            set
+            {
+                valueList = value;
+                OnLayoutChanged();
+            }
+        }
+
+        /// <summary>
+        /// The data's property this column shows; null for a column that holds its own values.
+        /// </summary>
+        internal PropertyDescriptor Descriptor { get; set; }
+
+        /// <summary>
+        /// The column of a child list (shown as the child band, not as a cell).
+        /// </summary>
+        internal bool IsChaptered { get; set; }
+
+        internal bool IsGroupByColumn { get; set; }
+
+        /// <summary>
+        /// Takes the width the user dragged the column to, without laying the grid out again.
+        /// </summary>
+        internal void SetWidth(int value)
+        {
+            width = value;
+        }
+
+        internal void SetSortIndicator(SortIndicator value)
+        {
+            sortIndicator = value;
+        }
+
+        internal Type ValueType
+        {
+            get { return Descriptor != null ? Descriptor.PropertyType : DataType; }
+        }
+
+        internal CellClickAction EffectiveCellClickAction
+        {
+            get { return CellClickAction != CellClickAction.Default || Band == null ? CellClickAction : Band.CellClickAction; }
+        }
+
+        internal void OnLayoutChanged()
+        {
+            if (Band != null) Band.OnLayoutChanged();
+        }
     }
 
     public class ColumnsCollection : IEnumerable<UltraGridColumn>
@@ -123,17 +343,35 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn this[int index] { get { return list[index]; } }
 
-        public UltraGridColumn this[string key] { get { return list.FirstOrDefault(c => c.Key == key); } }
-
-        public UltraGridColumn this[object key] { get { return key is int ? this[(int)key] : this[key as string]; } }
+        /// <summary>
+        /// The column with the key, or null.
+        /// </summary>
+        public UltraGridColumn this[string key]
+        {
+            get { return list.FirstOrDefault(c => string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)); }
+        }
 
         public void AddRange(object[] columns)
         {
             foreach (UltraGridColumn column in columns)
             {
-                column.Band = band;
-                list.Add(column);
+                Add(column);
             }
+        }
+
+        internal void Add(UltraGridColumn column)
+        {
+            column.Band = band;
+            list.Add(column);
+            if (column.SortIndicator == SortIndicator.Ascending || column.SortIndicator == SortIndicator.Descending)
+            {
+                band.SortedColumns.Add(column, column.SortIndicator == SortIndicator.Descending, column.IsGroupByColumn);
+            }
+        }
+
+        internal int IndexOf(UltraGridColumn column)
+        {
+            return list.IndexOf(column);
         }
 
         public IEnumerator<UltraGridColumn> GetEnumerator()
@@ -147,6 +385,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    /// <summary>
+    /// The columns the band's rows are sorted by, group-by columns first.
+    /// </summary>
     public class SortedColumnsCollection : IEnumerable<UltraGridColumn>
     {
         private readonly UltraGridBand band;
@@ -167,15 +408,43 @@ namespace Infragistics.Win.UltraWinGrid
             Add(band.Columns[key], descending, groupBy);
         }
 
-        private void Add(UltraGridColumn column, bool descending, bool groupBy)
+        internal void Add(UltraGridColumn column, bool descending, bool groupBy)
         {
-            column.SortIndicator = descending ? SortIndicator.Descending : SortIndicator.Ascending;
-            list.Add(column);
+            list.Remove(column);
+            column.SetSortIndicator(descending ? SortIndicator.Descending : SortIndicator.Ascending);
+            column.IsGroupByColumn = groupBy;
+            if (groupBy)
+            {
+                list.Insert(list.Count(c => c.IsGroupByColumn), column);
+            }
+            else
+            {
+                list.Add(column);
+            }
+            OnChanged();
+        }
+
+        internal void Remove(UltraGridColumn column)
+        {
+            if (!list.Remove(column)) return;
+            column.IsGroupByColumn = false;
+            OnChanged();
         }
 
         public void Clear()
         {
+            foreach (UltraGridColumn column in list)
+            {
+                column.SetSortIndicator(SortIndicator.None);
+                column.IsGroupByColumn = false;
+            }
             list.Clear();
+            OnChanged();
+        }
+
+        private void OnChanged()
+        {
+            if (band.Grid != null) band.Grid.OnSortChanged(band);
         }
 
         public IEnumerator<UltraGridColumn> GetEnumerator()

@@ -1,6 +1,9 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the program's callers: the grid
-// layout (bands, override, group-by box and the other settings the designers set). The settings are
-// kept; how each one shows in the grid is not yet written.
+// layout (bands, override, group-by box and the other settings the designers set). The grid's
+// display (GridDisplay.cs) reads the settings it can show on a DataGridView: appearances as cell
+// styles, selection types, header clicks, the group-by box, row filters and the column chooser;
+// the others (scroll regions, hot tracking, fixed headers, border and button styles) are kept only.
+using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
@@ -17,13 +20,14 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly AddNewBox addNewBox = new AddNewBox();
         private readonly EmptyRowSettings emptyRowSettings = new EmptyRowSettings();
         private readonly BandsSerializer bandsSerializer;
-        private readonly BandsCollection bands = new BandsCollection();
+        private readonly BandsCollection bands;
         private readonly ValueListsCollection valueLists = new ValueListsCollection();
         private Appearance appearance;
 
         internal UltraGridLayout(UltraGrid grid)
         {
             this.grid = grid;
+            bands = new BandsCollection(grid);
             bandsSerializer = new BandsSerializer(bands);
         }
 
@@ -37,9 +41,9 @@ namespace Infragistics.Win.UltraWinGrid
         public RowsCollection Rows { get { return grid.Rows; } }
 
         /// <summary>
-        /// The grid's element tree (not yet written: an element without children).
+        /// The grid's element tree: the shown rows and their cells, for hit tests.
         /// </summary>
-        public UIElement UIElement { get { return new UIElement(null, grid, null); } }
+        public UIElement UIElement { get { return grid.CreateUIElement(); } }
 
         public Appearance Appearance { get { return appearance ?? (appearance = new Appearance()); } set { appearance = value; } }
         public Appearance CaptionAppearance { get; set; }
@@ -182,16 +186,30 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BandsCollection : IEnumerable<UltraGridBand>
     {
+        private readonly UltraGrid grid;
         private readonly List<UltraGridBand> list = new List<UltraGridBand>();
+
+        internal BandsCollection(UltraGrid grid)
+        {
+            this.grid = grid;
+        }
 
         public int Count { get { return list.Count; } }
 
         public UltraGridBand this[int index] { get { return list[index]; } }
 
-        public UltraGridBand this[string key] { get { return list.FirstOrDefault(b => b.Key == key); } }
+        /// <summary>
+        /// The band with the key, or null.
+        /// </summary>
+        public UltraGridBand this[string key]
+        {
+            get { return list.FirstOrDefault(b => string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase)); }
+        }
 
         internal void Add(UltraGridBand band)
         {
+            band.Index = list.Count;
+            band.Grid = grid;
             list.Add(band);
         }
 
