@@ -30,25 +30,25 @@ namespace SecurePack
         [STAThread]
         private static void Main(string[] args)
         {
-            Utils.InitializeSB();
+            SecurePackLibrary.Utils.InitializeSB();
             
             // Attached before the operating system check, whose refusal messages go through
             // Log.Error.
             Log.LogAppeared += Log_LogAppeared; // at the beginning of the application run
 
             // Code for check if won't run on a prohibited operating system
-            Utils.OSType opType = Utils.GetOSType();
+            SecurePackLibrary.Utils.OSType opType = SecurePackLibrary.Utils.GetOSType();
             // Any result other than AllowedToRun ends Main below.
-            if (opType != Utils.OSType.AllowedToRun)
+            if (opType != SecurePackLibrary.Utils.OSType.AllowedToRun)
             {
                 // Unsupported operating system
-                if (opType == Utils.OSType.NotAllowedToRun)
+                if (opType == SecurePackLibrary.Utils.OSType.NotAllowedToRun)
                 {
                     Log.Error("Tento operační systém není podporován. (Pouze Windows 7, Windows Vista a Windows XP SP3)", true);
                     return;
                 }
                 // Windows XP without Service Pack 3
-                else if (opType == Utils.OSType.XPWithoutSP3)
+                else if (opType == SecurePackLibrary.Utils.OSType.XPWithoutSP3)
                 {
                     Log.Error("Systém Windows XP je podporován pouze s Service Pack 3.", true);
                 }
@@ -63,7 +63,9 @@ namespace SecurePack
                 // The name has no "Global\" prefix, so it lives in the current session. createdNew
                 // is false when this session already holds it, and ownership is then not granted.
                 m = new Mutex(true, "meldeVikmutex", out createdNew);
-                bool isNotRunning = createdNew;
+                // Mono keeps a named mutex within its process, so a running instance is also looked
+                // for as SingleApplication does.
+                bool isNotRunning = createdNew && !SingleApplication.IsAlreadyRunning();
                 if (isNotRunning)
                 {
                     new Semaphore(0, 1, "sem1_47B6495A-74E7-4589-8FD6-4AD02CE23F14");

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Runtime.Remoting;
 using System.Threading;
 using System.Diagnostics;
@@ -26,6 +27,7 @@ public class SingleApplication
                 Thread.Sleep(1000);
             }
             Application.Run(new MainForm());
+            return;
         }
         if (first_instance == false)
         {
@@ -44,7 +46,7 @@ public class SingleApplication
 
             string channelName = "MeldeVikChannel";
 
-            IpcClientChannel ipcCh = new IpcClientChannel(channelName, null);
+            IpcClientChannel ipcCh = new IpcClientChannel(channelName, new BinaryClientFormatterSinkProvider());
             ChannelServices.RegisterChannel(ipcCh, false);
 
             MainForm mf = null;
@@ -77,6 +79,10 @@ public class SingleApplication
                 {
                     try
                     {
+                        if (runType == SecurePack.Utils.AppRunType.ContextMenuSign)
+                            mf.RunSigninngWizard(args[1]);
+                        else
+                            mf.RunVerificationWizard(args[1]);
                     }
                     catch
                     {
@@ -106,8 +112,10 @@ public class SingleApplication
 
 
     /// <summary>
-    /// Matches by process name only, across every process on the machine, so another user's session
-    /// or a copy started from another folder also counts.
+    /// Matches by process name, across every process on the machine, so another user's session
+    /// or a copy started from another folder also counts. Mono names other Mono processes after
+    /// the runtime and keeps named mutexes within a process, so there the running instance is the
+    /// one holding the lock on a file in the temp folder: a start that gets the lock keeps it.
     /// </summary>
     public static bool IsAlreadyRunning()
     {
@@ -120,6 +128,22 @@ public class SingleApplication
                 return true;
             }
         }
+        try
+        {
+            if (instanceLock == null)
+            {
+                instanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "meldeVikmutex.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                instanceLock.Lock(0, 1);
+            }
+        }
+        catch (IOException)
+        {
+            instanceLock?.Dispose();
+            instanceLock = null;
+            return true;
+        }
         return false;
     }
+
+    private static FileStream instanceLock;
 }

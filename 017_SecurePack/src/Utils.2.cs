@@ -21,7 +21,14 @@ namespace SecurePack
         /// </summary>
         public static AppRunType GetAppRunTypeFromAppArguments()
         {
-            string[] args = System.Environment.GetCommandLineArgs();
+            return GetAppRunTypeFromAppArguments(System.Environment.GetCommandLineArgs());
+        }
+
+        /// <summary>
+        /// The same for the given arguments, e.g. those a later start handed over.
+        /// </summary>
+        public static AppRunType GetAppRunTypeFromAppArguments(string[] args)
+        {
 
             if (args.Length == 1 || (args.Length == 2 && args[1] == "wait"))
                 return AppRunType.Normal;
@@ -49,7 +56,8 @@ namespace SecurePack
             // list at the end.
             for (int i = 1; i <= args.Length; i++)
             {
-                if (i >= args.Length || Regex.IsMatch(args[i], @"^(?:[a-zA-Z]\:(\\|\/)|file\:\/\/|\\\\|\.(\/|\\))([^\\\/\:\*\?\<\>\""\|]+(\\|\/){0,1})+$"))
+                // A path starts with a drive, file://, \\, ./ or, on the Mono host, /.
+                if (i >= args.Length || Regex.IsMatch(args[i], @"^(?:[a-zA-Z]\:(\\|\/)|file\:\/\/|\\\\|\.(\/|\\)|\/)([^\\\/\:\*\?\<\>\""\|]+(\\|\/){0,1})+$"))
                 {
                     if (longpath.Length > 0)
                     {

@@ -2,7 +2,6 @@ using DBLibrary;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using Microsoft.Win32;
-using SecurePack.UserControls;
 using SecurePackLibrary;
 using SecurePackLibrary.Signing;
 using System;
@@ -417,7 +416,7 @@ namespace SecurePack
         private static void multipleSigning_FileSigned(object sender, MultipleSigningFileResultEventArgs e)
         {
             string fileName = Path.GetFileName(e.FilePath);
-            if (e.SigningResult == SecurePackLibrary.Signing.FileToSignAndTimestamp.SigningResultEnum.OK)
+            if (e.SigningResult == SecurePackLibrary.Signing.FileToSignAndTimestamp.SigningResultEnum.Ok)
             {
                 consoleLog.AddOk(fileName);
             }

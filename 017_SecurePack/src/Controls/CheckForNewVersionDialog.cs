@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 
 using SecurePackLibrary;
+using SecurePackLibrary.Authorisation;
 
 namespace SecurePack.Controls {
     public class CheckForNewVersionDialog : SForm {

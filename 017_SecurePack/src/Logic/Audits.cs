@@ -414,8 +414,8 @@ namespace SecurePack.Logic
                         // judged solely from SigningResult afterwards.
                         try
                         {
-                            fileToSign.SignAndTimestamp(DateTime.UtcNow,
-                                pdfAnnotInfo:
+                            fileToSign.SignAndTimestamp(DateTime.UtcNow, null,
+                                annotationInfo:
                                     (e.Argument != null
                                         ? new FileToSignAndTimestamp.PDFAnnotationInfo
                                         {
@@ -429,7 +429,7 @@ namespace SecurePack.Logic
                         {
                         }
 
-                        if (fileToSign.SigningResult == FileToSignAndTimestamp.SigningResultEnum.SigningSuccessful)
+                        if (fileToSign.SigningResult == FileToSignAndTimestamp.SigningResultEnum.Ok)
                         {
                             FileToSignAndTimestamp.FileWithContent<byte[]> signedFWC = fileToSign.SignedFileWithContent;
                             // A signing run may produce only detached files, in which case the

@@ -11,6 +11,7 @@ using DBSqlLibrary;
 using DBSqlLibrary.DB;
 using SecurePackCommon;
 using SecurePackCommon.Logging;
+using Log = SecurePackCommon.Logging.Log;
 
 #endregion
 

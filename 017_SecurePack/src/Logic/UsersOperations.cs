@@ -1,14 +1,6 @@
 using AutorizovanaKonverzeGlobals;
 
-using SecurePack.GUI.vSec;
-using SecurePack.CommonUI.Country;
-using SecurePack.CommonUI.Data;
-
 using SecurePackCommon;
-using SecurePackCommon.ConfigGlobal;
-
-//DBLibrary
-using DBLibrary.Databases;
 
 namespace SecurePack.Logic
 {

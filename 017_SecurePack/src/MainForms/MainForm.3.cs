@@ -4,13 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using SecurePack.Properties;
-using SecurePack.Types;
-using SecurePack.Logic.Files;
-using SecurePackLibrary.Core.Utils;
 using SecurePack.Controls;
 using Infragistics.Win.UltraWinGrid;
-using SecurePackLibrary.Core.Types;
-using SecurePackLibrary.Certificate;
 using Constants = SecurePackLibrary.Core.Constants;
 using SecurePack.Controls.Forms;
 using SecurePack.Controls.Verification;
@@ -18,6 +13,7 @@ using SecurePack.Controls.Sign;
 using Infragistics.Win.UltraWinToolbars;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
+using SecurePackLibrary.Authorisation;
 using Infragistics.Win.UltraWinStatusBar;
 using System.ComponentModel;
 using SecurePack.Controls.Audits;
@@ -102,7 +98,7 @@ namespace SecurePack.MainForms
             var user = GetUserConfig(userGuid);
             // Rows are built with the chosen user's own settings, so each user's history uses that
             // user's time and signature configuration.
-            return DBLibrary.DBOperations.SelectMultipleSigning(user.UserGuid, null, null, user.Config.Misc.TimeConfig, user.Config.Signature.XmlSignatureConfig, user.Config.Signature.ZfoSignature, user.Config.Signature.ISDOCSignatureConfig, user.Config.Signature.OOXMLSignatureConfig, user.Config.Signature.CommonSignatureConfig, user.Config.Signature.FilePathsConfig, user.Config.Signature.FileSignature, user.Config.Signature.PDFSignature, user.Config.Signature.Timestamp, user.Config.Conversion).ToList();
+            return DBLibrary.DBOperations.SelectMultipleSigning(user.UserGuid, null, null, user.Config.Misc.TimeConfig, user.Config.Signature.XmlSignatureConfig, user.Config.Signature.ZfoSignature, user.Config.Signature.ISDOCSignatureConfig, user.Config.Signature.OOXMLSignatureConfig, user.Config.Signature.CommonSignatureConfig, user.Config.Signature.FilePathsConfig, user.Config.Signature.FileSignature, user.Config.Signature.PDFSignature, user.Config.Signature.Timestamp, user.Config.Conversion, user.Config.FileExtensions).ToList();
         }
 
         private List<MultipleSigning> GetSignatureDataFromDBForAllUsers()
@@ -223,7 +219,7 @@ namespace SecurePack.MainForms
         {
             // Disabled first so the command-line action runs once per launch.
             this.ApplicationArgsTimer.Enabled = false;
-            if (Utils.GetAppRunTypeFromAppArguments() == Utils.AppRunType.ContextMenuSign || Utils.GetAppRunTypeFromAppArguments() == Utils.AppRunType.ContextMenuVerify)
+            if (Utils.GetAppRunTypeFromAppArguments(m_Args) == Utils.AppRunType.ContextMenuSign || Utils.GetAppRunTypeFromAppArguments(m_Args) == Utils.AppRunType.ContextMenuVerify)
             {
                 // ContextMenu
                 if (WindowState == FormWindowState.Minimized)
@@ -233,12 +229,12 @@ namespace SecurePack.MainForms
                 Activate();
                 // m_Args[1] is taken as the single file chosen from the context menu. The launch
                 // therefore needs at least two arguments.
-                if (Utils.GetAppRunTypeFromAppArguments() == Utils.AppRunType.ContextMenuSign)
+                if (Utils.GetAppRunTypeFromAppArguments(m_Args) == Utils.AppRunType.ContextMenuSign)
                     ActionSign(new List<string>() { m_Args[1] }, false);
-                else if (Utils.GetAppRunTypeFromAppArguments() == Utils.AppRunType.ContextMenuVerify)
+                else if (Utils.GetAppRunTypeFromAppArguments(m_Args) == Utils.AppRunType.ContextMenuVerify)
                     ActionVerify(new List<string>() { m_Args[1] });
             }
-            else if (Utils.GetAppRunTypeFromAppArguments() == Utils.AppRunType.DragAndDrop)
+            else if (Utils.GetAppRunTypeFromAppArguments(m_Args) == Utils.AppRunType.DragAndDrop)
             {
                 // DragAndDrop action
                 ActionHiddenSign(Utils.FilesAndDirsPaths2ExistingFilesOnlyPaths(Utils.GetFilePathsFromAppArguments()));

@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using SecurePackCommon.Language;
 using System.Runtime.Remoting.Channels.Ipc;
 using System.Runtime.Remoting.Channels;
-using AutorizovanaKonverzeGlobals.ObsahXSD;
 using SecurePackCommon;
 using DBSqlLibrary;
-using SecurePackCommon.Controls;
-using SecurePackCommon.Actions;
 using Infragistics.Win.UltraWinExplorerBar;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
@@ -17,7 +13,6 @@ using System.Windows.Forms.VisualStyles;
 using Infragistics.Win.UltraWinToolbars;
 using AutorizovanaKonverze;
 using System.Runtime.Remoting;
-using SecurePackCommon.Messaging;
 using SecureBlackbox;
 using AutorizovanaKonverzeGUI;
 

@@ -1047,7 +1047,7 @@ namespace SecurePack.MainForms
             // 
             this.MainToolbarsManager.DesignerFlags = 0;
             this.MainToolbarsManager.DockWithinContainer = this;
-            this.MainToolbarsManager.DockWithinContainerBaseType = typeof(SecurePack.MainForms.SMainForm);
+            this.MainToolbarsManager.DockWithinContainerBaseType = typeof(SecurePack.SMainForm);
             this.MainToolbarsManager.FormDisplayStyle = Infragistics.Win.UltraWinToolbars.FormDisplayStyle.StandardWithStatusBar;
             this.MainToolbarsManager.MenuAnimationStyle = Infragistics.Win.UltraWinToolbars.MenuAnimationStyle.SlideInLeft;
             this.MainToolbarsManager.Ribbon.ApplicationMenu.FooterToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {
@@ -1826,7 +1826,7 @@ namespace SecurePack.MainForms
             // ultraToolbarsManager1
             // 
             this.ultraToolbarsManager1.DesignerFlags = 1;
-            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(SecurePack.MainForms.SMainForm);
+            this.ultraToolbarsManager1.DockWithinContainerBaseType = typeof(SecurePack.SMainForm);
             this.ultraToolbarsManager1.FormDisplayStyle = Infragistics.Win.UltraWinToolbars.FormDisplayStyle.StandardWithStatusBar;
             this.ultraToolbarsManager1.MenuAnimationStyle = Infragistics.Win.UltraWinToolbars.MenuAnimationStyle.SlideInLeft;
             this.ultraToolbarsManager1.Ribbon.ApplicationMenu.FooterToolbar.NonInheritedTools.AddRange(new Infragistics.Win.UltraWinToolbars.ToolBase[] {

@@ -36,6 +36,7 @@ using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
 using DBLibrary;
 using DBSqlLibrary;
+using DBOperations = DBLibrary.DBOperations;
 using Timer = System.Windows.Forms.Timer;
 using AKTimestampConfig = AutorizovanaKonverze.Global.Utils.TimestampConfig;
 using AKTmsCertConfig = AutorizovanaKonverze.Global.Utils.TmsCertConfig;
@@ -61,76 +62,6 @@ namespace SecurePack.MainForms
         #region Komponenty
 
         private System.ComponentModel.IContainer components;
-        private UltraTabSharedControlsPage mainTabSharedControlsPage;
-        private UltraTabPageControl mainTabControl_utpcVerification;
-        private UltraTabPageControl mainTabControl_utpcSigning;
-        private UltraToolbarsManager MainToolbarsManager;
-        private Panel SMainForm_Fill_Panel;
-        private UltraToolbarsDockArea _SMainForm_Toolbars_Dock_Area_Left;
-        private UltraToolbarsDockArea _SMainForm_Toolbars_Dock_Area_Right;
-        private UltraToolbarsDockArea _SMainForm_Toolbars_Dock_Area_Top;
-        private UltraToolbarsDockArea _SMainForm_Toolbars_Dock_Area_Bottom;
-        private Infragistics.Win.UltraWinStatusBar.UltraStatusBar MainStatusBar;
-        private UltraSplitter MainSplitter;
-        private UltraTabPageControl ultraTabPageControl1;
-        private STopContextLabelPanel TopContextLabelPanelVerification;
-        private STopContextLabelPanel TopContextLabelPanelSign;
-        private STopContextLabelPanel TopContextLabelPanelSettings;
-        private VerificationPanel verificationPanel1;
-        private SignPanel signPanel1;
-        private SecurePack.Controls.Settings.SettingsPanel settingsPanel1;
-        private UltraTabPageControl ultraTabPageControl2;
-        private STopContextLabelPanel TopContextLabelPanelPdf;
-        private UltraTabPageControl ultraTabPageControl3;
-        private STopContextLabelPanel TopContextLabelPanelCaManager;
-        private NotifyIcon SecurePackNotifyIcon;
-        private ContextMenuStrip NotifyIconMenu;
-        private ToolStripMenuItem itemMinimize;
-        private ToolStripMenuItem itemRestore;
-        private ToolStripMenuItem itemExit;
-        private PDFConversionPanel pdfConversionPanel1;
-        private Timer DragAndDropTimer;
-        private CertManagementPanel certManagementPanel1;
-        private Timer ApplicationArgsTimer;
-        private UltraTabControl2 MainTabControl;
-        private UltraTabPageControl ultraTabPageControl4;
-        private STopContextLabelPanel TopContextLabelPanelCustomCaManager;
-        private CustomCertManagementPanel customCertManagementPanel1;
-        private Timer InitialConfigTimer;
-        private FolderBrowserDialog fbdSaveIncludedFiles;
-        private UltraTabPageControl ultraTabPageControl5;
-        private STopContextLabelPanel TopContextLabelPanelAuthorizedConversion;
-        private Infragistics.Win.UltraWinTabControl.UltraTabControl tabControlAuthorizedConversion;
-        private UltraTabSharedControlsPage ultraTabSharedControlsPage1;
-        private UltraTabPageControl ultraTabPageControl6;
-        private UltraTabPageControl ultraTabPageControl7;
-        private UltraTabPageControl ultraTabPageControl8;
-        private SecurePack.Controls.Settings.CertManagement certManagement;
-        public AutorizovanaKonverze.GUI.Controls.ConversionBook conversionBookEL;
-        public AutorizovanaKonverze.GUI.Controls.ConversionBook conversionBookLE;
-        private BackgroundWorker bwCheckNewAppVersion;
-        private UltraTabPageControl ultraTabPageControl9;
-        private SecurePack.Controls.Audits.AuditsPanel auditsPanel;
-        private STopContextLabelPanel TopContextLabelPanelCertsManagement;
-        private STopContextLabelPanel TopContextLabelPanelAudits;
-        private UltraToolbarsManager ultraToolbarsManager1;
-        private UltraExplorerBar MainExplorerBar;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl2;
-        private VerificationNavigatorPanel verificationNavigatorPanel1;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl1;
-        private SignNavigatorPanel signNavigatorPanel1;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl3;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl4;
-        private ConversionToPdfNavigatorPanel conversionToPdfNavigatorPanel1;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl5;
-        private CertManagementNavigatorPanel certManagementNavigatorPanel1;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl6;
-        private CertManagementNavigatorPanel customCertManagementNavigatorPanel1;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl7;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl8;
-        private UltraExplorerBarContainerControl ultraExplorerBarContainerControl9;
-        private UltraButton btnRefresh;
-        private Infragistics.Win.UltraWinEditors.UltraOptionSet rbAudits;
         private BackgroundWorker hiddenBackgroudSigner = new BackgroundWorker();
 
         #endregion Komponenty
@@ -281,7 +212,7 @@ namespace SecurePack.MainForms
             LoadMainSplitterDistance();
             SetWindowTitle();
             
-            ReloadSignaturesGrid();
+            ReloadSignaturesGrid(null);
             ReloadCustomCertificatesGrid(null);
             ReloadVerificationsGrid();
             ReloadCertificatesGrid();
@@ -369,6 +300,7 @@ namespace SecurePack.MainForms
         private void MainForm_Load(object sender, EventArgs e)
         {
             CloseSplashScreen();
+            RegisterIpcChannel();
           
             ApplicationArgsTimer.Enabled = true;
             InitialConfigTimer.Enabled = true;
@@ -414,13 +346,11 @@ namespace SecurePack.MainForms
 
         #region Implementace podepisovani z explorer v pripade url parametru
 
-        delegate void RemoteFunctionDelegate(String filename);
-
         /// <summary>
         /// Provede signování předaného souboru.
         /// </summary>
         /// <param name="filename">Cesta k souboru</param>
-        private void RunSigninngWizard(String filename)
+        public void RunSigninngWizard(String filename)
         {
             //Uchlsteni proti vyjimce
             if (InvokeRequired)
@@ -447,7 +377,7 @@ namespace SecurePack.MainForms
         /// Provede ověření daného souboru
         /// </summary>
         /// <param name="filename"></param>
-        private void RunVerificationWizard(String filename)
+        public void RunVerificationWizard(String filename)
         {
             //Uchlsteni proti vyjimce
             if (InvokeRequired)
@@ -469,7 +399,6 @@ namespace SecurePack.MainForms
             }
         }
 
-        public delegate void RemoteActivationDelegate();
         /// <summary>
         /// Aktivuje tuto instanci aplikace.
         /// </summary>
@@ -695,14 +624,14 @@ namespace SecurePack.MainForms
                 TimestampConfig origTs = timestampConfig.Value;
                 AKTimestampConfig newTs = new AKTimestampConfig();
 
-                newTs.AuthType = origTs.AuthType;
+                newTs.AuthType = origTs.AuthType == AuthentificationMode.basic ? AutorizovanaKonverze.Global.Utils.AuthentificationMode.nameAndPassword : (AutorizovanaKonverze.Global.Utils.AuthentificationMode)Enum.Parse(typeof(AutorizovanaKonverze.Global.Utils.AuthentificationMode), origTs.AuthType.ToString());
                 newTs.CertificateConfig = new AKTmsCertConfig();
                 newTs.CertificateConfig.CertFileName = origTs.CertificateConfig.CertFileName;
                 newTs.CertificateConfig.CertFilePassword = origTs.CertificateConfig.CertFilePassword;
-                newTs.CertificateConfig.CertSource = origTs.CertificateConfig.CertSource;
+                newTs.CertificateConfig.CertSource = (AutorizovanaKonverze.Global.Utils.CertSource)origTs.CertificateConfig.CertSource;
                 newTs.CertificateConfig.CertThumbprint = origTs.CertificateConfig.CertThumbprint;
                 newTs.External = origTs.External;
-                newTs.HashAlgorithm = origTs.HashAlgorithm;
+                newTs.HashAlgorithm = (AutorizovanaKonverze.Global.Utils.HashAlgorithm)Enum.Parse(typeof(AutorizovanaKonverze.Global.Utils.HashAlgorithm), origTs.HashAlgorithm.ToString());
                 newTs.Name = origTs.Name;
                 newTs.Password = origTs.Password;
                 newTs.TimestampAuthorityServerURL = origTs.TimestampAuthorityServerURL;
@@ -737,7 +666,7 @@ namespace SecurePack.MainForms
 
         private void ActionActualize()
         {
-            DialogResult res = new CheckForNewVersionDialog().ShowDialog();
+            DialogResult res = new CheckForNewVersionDialog(null, null).ShowDialog();
             if (res != DialogResult.OK)
                 return;
 

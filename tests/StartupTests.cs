@@ -1,0 +1,169 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinExplorerBar;
+using SecurePack.Controls;
+using SecurePack.MainForms;
+using Xunit;
+
+namespace SecurePack.Tests
+{
+  /// <summary>
+  /// Starts the program through its entry point, as its exe starts, on a fresh profile: in a child process with its
+  /// own HOME and temp folder and, in a mount namespace of its own (unshare), a private folder over the machine-wide
+  /// one (/usr/share/MeldeVik on Mono). In the child, Drive answers the start's dialogs as a user would and reports
+  /// the main window.
+  /// </summary>
+  public class StartupTests
+  {
+    internal const string Login = "jan", Password = "heslo123", FullName = "Jan Novak";
+
+    [Fact]
+    public void FirstStartMakesTheAccountAndEachStartLogsInToTheMainWindowWithItsGroups()
+    {
+      string dir = Path.Combine(Path.GetTempPath(), "SecurePack.Tests.Startup." + Guid.NewGuid().ToString("N"));
+      string host = MakeHost(dir);
+      string main = "main window: MeldeVik - " + FullName + " [" + Login + "]\n"
+        + "groups: groupSign groupVerification groupCustomCaManager groupCaManager groupCertificationManagement groupPdf\n"
+        + "books: 0 0\n";
+
+      try
+      {
+        string first = Run(host, dir);
+        Assert.Contains("new account: " + Login + "\nlogin: " + Login + "\n" + main, first);
+        Assert.True(File.Exists(Path.Combine(dir, "ProgramData", "Database", "SecurePackDB.mdb")), first);
+
+        string second = Run(host, dir);
+        Assert.DoesNotContain("new account", second);
+        Assert.Contains("login: " + Login + "\n" + main, second);
+      }
+      finally
+      {
+        Directory.Delete(dir, true);
+      }
+    }
+
+    /// <summary>
+    /// An exe in dir whose Main calls StartupDriver.Drive, with the tests' config (the program's log4net section).
+    /// </summary>
+    static string MakeHost(string dir)
+    {
+      Directory.CreateDirectory(dir);
+      var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("StartupHost"), AssemblyBuilderAccess.Save, dir);
+      var type = builder.DefineDynamicModule("StartupHost", "StartupHost.exe").DefineType("Program", TypeAttributes.Public | TypeAttributes.Abstract | TypeAttributes.Sealed);
+      var main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
+      main.SetCustomAttribute(new CustomAttributeBuilder(typeof(STAThreadAttribute).GetConstructor(Type.EmptyTypes), new object[0]));
+      var il = main.GetILGenerator();
+      il.Emit(OpCodes.Call, typeof(StartupDriver).GetMethod(nameof(StartupDriver.Drive)));
+      il.Emit(OpCodes.Ret);
+      type.CreateType();
+      builder.SetEntryPoint(main);
+      builder.Save("StartupHost.exe");
+      File.Copy(typeof(StartupTests).Assembly.Location + ".config", Path.Combine(dir, "StartupHost.exe.config"));
+      return Path.Combine(dir, "StartupHost.exe");
+    }
+
+    static string Run(string host, string dir)
+    {
+      string programData = Path.Combine(dir, "ProgramData");
+      Directory.CreateDirectory(programData);
+      var info = new ProcessStartInfo("unshare", "-rm sh -c 'mkdir -p /usr/share/MeldeVik && mount --bind \"$0\" /usr/share/MeldeVik && exec mono --debug \"$1\"' \"" + programData + "\" \"" + host + "\"")
+      {
+        UseShellExecute = false,
+        RedirectStandardOutput = true,
+      };
+      info.EnvironmentVariables["HOME"] = Path.Combine(dir, "home");
+      info.EnvironmentVariables["TMPDIR"] = Directory.CreateDirectory(Path.Combine(dir, "tmp")).FullName;
+      info.EnvironmentVariables["MONO_PATH"] = AppDomain.CurrentDomain.BaseDirectory;
+      info.EnvironmentVariables.Remove("XDG_DATA_HOME");
+      info.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
+      using (Process process = Process.Start(info))
+      {
+        var output = process.StandardOutput.ReadToEndAsync();
+        if (!process.WaitForExit(180000))
+          process.Kill();
+        process.WaitForExit();
+        Assert.True(process.ExitCode == 0, output.Result);
+        return output.Result;
+      }
+    }
+  }
+
+  /// <summary>
+  /// In the child of StartupTests: runs the program's entry point and answers its dialogs on the program's UI thread
+  /// whenever the thread is idle: the new-account form, the login dialog; on the main window it prints what the window
+  /// shows and exits.
+  /// </summary>
+  public static class StartupDriver
+  {
+    static Thread ui;
+    static bool accountMade, loggedIn;
+
+    public static void Drive()
+    {
+      ui = Thread.CurrentThread;
+      Application.Idle += (sender, e) => Step();
+      typeof(SMainForm).Assembly.EntryPoint.Invoke(null, new object[] { new string[0] });
+    }
+
+    static void Step()
+    {
+      if (Thread.CurrentThread != ui)
+        return;
+      Form[] forms = Application.OpenForms.Cast<Form>().ToArray();
+      NewUserForm newUser = forms.OfType<NewUserForm>().FirstOrDefault();
+      LoginDialog login = forms.OfType<LoginDialog>().FirstOrDefault();
+      MainForm main = SMainForm._Instance as MainForm;
+      if (newUser != null && !accountMade)
+      {
+        accountMade = true;
+        Set(newUser, "tbUserFullName", StartupTests.FullName);
+        Set(newUser, "tbLogin", StartupTests.Login);
+        Set(newUser, "tbPassword", StartupTests.Password);
+        Set(newUser, "tbPasswordCheck", StartupTests.Password);
+        Console.WriteLine("new account: " + StartupTests.Login);
+        Click(newUser, "btnOk_Click");
+      }
+      else if (newUser == null && login != null && !loggedIn && Get(login, "tbLogin") == StartupTests.Login)
+      {
+        loggedIn = true;
+        Set(login, "tbPassword", StartupTests.Password);
+        Console.WriteLine("login: " + StartupTests.Login);
+        Click(login, "btnLogin_Click");
+      }
+      else if (main != null && main.Visible)
+      {
+        Console.WriteLine("main window: " + main.Text);
+        Console.WriteLine("groups: " + string.Join(" ", main.MainExplorerBar.Groups.Cast<UltraExplorerBarGroup>().Where(g => g.Visible).Select(g => g.Key)));
+        Console.WriteLine("books: " + main.signPanel1.Grid.Rows.Count + " " + main.verificationPanel1.Grid.Rows.Count);
+        Console.Out.Flush();
+        Environment.Exit(0);
+      }
+    }
+
+    static object Field(Form form, string name)
+    {
+      return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+
+    static string Get(Form form, string editor)
+    {
+      return ((TextEditor)Field(form, editor)).Value;
+    }
+
+    static void Set(Form form, string editor, string value)
+    {
+      ((TextEditor)Field(form, editor)).Value = value;
+    }
+
+    static void Click(Form form, string handler)
+    {
+      form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+    }
+  }
+}
