@@ -542,7 +542,7 @@ namespace SecurePack.Controls
 
                 // The dialog is owned by the parent form, so the control must sit on a form. Any
                 // failure, including a missing parent form, ends in the generic error message.
-                X509Certificate2UI.DisplayCertificate(cert, this.ParentForm.Handle);
+                SecurePackLibrary.Cert.ShowCertDetailSystemDialog(this._SelectionSingle, this.ParentForm.Handle);
             }
             catch
             {

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using SBX509;
 using SecurePack.Controls;
+using SecurePackLibrary;
 using SecurePackLibrary.Verification;
 
 namespace SecurePack.Controls

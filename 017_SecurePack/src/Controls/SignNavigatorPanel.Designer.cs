@@ -22,11 +22,11 @@ namespace SecurePack.Controls
       this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
       this.pnlUsers = new Infragistics.Win.Misc.UltraPanel();
       this.ultraPanel3 = new Infragistics.Win.Misc.UltraPanel();
-      this.chkUseCustomDateRange = new SecurePack.CheckEditor();
-      this.dtpDateFrom = new SecurePack.DateTimePicker();
-      this.dtpDateTo = new SecurePack.DateTimePicker();
-      this.lblSignActionsActualView = new SecurePack.Label();
-      this.lblSignActionsTotal = new SecurePack.Label();
+      this.chkUseCustomDateRange = new SecurePack.Controls.CheckEditor();
+      this.dtpDateFrom = new SecurePack.Controls.DateTimePicker();
+      this.dtpDateTo = new SecurePack.Controls.DateTimePicker();
+      this.lblSignActionsActualView = new SecurePack.Controls.Label();
+      this.lblSignActionsTotal = new SecurePack.Controls.Label();
       ((System.ComponentModel.ISupportInitialize)(this.cbUsers)).BeginInit();
       this.ultraPanel1.ClientArea.SuspendLayout();
       this.ultraPanel1.SuspendLayout();
@@ -198,9 +198,9 @@ namespace SecurePack.Controls
 
     private Label lblSignActionsTotal;
     private DateTimePicker dtpDateFrom;
-    private SecurePack.DateTimePicker dtpDateTo;
-    private SecurePack.Label lblSignActionsActualView;
-    private SecurePack.CheckEditor chkUseCustomDateRange;
+    private SecurePack.Controls.DateTimePicker dtpDateTo;
+    private SecurePack.Controls.Label lblSignActionsActualView;
+    private SecurePack.Controls.CheckEditor chkUseCustomDateRange;
     private Infragistics.Win.UltraWinEditors.UltraComboEditor cbUsers;
     private Infragistics.Win.Misc.UltraLabel ultraLabel1;
     private Infragistics.Win.Misc.UltraPanel ultraPanel1;

@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Constants = SecurePackLibrary.Core.Constants;
 
 namespace SecurePack.Controls
 {
@@ -160,8 +161,8 @@ namespace SecurePack.Controls
       }
       else
       {
-        dtpDateFrom._SetBackgroundColor();
-        dtpDateTo._SetBackgroundColor();
+        dtpDateFrom._SetBackgroundColor(null);
+        dtpDateTo._SetBackgroundColor(null);
       }
     }
 

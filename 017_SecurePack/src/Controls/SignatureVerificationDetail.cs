@@ -115,7 +115,7 @@ namespace SecurePack.Controls
                     var fileNode = ultraTree1.Nodes.Add((++row_number).ToString(), GetFormattedValue("Soubor s podpisem: ",
                         Path.GetFileName(sig.FileName), false, Color.Blue, Color.Black, Color.Red));
                     fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Výsledek ověření: ", sig.VerificationResultMsg,
-                        sig.VerificationResult != SigVerification.VerificationResultEnum.Success));
+                        sig.VerificationResult != SigVerification.VerificationResultEnum.Ok));
                     fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ", sig.IsIntegrity ? "Ano" : "Ne",
                         !sig.IsIntegrity));
                     var htsNode = fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Seznam interních časových razítek", ""));
@@ -136,7 +136,7 @@ namespace SecurePack.Controls
                                     {
                                         var hts = htsNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Interní časové razítko", ""));
                                         hts.Nodes.Add((++row_number).ToString(), GetFormattedValue("Výsledek ověření: ", v.VerificationResultMsg,
-                                            v.VerificationResult != SigVerification.VerificationResultEnum.Success));
+                                            v.VerificationResult != SigVerification.VerificationResultEnum.Ok));
                                         hts.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ", v.IsIntegrity ? "Ano" : "Ne",
                                             !v.IsIntegrity));
                                         hts.Nodes.Add((++row_number).ToString(), GetFormattedValue("Čas: ",
@@ -156,7 +156,7 @@ namespace SecurePack.Controls
                                             GetFormattedValue("Miniatura: ", Cert.GetCertThumbprint(v.SignerCertValidation.Cert)));
                                         // Detail rows appear only on Success. The signer
                                         // certificates below also accept Warning.
-                                        if (v.SignerCertValidation.CertResult == CertValidation.CertResultEnum.Success)
+                                        if (v.SignerCertValidation.CertResult == CertValidation.CertResultEnum.Ok)
                                         {
                                             htsSigner.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ",
                                                 v.SignerCertValidation.IsIntegrity ? "Ano" : "Ne", !v.SignerCertValidation.IsIntegrity));
@@ -206,7 +206,7 @@ namespace SecurePack.Controls
                                     GetFormattedValue("Jméno podepisovatele: ", certVal.Cert.SubjectName.CommonName));
                                 certSigner.Nodes.Add((++row_number).ToString(),
                                     GetFormattedValue("Miniatura: ", Cert.GetCertThumbprint(certVal.Cert)));
-                                if (certVal.CertResult == CertValidation.CertResultEnum.Success || certVal.CertResult == CertValidation.CertResultEnum.Warning)
+                                if (certVal.CertResult == CertValidation.CertResultEnum.Ok || certVal.CertResult == CertValidation.CertResultEnum.Warning)
                                 {
                                     certSigner.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ",
                                         certVal.IsIntegrity ? "Ano" : "Ne", !certVal.IsIntegrity));
@@ -263,7 +263,7 @@ namespace SecurePack.Controls
                         var fileNode = ultraTree1.Nodes.Add((++row_number).ToString(), GetFormattedValue("Externí časové razítko: ",
                             Path.GetFileName(tms.FileName), false, Color.Green, Color.Black, Color.Red));
                         fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Výsledek ověření: ", tms.VerificationResultMsg,
-                            tms.VerificationResult != SigVerification.VerificationResultEnum.Success));
+                            tms.VerificationResult != SigVerification.VerificationResultEnum.Ok));
                         fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ", tms.IsIntegrity ? "Ano" : "Ne",
                             !tms.IsIntegrity));
                         fileNode.Nodes.Add((++row_number).ToString(), GetFormattedValue("Čas: ",
@@ -276,7 +276,7 @@ namespace SecurePack.Controls
                             GetFormattedValue("Jméno podepisovatele: ", tms.SignerCertValidation.Cert.SubjectName.CommonName));
                         tmsSigner.Nodes.Add((++row_number).ToString(),
                             GetFormattedValue("Miniatura: ", Cert.GetCertThumbprint(tms.SignerCertValidation.Cert)));
-                        if (tms.SignerCertValidation.CertResult == CertValidation.CertResultEnum.Success)
+                        if (tms.SignerCertValidation.CertResult == CertValidation.CertResultEnum.Ok)
                         {
                             tmsSigner.Nodes.Add((++row_number).ToString(), GetFormattedValue("Integrita zachována: ",
                                 tms.SignerCertValidation.IsIntegrity ? "Ano" : "Ne", !tms.SignerCertValidation.IsIntegrity));

@@ -9,7 +9,7 @@ namespace SecurePack.Controls
     using System.ComponentModel;
     using System.Diagnostics;
     using System.Windows.Forms;
-    using Properties;
+    using Resources = Properties.Resources;
     using System.Drawing;
     using SecurePackCommon.Logging;
     using SecurePackLibrary.Signing;
@@ -190,7 +190,7 @@ namespace SecurePack.Controls
             // With the ResizeAllColumns auto-fit set in InitializeComponent, these widths act as
             // proportions scaled to the grid width.
             bandMultipleSigning.Columns["SigningLocalTime"].Width = 100;
-            bandMultipleSigning.Columns["SigningLocalTime"].Style = ColumnStyle.DateTime;
+            bandMultipleSigning.Columns["SigningLocalTime"].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DateTime;
             bandMultipleSigning.Columns["SigningLocalTime"].Format = "dd.MM.yyyy HH:mm:ss";
             bandMultipleSigning.Columns["SigningLocalTime"].Hidden = false;
 

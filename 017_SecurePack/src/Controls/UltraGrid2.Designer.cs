@@ -99,7 +99,7 @@ namespace SecurePack.Controls {
             }
         }
         private RowSelectionMode m_AlwaysSelectRowAfterInitMode;
-        [Localizable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Browsable(true), Description("Zpusob vyberu zaznamu po bindingu dat"), DefaultValue(Controls.UltraGrid2.RowSelectionMode.none), Category("_Grid")]
+        [Localizable(true), DesignerSerializationVisibility(DesignerSerializationVisibility.Visible), Browsable(true), Description("Zpusob vyberu zaznamu po bindingu dat"), DefaultValue(RowSelectionMode.none), Category("_Grid")]
         public RowSelectionMode _AlwaysSelectRowAfterInitMode {
             get { return m_AlwaysSelectRowAfterInitMode; }
             set { m_AlwaysSelectRowAfterInitMode = value; }

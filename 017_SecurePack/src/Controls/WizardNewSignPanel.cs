@@ -7,14 +7,10 @@ using Infragistics.Win.UltraWinTabControl;
 using SecurePackLibrary.Signing;
 using SecurePack.Controls.Settings;
 using SecurePackLibrary;
-using SecurePack.Security;
 using SecurePackCommon.Logging;
 using SBX509;
 using Infragistics.Win.Misc;
 using ListView = SecurePack.Controls.ListView;
-using Accessories;
-using SecurePack.AutorizovanaKonverze.GUI;
-using SecurePackLibrary.AutorizovanaKonverze;
 
 namespace SecurePack.Controls
 {

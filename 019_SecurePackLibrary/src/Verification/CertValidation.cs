@@ -36,7 +36,8 @@ namespace SecurePackLibrary.Verification
             StorageError,
             ChainUnvalidated,
             CannotValidateAgainstRelaibleCRL,
-            UnsupportedCertCountry
+            UnsupportedCertCountry,
+            Warning
         }
 
         public enum CertSpecificationEnum

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SecurePack.OpenJPEG;
 using SecurePackCommon.Logging;
-using ZVCommonLibrary;
 using Infragistics.Win.UltraWinGrid;
 
 namespace SecurePack.Controls.Sign

@@ -42,7 +42,7 @@ namespace SecurePack.Controls.Verification
             this.ListViewUnpaired = new SecurePack.Controls.Verification.PairingListView();
             this.btnPair = new SecurePack.Controls.UltraButton2();
             this.btnUnpair = new SecurePack.Controls.UltraButton2();
-            this.ListViewDocuments = new SecurePack.Controls.Verification.DocumentsListView();
+            this.ListViewDocuments = new SecurePack.Controls.DocumentsListView();
             this.ultraToolTipManager1 = new Infragistics.Win.UltraWinToolTip.UltraToolTipManager(this.components);
             this.pnlButtonsPanel.ClientArea.SuspendLayout();
             this.pnlButtonsPanel.SuspendLayout();

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 
 using SecurePackLibrary.Verification;
-using SecurePackLibrary.Verification.MultipleVerification;
+using static SecurePackLibrary.Verification.MultipleVerification;
 
 namespace SecurePack.Controls.Verification
 {
