@@ -11,7 +11,7 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinDataSource;
 using Infragistics.Win.UltraWinGrid;
 using SecurePack.Logic;
-using SecurePack.Logic.Audit;
+using static SecurePack.Logic.Audit;
 using SecurePackLibrary;
 
 namespace SecurePack.Controls.Audits {
@@ -304,7 +304,7 @@ namespace SecurePack.Controls.Audits {
                         FileMode.Create,
                         FileAccess.Write,
                         FileShare.None)) {
-                    Utils.CopyBufferToStream(auditFile.GetCurrentContent(), file);
+                    SecurePackLibrary.Utils.CopyBufferToStream(auditFile.GetCurrentContent(), file);
                 }
                 // Save "detached" files: digital signature and timestamps
                 foreach (DBOperations.DetachedFile df in auditFile.GetDetachedFiles()) {
@@ -315,7 +315,7 @@ namespace SecurePack.Controls.Audits {
                             FileMode.Create,
                             FileAccess.Write,
                             FileShare.None)) {
-                        Utils.CopyBufferToStream(df.Content, file);
+                        SecurePackLibrary.Utils.CopyBufferToStream(df.Content, file);
                     }
                 }
             } catch (IOException) {
@@ -443,7 +443,7 @@ namespace SecurePack.Controls.Audits {
                         using (
                             var fileToSave
                                 = new FileStream(saveFileDialog.FileName, FileMode.Create, FileAccess.Write, FileShare.None)) {
-                            Utils.CopyBufferToStream(file.GetCurrentContent(), fileToSave);
+                            SecurePackLibrary.Utils.CopyBufferToStream(file.GetCurrentContent(), fileToSave);
                         }
                     } catch (IOException) {
                         MessageBox.Show(
@@ -471,7 +471,7 @@ namespace SecurePack.Controls.Audits {
                 using (
                     var fileToSave
                         = new FileStream(fileSavePath, FileMode.Create, FileAccess.Write, FileShare.None)) {
-                    Utils.CopyBufferToStream(file.GetCurrentContent(), fileToSave);
+                    SecurePackLibrary.Utils.CopyBufferToStream(file.GetCurrentContent(), fileToSave);
                 }
             } catch (IOException) {
                 MessageBox.Show(

@@ -35,12 +35,12 @@ namespace SecurePack.Controls.Settings
         /// </summary>
         private void InitializeComponent()
         {
-            this.btnSelect = new SecurePack.Controls.Settings.UltraButton2();
-            this.btnShowDetail = new SecurePack.Controls.Settings.UltraButton2();
-            this.lblValidFrom = new SecurePack.Controls.Settings.Label();
-            this.lblValidUntil = new SecurePack.Controls.Settings.Label();
-            this.lblOwner = new SecurePack.Controls.Settings.Label();
-            this.lblIssuer = new SecurePack.Controls.Settings.Label();
+            this.btnSelect = new SecurePack.Controls.UltraButton2();
+            this.btnShowDetail = new SecurePack.Controls.UltraButton2();
+            this.lblValidFrom = new SecurePack.Controls.Label();
+            this.lblValidUntil = new SecurePack.Controls.Label();
+            this.lblOwner = new SecurePack.Controls.Label();
+            this.lblIssuer = new SecurePack.Controls.Label();
             this.SuspendLayout();
             // 
             // btnSelect

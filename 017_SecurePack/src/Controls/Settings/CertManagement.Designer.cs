@@ -34,9 +34,9 @@ namespace SecurePack.Controls.Settings
         private void InitializeComponent()
         {
             this.ultraPanel1 = new Infragistics.Win.Misc.UltraPanel();
-            this.certSelectionGrid = new SecurePack.Controls.Settings.CertSelectionGrid();
-            this.showCertBtn = new SecurePack.Controls.Settings.UltraButton2();
-            this.loadDetailBtn = new SecurePack.Controls.Settings.UltraButton2();
+            this.certSelectionGrid = new SecurePack.Controls.CertSelectionGrid();
+            this.showCertBtn = new SecurePack.Controls.UltraButton2();
+            this.loadDetailBtn = new SecurePack.Controls.UltraButton2();
             this.ultraPanel1.ClientArea.SuspendLayout();
             this.ultraPanel1.SuspendLayout();
             this.SuspendLayout();
@@ -59,7 +59,7 @@ namespace SecurePack.Controls.Settings
             this.certSelectionGrid._AllowContextMenu = false;
             this.certSelectionGrid._AllowFiltering = Infragistics.Win.DefaultableBoolean.False;
             this.certSelectionGrid._AllowMultiselect = false;
-            this.certSelectionGrid._AlwaysSelectRowAfterInitMode = SecurePack.Controls.Settings.UltraGrid2.RowSelectionMode.none;
+            this.certSelectionGrid._AlwaysSelectRowAfterInitMode = SecurePack.Controls.UltraGrid2.RowSelectionMode.none;
             this.certSelectionGrid._ShowGroupPanel = false;
             this.certSelectionGrid.Dock = System.Windows.Forms.DockStyle.Fill;
             this.certSelectionGrid.Location = new System.Drawing.Point(0, 0);

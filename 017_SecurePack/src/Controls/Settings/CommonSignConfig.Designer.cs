@@ -39,8 +39,8 @@ namespace SecurePack.Controls.Settings
             this.pbWarningIcon1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.pbWarningIcon2 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.lblAlgorithmWarning = new Infragistics.Win.Misc.UltraLabel();
-            this.cboHashAlgorithm = new SecurePack.Controls.Settings.ComboEditor();
-            this.chkIncludeCertChain = new SecurePack.Controls.Settings.CheckEditor();
+            this.cboHashAlgorithm = new SecurePack.Controls.ComboEditor();
+            this.chkIncludeCertChain = new SecurePack.Controls.CheckEditor();
             this.SuspendLayout();
             // 
             // pbWarningIcon1

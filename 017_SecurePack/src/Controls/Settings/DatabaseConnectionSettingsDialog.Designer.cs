@@ -31,7 +31,7 @@ namespace SecurePack.Controls.Settings
         /// </summary>
         private void InitializeComponent()
         {
-            this.SqlServerSettings = new SecurePack.Controls.Settings.SettingsSqlServerPanel();
+            this.SqlServerSettings = new SecurePack.Controls.SettingsSqlServerPanel();
             this.saveSettingsButton = new Infragistics.Win.Misc.UltraButton();
             this.SuspendLayout();
             // 

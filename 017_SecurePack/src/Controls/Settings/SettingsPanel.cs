@@ -21,7 +21,6 @@ namespace SecurePack.Controls.Settings
         public SettingsPanel()
         {
             InitializeComponent();
-            _LoadSettings();
 
             // These tabs are hidden, but their panels are still created and still follow
             // SetReadOnlyMode.
@@ -33,14 +32,15 @@ namespace SecurePack.Controls.Settings
 
             try
             {
-                // Opened writable so the save can add or delete the startup value. It stays null
-                // if the key is missing or access throws SecurityException.
-                rkApp = Registry.CurrentUser.OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run", true);
+                // Opened writable (created where the host has no such key yet) so the save can add
+                // or delete the startup value. It stays null if access throws SecurityException.
+                rkApp = Registry.CurrentUser.CreateSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Run");
             }
             catch (System.Security.SecurityException ex)
             {
                 Log.Error(ex);
             }
+            _LoadSettings();
         }
 
         [DefaultValue(false)]
@@ -155,13 +155,6 @@ namespace SecurePack.Controls.Settings
                 MessageBox.Show("Nemáte práva zápisu do registru Windows!", "Chyba", MessageBoxButtons.OK, MessageBoxIcon.Stop);
             }
 
-            m_Config.InitialConfigSavedByUser = true;
-            // The result of Save is what the method returns if every check below passes.
-            result = m_Config.Save();
-            // The main form gets the same ConfigUser instance, so later changes to m_Config are
-            // visible there too.
-            SMainForm._Instance._ConfigUser = m_Config;
-
             // A missing certificate only warns. Yes continues to the remaining checks and No
             // returns false.
             if (string.IsNullOrEmpty(m_Config.Config.Signature.SignerCertificate.CurrentCertThumbprint))
@@ -225,6 +218,13 @@ namespace SecurePack.Controls.Settings
                 return false;
             }
 
+            m_Config.InitialConfigSavedByUser = true;
+            // Saved only once every check above has passed.
+            result = m_Config.Save();
+            // The main form gets the same ConfigUser instance, so later changes to m_Config are
+            // visible there too.
+            SMainForm._Instance._ConfigUser = m_Config;
+
             return result;
         }
 
@@ -242,8 +242,7 @@ namespace SecurePack.Controls.Settings
             SMainForm._Instance._ConfigUser = SecurePack.ConfigUser.Load(SMainForm._Instance._ConfigUser.UserGuid);
             m_Config = SMainForm._Instance._ConfigUser;
 
-            // rkApp stays null until the constructor opens the Run key after this load. Any load
-            // without it sets StartWithWindows to false.
+            // Any load without the Run key sets StartWithWindows to false.
             if (rkApp != null && rkApp.GetValue("MeldeVik") != null)
             {
                 m_Config.Config.Misc.StartWithWindows = true;
