@@ -5,7 +5,7 @@ using System.Windows.Forms;
 namespace SecurePack.Controls
 {
     /// <summary>
-    /// Progress view of the podepisování: the file being processed and the share of files done.
+    /// Progress view of signing: the file being processed and the share of files done.
     /// </summary>
     public class SignProgressPanel : UserControl
     {
@@ -16,6 +16,14 @@ namespace SecurePack.Controls
         public SignProgressPanel()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The heading above the progress, for the verification's view.
+        /// </summary>
+        protected string HeaderText
+        {
+            set { lblHeaderText.Text = value; }
         }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
