@@ -1,9 +1,7 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Reflection.Emit;
 using System.Threading;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinExplorerBar;
@@ -14,10 +12,8 @@ using Xunit;
 namespace SecurePack.Tests
 {
   /// <summary>
-  /// Starts the program through its entry point, as its exe starts, on a fresh profile: in a child process with its
-  /// own HOME and temp folder and, in a mount namespace of its own (unshare), a private folder over the machine-wide
-  /// one (/usr/share/MeldeVik on Mono). In the child, Drive answers the start's dialogs as a user would and reports
-  /// the main window.
+  /// Starts the program through its entry point, as its exe starts, on a fresh profile (ChildProgram). In the child,
+  /// Drive answers the start's dialogs as a user would and reports the main window.
   /// </summary>
   public class StartupTests
   {
@@ -27,7 +23,7 @@ namespace SecurePack.Tests
     public void FirstStartMakesTheAccountAndEachStartLogsInToTheMainWindowWithItsGroups()
     {
       string dir = Path.Combine(Path.GetTempPath(), "SecurePack.Tests.Startup." + Guid.NewGuid().ToString("N"));
-      string host = MakeHost(dir);
+      string host = ChildProgram.Host(dir, typeof(StartupDriver).GetMethod(nameof(StartupDriver.Drive)));
       string main = "main window: MeldeVik - " + FullName + " [" + Login + "]\n"
         + "groups: groupSign groupVerification groupCustomCaManager groupCaManager groupCertificationManagement groupPdf\n"
         + "books: 0 0\n";
@@ -48,49 +44,11 @@ namespace SecurePack.Tests
       }
     }
 
-    /// <summary>
-    /// An exe in dir whose Main calls StartupDriver.Drive, with the tests' config (the program's log4net section).
-    /// </summary>
-    static string MakeHost(string dir)
-    {
-      Directory.CreateDirectory(dir);
-      var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("StartupHost"), AssemblyBuilderAccess.Save, dir);
-      var type = builder.DefineDynamicModule("StartupHost", "StartupHost.exe").DefineType("Program", TypeAttributes.Public | TypeAttributes.Abstract | TypeAttributes.Sealed);
-      var main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
-      main.SetCustomAttribute(new CustomAttributeBuilder(typeof(STAThreadAttribute).GetConstructor(Type.EmptyTypes), new object[0]));
-      var il = main.GetILGenerator();
-      il.Emit(OpCodes.Call, typeof(StartupDriver).GetMethod(nameof(StartupDriver.Drive)));
-      il.Emit(OpCodes.Ret);
-      type.CreateType();
-      builder.SetEntryPoint(main);
-      builder.Save("StartupHost.exe");
-      File.Copy(typeof(StartupTests).Assembly.Location + ".config", Path.Combine(dir, "StartupHost.exe.config"));
-      return Path.Combine(dir, "StartupHost.exe");
-    }
-
     static string Run(string host, string dir)
     {
-      string programData = Path.Combine(dir, "ProgramData");
-      Directory.CreateDirectory(programData);
-      var info = new ProcessStartInfo("unshare", "-rm sh -c 'mkdir -p /usr/share/MeldeVik && mount --bind \"$0\" /usr/share/MeldeVik && exec mono --debug \"$1\"' \"" + programData + "\" \"" + host + "\"")
-      {
-        UseShellExecute = false,
-        RedirectStandardOutput = true,
-      };
-      info.EnvironmentVariables["HOME"] = Path.Combine(dir, "home");
-      info.EnvironmentVariables["TMPDIR"] = Directory.CreateDirectory(Path.Combine(dir, "tmp")).FullName;
-      info.EnvironmentVariables["MONO_PATH"] = AppDomain.CurrentDomain.BaseDirectory;
-      info.EnvironmentVariables.Remove("XDG_DATA_HOME");
-      info.EnvironmentVariables.Remove("XDG_CONFIG_HOME");
-      using (Process process = Process.Start(info))
-      {
-        var output = process.StandardOutput.ReadToEndAsync();
-        if (!process.WaitForExit(180000))
-          process.Kill();
-        process.WaitForExit();
-        Assert.True(process.ExitCode == 0, output.Result);
-        return output.Result;
-      }
+      string output;
+      Assert.True(ChildProgram.Run(dir, host, new string[0], out output) == 0, output);
+      return output;
     }
   }
 
