@@ -246,6 +246,14 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 });
             });
             uiElement = root;
+            // An overflow area left empty (every group large, the quick-customize button taken away) is not shown.
+            UIElement overflowArea = root.GetDescendant(typeof(NavigationOverflowButtonAreaUIElement));
+            if (overflowArea != null && !overflowArea.ChildElements.Any())
+            {
+                root.ChildElements.Remove(overflowArea);
+                foreach (UIElement button in root.ChildElements) button.Rect = new Rectangle(button.Rect.X, button.Rect.Y + OverflowHeight, button.Rect.Width, button.Rect.Height);
+                buttonsTop += OverflowHeight;
+            }
 
             foreach (UltraExplorerBarGroup group in groups)
             {

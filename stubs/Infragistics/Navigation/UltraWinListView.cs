@@ -425,6 +425,7 @@ namespace Infragistics.Win.UltraWinListView
         private readonly ItemSettings itemSettings;
         private UltraListViewStyle view;
         private bool changingSelection;
+        private List<UltraListViewItem> reportedSelection = new List<UltraListViewItem>();
 
         public UltraListView()
         {
@@ -558,7 +559,8 @@ namespace Infragistics.Win.UltraWinListView
             {
                 changingSelection = false;
             }
-            if (!before.SequenceEqual(selectedItems)) OnItemSelectionChanged();
+            reportedSelection = selectedItems.ToList();
+            if (!before.SequenceEqual(reportedSelection)) OnItemSelectionChanged();
         }
 
         private void OnItemSelectionChanged()
@@ -566,10 +568,36 @@ namespace Infragistics.Win.UltraWinListView
             if (ItemSelectionChanged != null) ItemSelectionChanged(this, new ItemSelectionChangedEventArgs());
         }
 
+        /// <summary>
+        /// A change by the user is reported once the mouse or key message is handled, and only if the
+        /// selection then differs from the one reported last: a click on another item passes through an
+        /// empty selection.
+        /// </summary>
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
-            if (!changingSelection) OnItemSelectionChanged();
+            if (changingSelection) return;
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)ReportUserSelection);
+            else ReportUserSelection();
+        }
+
+        private void ReportUserSelection()
+        {
+            if (IsDisposed || reportedSelection.SequenceEqual(selectedItems)) return;
+            reportedSelection = selectedItems.ToList();
+            OnItemSelectionChanged();
+        }
+
+        /// <summary>
+        /// Lays the list out again when it shows: Mono's list view, laid out while hidden, leaves its
+        /// column header under the items.
+        /// </summary>
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (!Visible) return;
+            BeginUpdate();
+            EndUpdate();
         }
 
         protected override void OnMouseDoubleClick(MouseEventArgs e)

@@ -101,6 +101,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void Flush()
         {
             if (!dirty || grid.DisplaySuspended) return;
+            TakeSelection();
             dirty = false;
             Build();
         }
@@ -530,7 +531,8 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         internal void SyncActiveRow()
         {
-            if (grid.IsHandleCreated) grid.BeginInvoke((MethodInvoker)ApplyActiveRow);
+            if (grid.Disposing || grid.IsDisposed || !grid.IsHandleCreated) return;
+            grid.BeginInvoke((MethodInvoker)ApplyActiveRow);
         }
 
         private void ApplyActiveRow()
@@ -572,16 +574,22 @@ namespace Infragistics.Win.UltraWinGrid
             // The view clears its rows while the grid is disposed; nothing is left to select then.
             if (syncing || selectionPosted || grid.Disposing || grid.IsDisposed || !grid.IsHandleCreated) return;
             selectionPosted = true;
-            grid.BeginInvoke((MethodInvoker)delegate
-            {
-                selectionPosted = false;
-                if (grid.IsDisposed || dirty) return;
-                List<DataGridViewRow> lines = view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).ToList();
-                List<UltraGridRow> rows = lines.Select(r => r.Tag as UltraGridRow).Where(r => r != null && !(r is GroupByRow)).ToList();
-                // A click on the filter row, a band header or a group-by row keeps the selection.
-                if (rows.Count == 0 && lines.Count > 0) SyncSelection();
-                else grid.ChangeSelection(Layout.Override.SelectTypeRow == SelectType.None ? new List<UltraGridRow>() : rows);
-            });
+            grid.BeginInvoke((MethodInvoker)TakeSelection);
+        }
+
+        /// <summary>
+        /// Gives the grid the rows the user selected in the view, once the view's event is handled;
+        /// a rebuild of the view takes them first, as it shows the grid's selection again.
+        /// </summary>
+        private void TakeSelection()
+        {
+            if (!selectionPosted || grid.IsDisposed) return;
+            selectionPosted = false;
+            List<DataGridViewRow> lines = view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).ToList();
+            List<UltraGridRow> rows = lines.Select(r => r.Tag as UltraGridRow).Where(r => r != null && !(r is GroupByRow)).ToList();
+            // A click on the filter row, a band header or a group-by row keeps the selection.
+            if (rows.Count == 0 && lines.Count > 0) SyncSelection();
+            else grid.ChangeSelection(Layout.Override.SelectTypeRow == SelectType.None ? new List<UltraGridRow>() : rows);
         }
 
         #endregion

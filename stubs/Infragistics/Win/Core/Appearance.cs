@@ -224,11 +224,12 @@ namespace Infragistics.Win
         }
 
         /// <summary>
-        /// Fills the rectangle with the back colour, or the gradient to BackColor2, and draws the border.
+        /// Fills the rectangle with the back colour, or the gradient to BackColor2, and draws the border;
+        /// nothing without a back colour.
         /// </summary>
-        internal bool PaintBackground(Graphics g, Rectangle rect, UIElementBorderStyle borderStyle)
+        internal void PaintBackground(Graphics g, Rectangle rect, UIElementBorderStyle borderStyle)
         {
-            if (rect.Width <= 0 || rect.Height <= 0 || backColor.IsEmpty) return false;
+            if (rect.Width <= 0 || rect.Height <= 0 || backColor.IsEmpty) return;
             if (!backColor2.IsEmpty && backGradientStyle != GradientStyle.Default && backGradientStyle != GradientStyle.None)
             {
                 float angle = backGradientStyle == GradientStyle.Horizontal ? 0f : 90f;
@@ -248,7 +249,6 @@ namespace Infragistics.Win
                     g.DrawRectangle(pen, rect.X, rect.Y, rect.Width - 1, rect.Height - 1);
                 }
             }
-            return true;
         }
 
         private void OnChanged()

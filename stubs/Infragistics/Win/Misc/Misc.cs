@@ -48,10 +48,13 @@ namespace Infragistics.Win.Misc
             set { borderStyleOuter = value; Invalidate(); }
         }
 
+        /// <summary>
+        /// Under a back colour that is not opaque the parent's background shows.
+        /// </summary>
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (!appearance.HasAppearance || !appearance.Appearance.PaintBackground(e.Graphics, ClientRectangle, borderStyleOuter))
-                base.OnPaintBackground(e);
+            if (!appearance.HasAppearance || appearance.Appearance.BackColor.A < 255) base.OnPaintBackground(e);
+            if (appearance.HasAppearance) appearance.Appearance.PaintBackground(e.Graphics, ClientRectangle, borderStyleOuter);
         }
     }
 
@@ -82,6 +85,17 @@ namespace Infragistics.Win.Misc
         public IUIElementDrawFilter DrawFilter { get; set; }
 
         protected override bool ShowFocusCues { get { return ShowFocusRect && DrawFilter == null && base.ShowFocusCues; } }
+
+        /// <summary>
+        /// Mono lays a button's text out 4 px inside its edges and leaves out a line that does not fit
+        /// there: a low button's text is drawn here over its whole height.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null && TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, Enabled ? ForeColor : SystemColors.GrayText, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter | TextFormatFlags.SingleLine);
+        }
     }
 
     /// <summary>
@@ -110,8 +124,8 @@ namespace Infragistics.Win.Misc
 
         protected override void OnPaintBackground(PaintEventArgs e)
         {
-            if (!appearance.HasAppearance || !appearance.Appearance.PaintBackground(e.Graphics, ClientRectangle, borderStyle))
-                base.OnPaintBackground(e);
+            if (!appearance.HasAppearance || appearance.Appearance.BackColor.A < 255) base.OnPaintBackground(e);
+            if (appearance.HasAppearance) appearance.Appearance.PaintBackground(e.Graphics, ClientRectangle, borderStyle);
         }
     }
 
