@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using System.IO;
 using Org.BouncyCastle.Asn1;
+using SBPKCS7;
 
 namespace SBASN1Tree
 {
@@ -31,13 +32,9 @@ namespace SBASN1Tree
         public bool LoadFromStream(Stream stream, long size)
         {
             fields.Clear();
-            byte[] data = new byte[size];
-            int read = 0, n;
-            while (read < size && (n = stream.Read(data, read, (int)size - read)) > 0)
-                read += n;
             try
             {
-                using (Asn1InputStream input = new Asn1InputStream(new MemoryStream(data, 0, read, false)))
+                using (Asn1InputStream input = new Asn1InputStream(SignedDataHelper.Read(stream, size)))
                 {
                     Asn1Object value;
                     while ((value = input.ReadObject()) != null)

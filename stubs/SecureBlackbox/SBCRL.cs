@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using Org.BouncyCastle.X509;
+using SBPKCS7;
 using SBX509;
 
 namespace SBCRL
@@ -26,7 +27,7 @@ namespace SBCRL
         /// </summary>
         public int LoadFromStream(Stream stream, int count)
         {
-            byte[] data = Read(stream, count);
+            byte[] data = SignedDataHelper.Read(stream, count);
             if (data.Length == 0 || data[0] != 0x30)
                 return ErrorInvalidFormat;
             return Load(data);
@@ -37,7 +38,7 @@ namespace SBCRL
         /// </summary>
         public int LoadFromStreamPEM(Stream stream, string password, int count)
         {
-            string text = Encoding.ASCII.GetString(Read(stream, count));
+            string text = Encoding.ASCII.GetString(SignedDataHelper.Read(stream, count));
             if (text.IndexOf("-----BEGIN", StringComparison.Ordinal) < 0)
                 return ErrorInvalidFormat;
             return Load(Encoding.ASCII.GetBytes(text));
@@ -116,20 +117,6 @@ namespace SBCRL
                 foreach (X509CrlEntry entry in entries)
                     items.Add(new TElRevocationItem(entry));
             return 0;
-        }
-
-        static byte[] Read(Stream stream, int count)
-        {
-            MemoryStream data = new MemoryStream();
-            byte[] buffer = new byte[8192];
-            long left = count > 0 ? count : long.MaxValue;
-            int n;
-            while (left > 0 && (n = stream.Read(buffer, 0, (int)Math.Min(buffer.Length, left))) > 0)
-            {
-                data.Write(buffer, 0, n);
-                left -= n;
-            }
-            return data.ToArray();
         }
     }
 

@@ -88,18 +88,11 @@ namespace SBMessages
                 List<SignerInformation> stamped = new List<SignerInformation>();
                 foreach (SignerInformation signer in signedData.GetSignerInfos().GetSigners())
                 {
-                    TElHashFunction hash = new TElHashFunction(TSPClient.HashAlgorithm, null);
-                    hash.Update(signer.GetSignature());
-                    int serverResult, failureInfo;
                     byte[] token;
-                    int result = TSPClient.Timestamp(hash.Finish(), out serverResult, out failureInfo, out token);
+                    int result = TSPClient.TimestampData(signer.GetSignature(), out token);
                     if (result != 0)
                         return result;
-                    Org.BouncyCastle.Asn1.Cms.Attribute attribute = new Org.BouncyCastle.Asn1.Cms.Attribute(
-                        PkcsObjectIdentifiers.IdAASignatureTimeStampToken, new DerSet(Asn1Object.FromByteArray(token)));
-                    AttributeTable unsigned = signer.UnsignedAttributes == null ? new AttributeTable(new Asn1EncodableVector(attribute))
-                        : signer.UnsignedAttributes.Add(attribute.AttrType, attribute.AttrValues[0]);
-                    stamped.Add(SignerInformation.ReplaceUnsignedAttributes(signer, unsigned));
+                    stamped.Add(SignedDataHelper.AddTimestamp(signer, token));
                 }
                 signedData = CmsSignedData.ReplaceSigners(signedData, new SignerInformationStore(stamped));
             }
@@ -216,7 +209,7 @@ namespace SBMessages
                 IDigest digest;
                 try
                 {
-                    digest = DigestUtilities.GetDigest(signer.DigestAlgOid);
+                    digest = DigestUtilities.GetDigest(signer.DigestAlgorithmID.Algorithm);
                 }
                 catch (SecurityUtilityException)
                 {
@@ -241,11 +234,7 @@ namespace SBMessages
                 foreach (Asn1Encodable token in SignedDataHelper.GetTimestampTokens(signer))
                 {
                     TElClientTSPInfo info = new TElClientTSPInfo();
-                    if (info.ParseCMS(token.GetEncoded(Asn1Encodable.Der)) != 0)
-                        return MessageErrors.BadTimestamp;
-                    TElHashFunction hash = new TElHashFunction(info.HashAlgorithm, null);
-                    hash.Update(signer.GetSignature());
-                    if (!hash.Finish().SequenceEqual(info.MessageImprint))
+                    if (info.ParseCMS(token.GetEncoded(Asn1Encodable.Der)) != 0 || !info.Covers(signer.GetSignature()))
                         return MessageErrors.BadTimestamp;
                 }
             }
@@ -339,6 +328,18 @@ namespace SBPKCS7
         public static List<BcCertificate> GetCertificates(CmsSignedData signedData)
         {
             return signedData.GetCertificates().EnumerateMatches(null).ToList();
+        }
+
+        /// <summary>
+        /// The signer with the token added as a signature-time-stamp unsigned attribute.
+        /// </summary>
+        public static SignerInformation AddTimestamp(SignerInformation signer, byte[] token)
+        {
+            Org.BouncyCastle.Asn1.Cms.Attribute attribute = new Org.BouncyCastle.Asn1.Cms.Attribute(
+                PkcsObjectIdentifiers.IdAASignatureTimeStampToken, new DerSet(Asn1Object.FromByteArray(token)));
+            AttributeTable unsigned = signer.UnsignedAttributes == null ? new AttributeTable(new Asn1EncodableVector(attribute))
+                : signer.UnsignedAttributes.Add(attribute.AttrType, attribute.AttrValues[0]);
+            return SignerInformation.ReplaceUnsignedAttributes(signer, unsigned);
         }
 
         /// <summary>

@@ -37,10 +37,6 @@ namespace SBPDF
     /// </summary>
     public class EElPDFParseError : Exception
     {
-        public EElPDFParseError(string message) : base(message)
-        {
-        }
-
         public EElPDFParseError(string message, Exception inner) : base(message, inner)
         {
         }
@@ -62,7 +58,7 @@ namespace SBPDF
     /// </summary>
     public class TElPDFDocument : IDisposable
     {
-        const int SignatureTypeMDP = 2;
+        internal const int SignatureTypeMDP = 2;
 
         Stream stream;
         byte[] data;
@@ -366,7 +362,7 @@ namespace SBPDF
                     PdfDictionary parameters = reference.GetAsDict(PdfName.Transformparams);
                     PdfNumber p = parameters == null ? null : parameters.GetAsNumber(PdfName.P);
                     int permissions = p == null ? 2 : p.IntValue;
-                    signature.SignatureType = 2;
+                    signature.SignatureType = TElPDFDocument.SignatureTypeMDP;
                     signature.AllowedChanges = permissions == 3 ? 3 : permissions == 2 ? 1 : 0;
                 }
             }

@@ -10,7 +10,6 @@ using System.Linq;
 using iTextSharp.text.pdf;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.Cms;
-using Org.BouncyCastle.Asn1.Pkcs;
 using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Utilities.Collections;
 using SBCustomCertStorage;
@@ -143,16 +142,11 @@ namespace SBPDFSecurity
             if (TSPClient != null)
             {
                 SignerInformation signerInfo = signedData.GetSignerInfos().GetSigners().First();
-                TElHashFunction hash = new TElHashFunction(TSPClient.HashAlgorithm, null);
-                hash.Update(signerInfo.GetSignature());
-                int serverResult, failureInfo;
                 byte[] token;
-                int error = TSPClient.Timestamp(hash.Finish(), out serverResult, out failureInfo, out token);
+                int error = TSPClient.TimestampData(signerInfo.GetSignature(), out token);
                 if (error != 0)
                     throw new InvalidOperationException("Time stamping failed with error " + error);
-                AttributeTable stamp = new AttributeTable(new Asn1EncodableVector(new Org.BouncyCastle.Asn1.Cms.Attribute(
-                    PkcsObjectIdentifiers.IdAASignatureTimeStampToken, new DerSet(Asn1Object.FromByteArray(token)))));
-                signedData = CmsSignedData.ReplaceSigners(signedData, new SignerInformationStore(SignerInformation.ReplaceUnsignedAttributes(signerInfo, stamp)));
+                signedData = CmsSignedData.ReplaceSigners(signedData, new SignerInformationStore(SignedDataHelper.AddTimestamp(signerInfo, token)));
             }
             return signedData.GetEncoded(Asn1Encodable.Der);
         }
@@ -173,9 +167,7 @@ namespace SBPDFSecurity
                 valid = info.ParseCMS(contents) == 0;
                 if (valid)
                 {
-                    TElHashFunction hash = new TElHashFunction(info.HashAlgorithm, null);
-                    hash.Update(signedBytes);
-                    valid = hash.Finish().SequenceEqual(info.MessageImprint);
+                    valid = info.Covers(signedBytes);
                     SigningTime = info.Time;
                 }
                 timestamps.Add(info);

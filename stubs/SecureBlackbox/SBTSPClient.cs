@@ -4,6 +4,7 @@ using System;
 using System.IO;
 using System.Linq;
 using Org.BouncyCastle.Asn1;
+using Org.BouncyCastle.Asn1.Pkcs;
 using Org.BouncyCastle.Asn1.Tsp;
 using Org.BouncyCastle.Cms;
 using Org.BouncyCastle.Math;
@@ -11,6 +12,7 @@ using Org.BouncyCastle.Security;
 using Org.BouncyCastle.Tsp;
 using SBCustomCertStorage;
 using SBHashFunction;
+using SBMessages;
 using SBPKCS7;
 using SBX509;
 using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
@@ -96,9 +98,20 @@ namespace SBTSPClient
                 return TSPErrors.WrongNonce;
             reply = token.GetEncoded();
             int parsed = TSPInfo.ParseCMS(reply);
-            if (parsed == TElClientTSPInfo.NoCertificate)
+            if (parsed == MessageErrors.NoCertificate)
                 return TSPErrors.NoCertificates;
             return parsed == 0 ? 0 : TSPErrors.WrongData;
+        }
+
+        /// <summary>
+        /// Time-stamps the data: its hash with HashAlgorithm goes to Timestamp.
+        /// </summary>
+        internal int TimestampData(byte[] data, out byte[] reply)
+        {
+            TElHashFunction hash = new TElHashFunction(HashAlgorithm, null);
+            hash.Update(data);
+            int serverResult, failureInfo;
+            return Timestamp(hash.Finish(), out serverResult, out failureInfo, out reply);
         }
 
         /// <summary>
@@ -176,11 +189,6 @@ namespace SBTSPClient
     /// </summary>
     public class TElClientTSPInfo
     {
-        internal const int NoCertificate = 8194;
-        const int InvalidFormat = 8198;
-        const int InvalidSignature = 8204;
-        const int UnsupportedDigestAlgorithm = 8212;
-
         TElX509Certificate signerCertificate;
 
         /// <summary>
@@ -200,7 +208,7 @@ namespace SBTSPClient
 
             CmsSignedData signedData;
             if (!SignedDataHelper.TryParse(data, out signedData) || signedData.SignedContent == null
-                || !PkcsObjectIdentifiersTstInfo.Equals(signedData.SignedContentType))
+                || !PkcsObjectIdentifiers.IdCTTstInfo.Equals(signedData.SignedContentType))
                 return -1;
             SignerInformation signer;
             try
@@ -213,7 +221,7 @@ namespace SBTSPClient
             }
             catch (Exception ex) when (ex is IOException || ex is ArgumentException || ex is InvalidCastException || ex is InvalidOperationException)
             {
-                return InvalidFormat;
+                return MessageErrors.InvalidFormat;
             }
             foreach (BcCertificate certificate in SignedDataHelper.GetCertificates(signedData))
             {
@@ -223,20 +231,28 @@ namespace SBTSPClient
                     signerCertificate = Certificates.get_Certificates(Certificates.Count - 1);
             }
             if (HashAlgorithm < 0)
-                return UnsupportedDigestAlgorithm;
+                return MessageErrors.UnsupportedDigestAlgorithm;
             if (signerCertificate == null)
-                return NoCertificate;
+                return MessageErrors.NoCertificate;
             try
             {
-                return signer.Verify(signerCertificate.Certificate) ? 0 : InvalidSignature;
+                return signer.Verify(signerCertificate.Certificate) ? 0 : MessageErrors.InvalidSignature;
             }
             catch (Exception ex) when (ex is CmsException || ex is InvalidOperationException)
             {
-                return InvalidSignature;
+                return MessageErrors.InvalidSignature;
             }
         }
 
-        static readonly DerObjectIdentifier PkcsObjectIdentifiersTstInfo = Org.BouncyCastle.Asn1.Pkcs.PkcsObjectIdentifiers.IdCTTstInfo;
+        /// <summary>
+        /// The token's imprint is the hash of the data.
+        /// </summary>
+        internal bool Covers(byte[] data)
+        {
+            TElHashFunction hash = new TElHashFunction(HashAlgorithm, null);
+            hash.Update(data);
+            return hash.Finish().SequenceEqual(MessageImprint);
+        }
 
         /// <summary>
         /// The token's generation time (UTC); default(DateTime) before a token is parsed.

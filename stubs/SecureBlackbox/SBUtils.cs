@@ -9,14 +9,11 @@ namespace SBUtils
 {
     public static class __Global
     {
-        static string licenseKey;
-
         /// <summary>
-        /// Keeps the key the program passes. The stand-in makes no key and checks none.
+        /// Takes the key the program passes; the stand-in makes no key and checks none.
         /// </summary>
         public static void SetLicenseKey(string key)
         {
-            licenseKey = key;
         }
 
         /// <summary>
@@ -37,10 +34,6 @@ namespace SBUtils
     /// </summary>
     public class EConvertError : Exception
     {
-        public EConvertError(string message) : base(message)
-        {
-        }
-
         public EConvertError(string message, Exception inner) : base(message, inner)
         {
         }
@@ -80,8 +73,7 @@ namespace SBRandom
             byte[] buf = new byte[4];
             lock (rng)
                 rng.GetBytes(buf);
-            uint value = BitConverter.ToUInt32(buf, 0);
-            return max == 0 ? value : value % max;
+            return BitConverter.ToUInt32(buf, 0) % max;
         }
     }
 }
@@ -93,17 +85,3 @@ namespace SBUtilsCore { internal static class NamespaceMarker { } }
 namespace SBSharedResource { internal static class NamespaceMarker { } }
 namespace SBPublicKeyCrypto { internal static class NamespaceMarker { } }
 namespace SBMIMECommon { internal static class NamespaceMarker { } }
-
-namespace SecureBlackbox
-{
-    /// <summary>
-    /// The error of a member whose work is not yet written in this stand-in.
-    /// </summary>
-    internal static class NotWritten
-    {
-        public static NotImplementedException Error(string what)
-        {
-            return new NotImplementedException(what + " is not yet written in the SecureBlackbox stand-in.");
-        }
-    }
-}

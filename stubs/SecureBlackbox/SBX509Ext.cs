@@ -3,6 +3,7 @@
 using System.Collections.Generic;
 using Org.BouncyCastle.Asn1;
 using Org.BouncyCastle.Asn1.X509;
+using SBASN1Tree;
 using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
 
 namespace SBX509Ext
@@ -164,14 +165,7 @@ namespace SBX509Ext
         /// </summary>
         public byte[] PolicyIdentifier
         {
-            get
-            {
-                byte[] encoded = oid.GetEncoded();
-                int start = (encoded[1] & 0x80) == 0 ? 2 : 2 + (encoded[1] & 0x7F);
-                byte[] contents = new byte[encoded.Length - start];
-                System.Array.Copy(encoded, start, contents, 0, contents.Length);
-                return contents;
-            }
+            get { return new TElASN1SimpleTag(oid).Content; }
         }
     }
 }

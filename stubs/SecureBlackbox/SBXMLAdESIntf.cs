@@ -8,7 +8,6 @@ using System.Linq;
 using System.Security.Cryptography.Xml;
 using System.Xml;
 using SBCustomCertStorage;
-using SBHashFunction;
 using SBTSPClient;
 using SBX509;
 using SecureBlackbox;
@@ -112,11 +111,8 @@ namespace SBXMLAdESIntf
         {
             if (timeStamp == null)
                 return;
-            TElHashFunction hash = new TElHashFunction(TSPClient.HashAlgorithm, null);
-            hash.Update(XmlDSig.Canonicalize(writer.SignatureValue, SignedXml.XmlDsigC14NTransformUrl));
-            int serverResult, failureInfo;
             byte[] token;
-            int result = TSPClient.Timestamp(hash.Finish(), out serverResult, out failureInfo, out token);
+            int result = TSPClient.TimestampData(XmlDSig.Canonicalize(writer.SignatureValue, SignedXml.XmlDsigC14NTransformUrl), out token);
             if (result == 0)
                 writer.SetText(timeStamp, Convert.ToBase64String(token));
             else if (IgnoreTimestampFailure)
@@ -189,9 +185,7 @@ namespace SBXMLAdESIntf
                 if (parseResults[i] != 0)
                     return false;
                 XmlElement method = XmlDSig.Child(timestamps[i].Key, "CanonicalizationMethod");
-                TElHashFunction hash = new TElHashFunction(timestamps[i].Value.HashAlgorithm, null);
-                hash.Update(XmlDSig.Canonicalize(signatureValue, method == null ? SignedXml.XmlDsigC14NTransformUrl : method.GetAttribute("Algorithm")));
-                if (!hash.Finish().SequenceEqual(timestamps[i].Value.MessageImprint))
+                if (!timestamps[i].Value.Covers(XmlDSig.Canonicalize(signatureValue, method == null ? SignedXml.XmlDsigC14NTransformUrl : method.GetAttribute("Algorithm"))))
                     return false;
             }
             return true;

@@ -47,7 +47,6 @@ namespace SecureBlackbox
         public const string Ns = SignedXml.XmlDsigNamespaceUrl;
         public const string C14N11 = "http://www.w3.org/2006/12/xml-c14n11";
         public const string C14N11WithComments = C14N11 + "#WithComments";
-        const string RsaSha256 = "http://www.w3.org/2001/04/xmldsig-more#rsa-sha256";
 
         static XmlDSig()
         {
@@ -269,11 +268,6 @@ namespace SecureBlackbox
             signer.BlockUpdate(signedInfo, 0, signedInfo.Length);
             return signer.GenerateSignature();
         }
-
-        public static string SignatureMethod
-        {
-            get { return RsaSha256; }
-        }
     }
 
     /// <summary>
@@ -303,7 +297,7 @@ namespace SecureBlackbox
             Signature.SetAttribute("Id", id);
             SignedInfo = Add(Signature, "SignedInfo");
             Add(SignedInfo, "CanonicalizationMethod").SetAttribute("Algorithm", canonicalizationUri);
-            Add(SignedInfo, "SignatureMethod").SetAttribute("Algorithm", XmlDSig.SignatureMethod);
+            Add(SignedInfo, "SignatureMethod").SetAttribute("Algorithm", SignedXml.XmlDsigRSASHA256Url);
             SignatureValue = Add(Signature, "SignatureValue");
             if (keyCertificate != null)
                 Add(Add(Add(Signature, "KeyInfo"), "X509Data"), "X509Certificate", Convert.ToBase64String(keyCertificate.CertificateBinary));
