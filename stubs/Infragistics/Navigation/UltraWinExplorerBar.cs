@@ -228,13 +228,13 @@ namespace Infragistics.Win.UltraWinExplorerBar
             int buttonsTop = Height - OverflowHeight - largeButtons * LargeButtonHeight;
 
             var root = new UIElement(null, this, null) { Rect = ClientRectangle };
-            CreateChildElements(root, () =>
+            root.CreateChildElements(CreationFilter, () =>
             {
                 for (int i = 0; i < largeButtons; i++)
                     root.ChildElements.Add(new GroupButtonUIElement(root, shown[i], true) { Rect = new Rectangle(0, buttonsTop + i * LargeButtonHeight, Width, LargeButtonHeight) });
                 var overflow = new NavigationOverflowButtonAreaUIElement(root) { Rect = new Rectangle(0, Height - OverflowHeight, Width, OverflowHeight) };
                 root.ChildElements.Add(overflow);
-                CreateChildElements(overflow, () =>
+                overflow.CreateChildElements(CreationFilter, () =>
                 {
                     int x = Width - SmallButtonWidth;
                     overflow.ChildElements.Add(new NavigationOverflowQuickCustomizeButtonUIElement(overflow) { Rect = new Rectangle(x, overflow.Rect.Y, SmallButtonWidth, OverflowHeight) });
@@ -262,12 +262,6 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 if (group == activeGroup) group.Container.Bounds = new Rectangle(1, HeaderHeight, Math.Max(0, Width - 2), Math.Max(0, buttonsTop - HeaderHeight));
             }
             Invalidate();
-        }
-
-        private void CreateChildElements(UIElement parent, Action createDefault)
-        {
-            if (CreationFilter == null || !CreationFilter.BeforeCreateChildElements(parent)) createDefault();
-            if (CreationFilter != null) CreationFilter.AfterCreateChildElements(parent);
         }
 
         protected override void OnPaint(PaintEventArgs e)

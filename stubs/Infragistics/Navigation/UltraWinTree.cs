@@ -157,12 +157,6 @@ namespace Infragistics.Win.UltraWinTree
 
     public class CancelableNodeEventArgs : CancelEventArgs
     {
-        public CancelableNodeEventArgs(UltraTreeNode node)
-        {
-            TreeNode = node;
-        }
-
-        public UltraTreeNode TreeNode { get; private set; }
     }
 
     public class BeforeSelectEventArgs : CancelEventArgs
@@ -259,7 +253,7 @@ namespace Infragistics.Win.UltraWinTree
             var root = new UIElement(null, this, null) { Rect = ClientRectangle };
             using (Graphics g = CreateGraphics())
             {
-                CreateChildElements(root, () =>
+                root.CreateChildElements(CreationFilter, () =>
                 {
                     foreach (TreeNode node in shown)
                     {
@@ -267,17 +261,11 @@ namespace Infragistics.Win.UltraWinTree
                         if (Formatted) bounds.Width = TextMargin + DrawText(g, node, false) + 4;
                         var element = new TreeNodeUIElement(root, (UltraTreeNode)node.Tag) { Rect = bounds };
                         root.ChildElements.Add(element);
-                        CreateChildElements(element, () => { });
+                        element.CreateChildElements(CreationFilter, () => { });
                     }
                 });
             }
             return root;
-        }
-
-        private void CreateChildElements(UIElement parent, Action createDefault)
-        {
-            if (CreationFilter == null || !CreationFilter.BeforeCreateChildElements(parent)) createDefault();
-            if (CreationFilter != null) CreationFilter.AfterCreateChildElements(parent);
         }
 
         /// <summary>
@@ -291,8 +279,7 @@ namespace Infragistics.Win.UltraWinTree
             {
                 foreach (FormattedRun run in paragraph.Runs)
                 {
-                    FontStyle style = (run.Bold ? FontStyle.Bold : 0) | (run.Italic ? FontStyle.Italic : 0) | (run.Underline ? FontStyle.Underline : 0);
-                    using (var font = new Font(run.Face ?? Font.FontFamily.Name, run.Size, style))
+                    using (Font font = run.CreateFont(Font.FontFamily.Name))
                     {
                         SizeF size = g.MeasureString(run.Text, font, PointF.Empty, RunFormat);
                         if (draw)
@@ -330,7 +317,7 @@ namespace Infragistics.Win.UltraWinTree
         /// </summary>
         protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
         {
-            var activate = new CancelableNodeEventArgs(e.Node != null ? (UltraTreeNode)e.Node.Tag : null);
+            var activate = new CancelableNodeEventArgs();
             if (BeforeActivate != null) BeforeActivate(this, activate);
             var select = new BeforeSelectEventArgs();
             if (BeforeSelect != null) BeforeSelect(this, select);

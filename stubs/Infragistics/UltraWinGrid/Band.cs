@@ -341,8 +341,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Count { get { return list.Count; } }
 
-        public UltraGridColumn this[int index] { get { return list[index]; } }
-
         /// <summary>
         /// The column with the key, or null.
         /// </summary>

@@ -64,12 +64,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class InitializeLayoutEventArgs : EventArgs
     {
-        public InitializeLayoutEventArgs(UltraGridLayout layout)
-        {
-            Layout = layout;
-        }
-
-        public UltraGridLayout Layout { get; private set; }
     }
 
     public class RowEventArgs : EventArgs
@@ -102,12 +96,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class DoubleClickRowEventArgs : EventArgs
     {
-        public DoubleClickRowEventArgs(UltraGridRow row)
-        {
-            Row = row;
-        }
-
-        public UltraGridRow Row { get; private set; }
     }
 
     public class AfterSelectChangeEventArgs : EventArgs

@@ -656,7 +656,7 @@ namespace Infragistics.Win.UltraWinGrid
             var row = view.Rows[e.RowIndex].Tag as UltraGridRow;
             if (row == null || (Expandable(row) && OnExpander(row, e.RowIndex, e.ColumnIndex, MouseX))) return;
             if (row is GroupByRow) grid.SetExpanded(row, !row.Expanded, true);
-            else grid.OnDoubleClickRow(row);
+            else grid.OnDoubleClickRow();
         }
 
         private void OnColumnHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)

@@ -445,8 +445,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public void Clear()
         {
-            if (grid != null) grid.ChangeSelection(new List<UltraGridRow>());
-            else list.Clear();
+            grid.ChangeSelection(new List<UltraGridRow>());
         }
 
         public IEnumerator<UltraGridRow> GetEnumerator()

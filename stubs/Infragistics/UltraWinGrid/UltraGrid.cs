@@ -184,7 +184,7 @@ namespace Infragistics.Win.UltraWinGrid
             selectedRows.RemoveAll(r => !alive.Contains(r));
             if (activeRow != null && !alive.Contains(activeRow)) activeRow = null;
 
-            if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs(displayLayout));
+            if (InitializeLayout != null) InitializeLayout(this, new InitializeLayoutEventArgs());
             if (InitializeRow != null)
             {
                 foreach (UltraGridRow row in AllDataRows(rows)) InitializeRow(this, new InitializeRowEventArgs(row));
@@ -530,9 +530,9 @@ namespace Infragistics.Win.UltraWinGrid
             if (CellChange != null) CellChange(this, new CellEventArgs(cell));
         }
 
-        internal void OnDoubleClickRow(UltraGridRow row)
+        internal void OnDoubleClickRow()
         {
-            if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs(row));
+            if (DoubleClickRow != null) DoubleClickRow(this, new DoubleClickRowEventArgs());
         }
 
         internal bool OnBeforeColumnChooserDisplayed(ColumnChooserDialog dialog)

@@ -25,16 +25,7 @@ namespace Infragistics.Win
     {
         public ImageBackgroundStretchMargins(int left, int top, int right, int bottom)
         {
-            Left = left;
-            Top = top;
-            Right = right;
-            Bottom = bottom;
         }
-
-        public int Left { get; private set; }
-        public int Top { get; private set; }
-        public int Right { get; private set; }
-        public int Bottom { get; private set; }
     }
 
     /// <summary>

@@ -5,7 +5,7 @@ using System;
 
 namespace Infragistics.Win
 {
-    public enum ConversionDirection { EditorToOwner, OwnerToEditor }
+    public enum ConversionDirection { }
 
     public abstract class EmbeddableEditorBase
     {

@@ -41,19 +41,13 @@ namespace Infragistics.Win
     public enum TextFlowDirection { Horizontal }
 
     /// <summary>
-    /// Rotation and flow of header texts; kept as given.
+    /// Rotation and flow of header texts; the stand-in does not rotate them.
     /// </summary>
     public class TextOrientationInfo
     {
         public TextOrientationInfo(int degrees, TextFlowDirection flowDirection)
         {
-            Degrees = degrees;
-            FlowDirection = flowDirection;
         }
-
-        public int Degrees { get; private set; }
-
-        public TextFlowDirection FlowDirection { get; private set; }
     }
 
     /// <summary>

@@ -67,6 +67,16 @@ namespace Infragistics.Win
             return null;
         }
 
+        /// <summary>
+        /// Creates the child elements: by createDefault unless the creation filter takes that
+        /// over, then the filter adds to them.
+        /// </summary>
+        internal void CreateChildElements(IUIElementCreationFilter filter, Action createDefault)
+        {
+            if (filter == null || !filter.BeforeCreateChildElements(this)) createDefault();
+            if (filter != null) filter.AfterCreateChildElements(this);
+        }
+
         public UIElement GetDescendant(Type type)
         {
             foreach (UIElement child in childElements)

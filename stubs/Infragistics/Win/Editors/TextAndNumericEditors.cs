@@ -37,8 +37,6 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ScrollBars Scrollbars { get { return ScrollBars; } set { ScrollBars = value; } }
 
-        public IUIElementDrawFilter DrawFilter { get; set; }
-
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);

@@ -22,6 +22,15 @@ namespace Infragistics.Win
         {
             return (FormattedRun)MemberwiseClone();
         }
+
+        /// <summary>
+        /// The run's font, in the given face when the run names none.
+        /// </summary>
+        internal Font CreateFont(string defaultFace)
+        {
+            FontStyle style = (Bold ? FontStyle.Bold : 0) | (Italic ? FontStyle.Italic : 0) | (Underline ? FontStyle.Underline : 0);
+            return new Font(Face ?? defaultFace, Size, style, GraphicsUnit.Point);
+        }
     }
 
     internal class FormattedParagraph
@@ -62,8 +71,7 @@ namespace Infragistics.Win
             Action newParagraph = () =>
             {
                 paragraphs.Add(current);
-                var next = new FormattedParagraph { Alignment = current.Alignment, Justify = current.Justify };
-                current = next;
+                current = new FormattedParagraph { Alignment = current.Alignment, Justify = current.Justify };
             };
             foreach (Match m in Token.Matches(markup ?? string.Empty))
             {

@@ -178,7 +178,7 @@ namespace Infragistics.Documents.Reports.Report
             float x = 0;
             foreach (FormattedRun run in paragraph.Runs)
             {
-                using (Font font = PlacedWord.CreateFont(run))
+                using (Font font = run.CreateFont("DejaVu Sans"))
                 {
                     foreach (string part in System.Text.RegularExpressions.Regex.Split(run.Text, @"(?<= )"))
                     {
@@ -204,12 +204,6 @@ namespace Infragistics.Documents.Reports.Report
         internal string Text;
         internal FormattedRun Run;
         internal float X, Y, Width;
-
-        internal static Font CreateFont(FormattedRun run)
-        {
-            FontStyle style = (run.Bold ? FontStyle.Bold : 0) | (run.Italic ? FontStyle.Italic : 0) | (run.Underline ? FontStyle.Underline : 0);
-            return new Font(run.Face ?? "DejaVu Sans", run.Size, style, GraphicsUnit.Point);
-        }
     }
 
     internal class ProjectionPage : IProjectionPage
@@ -223,7 +217,7 @@ namespace Infragistics.Documents.Reports.Report
             g.PageUnit = GraphicsUnit.Point;
             foreach (PlacedWord word in Words)
             {
-                using (Font font = PlacedWord.CreateFont(word.Run))
+                using (Font font = word.Run.CreateFont("DejaVu Sans"))
                 using (var brush = new SolidBrush(word.Run.Color))
                     g.DrawString(word.Text, font, brush, word.X, word.Y, StringFormat.GenericTypographic);
             }

@@ -12,21 +12,11 @@ namespace Infragistics.Shared
         private readonly Hashtable customizedStrings = new Hashtable();
 
         /// <summary>
-        /// The customised string of the resource, or null when it has none.
-        /// </summary>
-        public string GetCustomizedString(string name)
-        {
-            return customizedStrings[name] as string;
-        }
-
-        /// <summary>
         /// Sets the customised string of the resource; null resets it.
         /// </summary>
         public void SetCustomizedString(string name, string customizedText)
         {
-            customizedStrings.Remove(name);
-            if (customizedText != null)
-                customizedStrings.Add(name, customizedText);
+            customizedStrings[name] = customizedText;
         }
 
         /// <summary>
@@ -34,7 +24,7 @@ namespace Infragistics.Shared
         /// </summary>
         internal string GetString(string name, string builtIn)
         {
-            return GetCustomizedString(name) ?? builtIn;
+            return customizedStrings[name] as string ?? builtIn;
         }
     }
 

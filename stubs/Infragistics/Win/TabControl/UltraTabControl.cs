@@ -18,12 +18,6 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        internal SelectedTabChangedEventArgs(UltraTab tab)
-        {
-            Tab = tab;
-        }
-
-        public UltraTab Tab { get; private set; }
     }
 
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
@@ -45,7 +39,6 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class UltraTab
     {
-        private readonly AppearanceHolder appearance = new AppearanceHolder();
         private UltraTabPageControl tabPage;
         private string text;
         private bool visible = true;
@@ -78,7 +71,7 @@ namespace Infragistics.Win.UltraWinTabControl
             }
         }
 
-        public Appearance Appearance { get { return appearance.Value; } set { appearance.Value = value; } }
+        public Appearance Appearance { get; set; }
 
         public int Index { get { return Control != null ? Control.Tabs.IndexOf(this) : -1; } }
 
@@ -102,11 +95,6 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             get { return Selected; }
             set { Selected = value; }
-        }
-
-        private class AppearanceHolder
-        {
-            internal Appearance Value;
         }
     }
 
@@ -179,6 +167,7 @@ namespace Infragistics.Win.UltraWinTabControl
     {
         private readonly UltraTabsCollection tabs;
         private readonly SharedControlsCollection sharedControls;
+        private readonly List<Control> movedSharedControls = new List<Control>();
         private UltraTabSharedControlsPage sharedControlsPage;
         private UltraTab selectedTab;
         private Size tabSize;
@@ -205,7 +194,7 @@ namespace Infragistics.Win.UltraWinTabControl
                 MoveSharedControls();
                 PerformLayout();
                 Invalidate();
-                if (previous != null && SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs(selectedTab));
+                if (previous != null && SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs());
             }
         }
 
@@ -275,8 +264,6 @@ namespace Infragistics.Win.UltraWinTabControl
                 c.BringToFront();
             }
         }
-
-        private readonly List<Control> movedSharedControls = new List<Control>();
 
         protected override void OnCreateControl()
         {
