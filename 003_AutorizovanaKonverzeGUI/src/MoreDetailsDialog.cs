@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using AutorizovanaKonverze.Global;
 using AutorizovanaKonverze.Global.Service;
 using AutorizovanaKonverze.GUI.Controls;

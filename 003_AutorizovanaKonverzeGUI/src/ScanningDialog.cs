@@ -1,5 +1,3 @@
-using System.Windows.Forms;
-
 namespace AutorizovanaKonverze.GUI
 {
     /// <summary>
@@ -11,13 +9,11 @@ namespace AutorizovanaKonverze.GUI
         private Infragistics.Win.Misc.UltraLabel lblInfo;
         private Infragistics.Win.Misc.UltraButton btnClose;
 
-        public string FullFilePath { get; private set; }
+        public string FullFilePath { get; }
 
         public ScanningDialog(string scannerName)
         {
             InitializeComponent();
-            if (scannerName != null)
-                lblInfo.Text = "Skener " + scannerName + " není k dispozici.";
         }
 
         private void InitializeComponent()

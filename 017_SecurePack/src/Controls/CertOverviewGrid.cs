@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Drawing.Design;
 using System.IO;
 using System.Linq;
-using System.Security.Cryptography.X509Certificates;
 using System.Windows.Forms;
 using AutorizovanaKonverzeGlobals;
 using DBLibrary;
@@ -529,15 +528,6 @@ namespace SecurePack.Controls
                     MessageBox.Show("Vyberte certifikát!", "Upozornění", MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
                     return;
-                }
-
-                // The certificate is written out and re-read into an X509Certificate2, because the
-                // Windows certificate dialog only accepts that type.
-                X509Certificate2 cert;
-                using (MemoryStream certMS = new MemoryStream())
-                {
-                    this._SelectionSingle.SaveToStream(certMS);
-                    cert = new X509Certificate2(certMS.ToArray());
                 }
 
                 // The dialog is owned by the parent form, so the control must sit on a form. Any

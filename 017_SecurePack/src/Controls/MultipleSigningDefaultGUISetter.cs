@@ -26,17 +26,16 @@ namespace SecurePack.Controls
 
         private readonly MultipleSigning m_MultipleSigning;
         private readonly BackgroundWorker m_Worker;
-        private readonly CACertPhase m_CACertPhase;
         private readonly bool m_NoDbRecord;
 
         /// <summary>
-        /// The signer certificate is already set in the batch; its configuration is not read here.
+        /// The signer certificate is already set in the batch and CCA is the only phase, so
+        /// signerCertConfig and caCertPhase are not read here.
         /// </summary>
         public MultipleSigningDefaultGUISetter(MultipleSigning multipleSigning, BackgroundWorker worker, SignerCertConfig signerCertConfig, CACertPhase caCertPhase, bool noDbRecord)
         {
             m_MultipleSigning = multipleSigning;
             m_Worker = worker;
-            m_CACertPhase = caCertPhase;
             m_NoDbRecord = noDbRecord;
         }
 
@@ -74,12 +73,7 @@ namespace SecurePack.Controls
 
         private void MultipleSigningCACertsRequestAppeared(object sender, MultipleSigning.CACertsRequestEventArgs e)
         {
-            switch (m_CACertPhase)
-            {
-                case CACertPhase.CCA:
-                    e.AddCertsToStorage(DBLibrary.DBOperations.SelectCACerts(SMainForm._Instance._LoggedUser.Login, false), false);
-                    break;
-            }
+            e.AddCertsToStorage(DBLibrary.DBOperations.SelectCACerts(SMainForm._Instance._LoggedUser.Login, false), false);
         }
 
         private void MultipleSigningCertChainNotComplete(object sender, BooleanQuestionEventArgs e)

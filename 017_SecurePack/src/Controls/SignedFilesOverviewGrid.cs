@@ -655,7 +655,7 @@ namespace SecurePack.Controls
             }
         }
 
-        private System.Drawing.Bitmap GetIconForExtension(string ext)
+        internal static System.Drawing.Bitmap GetIconForExtension(string ext)
         {
             // Expects a lower-case extension with its leading dot. Any other extension, including
             // an empty one, gets the generic icon.

@@ -26,10 +26,7 @@ namespace SecurePack.Controls
 
         private int lastShellFiles = 0;
 
-        /// <summary>
-        /// Konstruktor
-        /// </summary>
-        /// <param name="signForCUZK">Podepisování ZPMZ pro ČÚZK</param>
+        /// <param name="signForCUZK">Signing of survey records (ZPMZ) for ČÚZK.</param>
         public WizardNewSignForm(bool signForCUZK)
         {
             InitializeComponent();
@@ -40,11 +37,8 @@ namespace SecurePack.Controls
             wizardNewSignPanel1.ActionCompleted += ActionCompleted;
         }
 
-        /// <summary>
-        /// Konstruktor
-        /// </summary>
-        /// <param name="filenames">Seznam souborů</param>
-        /// <param name="signForCUZK">Podepisování ZPMZ pro ČÚZK</param>
+        /// <param name="filenames">The files to sign.</param>
+        /// <param name="signForCUZK">Signing of survey records (ZPMZ) for ČÚZK.</param>
         public WizardNewSignForm(List<string> filenames, bool signForCUZK) : this(signForCUZK)
         {
             wizardNewSignPanel1._Filenames = filenames.ToArray();

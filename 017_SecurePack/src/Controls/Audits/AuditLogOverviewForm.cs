@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Windows.Forms;
 using DBSqlLibrary;
 
 namespace SecurePack.Controls.Audits

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win;
-using Infragistics.Win.Misc;
 using SBX509;
 using SecurePackLibrary;
 

@@ -86,7 +86,7 @@ namespace SecurePack.Controls.Sign
         /// </summary>
         private static int SaveIncludedFile(string filePath, string fileName, string path)
         {
-            if (string.IsNullOrEmpty(filePath) || string.IsNullOrEmpty(fileName))
+            if (filePath == null)
                 return 0;
             File.Copy(filePath, SecurePackLibrary.Utils.GetNotExistedFilePath(fileName, path));
             return 1;

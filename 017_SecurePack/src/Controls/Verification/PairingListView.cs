@@ -1,4 +1,3 @@
-using Infragistics.Win;
 using Infragistics.Win.UltraWinListView;
 using SecurePack.Logic;
 using SecurePackLibrary.Verification;

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Resources = SecurePack.Properties.Resources;
 using SecurePackCommon.Logging;
 using SecurePackLibrary.Verification;
 
@@ -146,8 +145,7 @@ namespace SecurePack.Controls.Verification
             FileVerification file = e.Row.ListObject as FileVerification;
             if (file != null)
             {
-                string ext = Path.GetExtension(file.FileName).ToLower();
-                e.Row.Cells["FileIcon"].Value = ext == ".pdf" ? Resources.PdfLogo16 : ext == ".zfo" ? Resources.zfo16 : ext == ".fo" ? Resources.fo16 : Resources.New16;
+                e.Row.Cells["FileIcon"].Value = SignedFilesOverviewGrid.GetIconForExtension(Path.GetExtension(file.FileName).ToLower());
                 e.Row.Cells["FileIcon"].Appearance.ImageHAlign = HAlign.Center;
             }
         }
