@@ -42,7 +42,7 @@ namespace SecurePack.Tests
         global.Users.SetUsersAutoLogging(user);
       var config = new Config();
       config.Signature.SignerCertificate.CurrentCertThumbprint = pki.Valid;
-      config.Signature.Timestamp = new TimestampConfig { UseTimestamp = true, TimestampAuthorityServerURL = pki.TsaUrl, HashAlgorithm = HashAlgorithm.SHA256 };
+      config.Signature.Timestamp = pki.Tsa();
       config.Connection.ConnectionType = ConnectionType.NoProxy;
       Save(Path.Combine(dir, "ProgramData", "Config", Paths.GlobalConfigFileName), global);
       Save(Path.Combine(dir, "home", ".local", "share", "MeldeVik", "Users", Login, "Config", Paths.UserConfigFileName),
@@ -68,9 +68,7 @@ namespace SecurePack.Tests
     /// <summary>Each file verifies with its detached, time-stamped signature.</summary>
     void AssertSigned(string[] files)
     {
-      var verification = new MultipleVerification("guid", "login", "test", files.Concat(files.Select(f => Path.ChangeExtension(f, ".p7s"))).ToArray(),
-        new TimeConfig(), new FileExtensionsConfig());
-      Assert.True(verification.Verify(pki.CACerts));
+      MultipleVerification verification = pki.Verify(new TimeConfig(), new FileExtensionsConfig(), files.Concat(files.Select(f => Path.ChangeExtension(f, ".p7s"))).ToArray());
       Assert.Equal(files.Length, verification.FilesVerifications.Count);
       foreach (SigVerification v in verification.FilesVerifications.Select(f => f.GeneralVerifications.Single()))
       {

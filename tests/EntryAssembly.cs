@@ -1,16 +1,15 @@
 using System;
 using System.IO;
 using System.Reflection;
-using System.Reflection.Emit;
 
 namespace SecurePack.Tests
 {
   /// <summary>
   /// The test domain has no entry assembly, where the program has its exe (SecurePackCommon reads the
-  /// application version from it). Ensure runs an empty exe in the test domain, which makes it the
-  /// domain's entry assembly.
+  /// application version from it). Ensure runs an exe whose Main does nothing in the test domain, which makes it
+  /// the domain's entry assembly.
   /// </summary>
-  static class EntryAssembly
+  public static class EntryAssembly
   {
     static readonly object sync = new object();
 
@@ -18,19 +17,14 @@ namespace SecurePack.Tests
     {
       lock (sync)
       {
-        if (Assembly.GetEntryAssembly() != null)
-          return;
-        string dir = Path.Combine(Path.GetTempPath(), "SecurePack.Tests." + Guid.NewGuid().ToString("N"));
-        Directory.CreateDirectory(dir);
-        var builder = AppDomain.CurrentDomain.DefineDynamicAssembly(new AssemblyName("TestHost"), AssemblyBuilderAccess.Save, dir);
-        var type = builder.DefineDynamicModule("TestHost", "TestHost.exe").DefineType("Program", TypeAttributes.Public | TypeAttributes.Abstract | TypeAttributes.Sealed);
-        var main = type.DefineMethod("Main", MethodAttributes.Public | MethodAttributes.Static, typeof(void), Type.EmptyTypes);
-        main.GetILGenerator().Emit(OpCodes.Ret);
-        type.CreateType();
-        builder.SetEntryPoint(main);
-        builder.Save("TestHost.exe");
-        AppDomain.CurrentDomain.ExecuteAssembly(Path.Combine(dir, "TestHost.exe"));
+        if (Assembly.GetEntryAssembly() == null)
+          AppDomain.CurrentDomain.ExecuteAssembly(ChildProgram.Host(Path.Combine(Path.GetTempPath(), "SecurePack.Tests." + Guid.NewGuid().ToString("N")),
+            typeof(EntryAssembly).GetMethod(nameof(Nothing))));
       }
+    }
+
+    public static void Nothing()
+    {
     }
   }
 }

@@ -5,7 +5,6 @@ using System.Text;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using SecurePack;
-using SecurePackLibrary;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
 using Xunit;
@@ -21,9 +20,6 @@ namespace SecurePack.Tests
   {
     readonly TestPki pki;
     readonly string dir;
-    readonly CommonSignatureConfig common = new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 };
-    readonly FilePathsConfig paths = new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL };
-    readonly TimeConfig time = new TimeConfig { TimeType = TimeType.DEFAULT };
 
     public PdfSigningTests(TestPki pki)
     {
@@ -62,21 +58,12 @@ namespace SecurePack.Tests
 
     FileToSignAndTimestamp Sign(string pdf, PDFSignatureConfig config, bool timestamp = false)
     {
-      SBX509.TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null);
-      TimestampConfig? tsa = timestamp ? new TimestampConfig { UseTimestamp = true, TimestampAuthorityServerURL = pki.TsaUrl, HashAlgorithm = HashAlgorithm.SHA256 } : (TimestampConfig?)null;
-      var signing = new MultipleSigning(cert.SubjectName.CommonName, "guid", "login", "test", false, false, null, null, config.EncryptSignedPDF,
-        new[] { pdf }, null, cert, CertUtils.GetX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null), time,
-        new XmlSignatureConfig(), new ZfoSignatureConfig(), new ISDOCSignatureConfig(), new OOXMLSignatureConfig(),
-        common, paths, new FileSignatureConfig(), config, tsa, PDFConversionType.None, new FileExtensionsConfig());
-      Assert.True(signing.SignAndTimestamp());
-      return signing.FilesToSignAndTimestamp[0];
+      return pki.Sign(pki.Valid, new SigningSettings { Pdf = config, Timestamp = timestamp ? pki.Tsa() : (TimestampConfig?)null }, pdf).FilesToSignAndTimestamp[0];
     }
 
     SigVerification[] Verify(string pdf)
     {
-      var verification = new MultipleVerification("guid", "login", "test", new[] { pdf }, time, new FileExtensionsConfig());
-      Assert.True(verification.Verify(pki.CACerts));
-      return verification.FilesVerifications.Single().GeneralVerifications.Cast<SigVerification>().ToArray();
+      return pki.Verify(new TimeConfig(), new FileExtensionsConfig(), pdf).FilesVerifications.Single().GeneralVerifications.Cast<SigVerification>().ToArray();
     }
 
     [Fact]

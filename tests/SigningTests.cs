@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using SecurePack;
-using SecurePackLibrary;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
 using Xunit;
@@ -26,18 +25,6 @@ namespace SecurePack.Tests
       Directory.CreateDirectory(dir);
     }
 
-    /// <summary>The signing settings a user picks; the defaults sign a detached PKCS#7 without time stamp.</summary>
-    class Settings
-    {
-      public CommonSignatureConfig Common = new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 };
-      public FileSignatureConfig File = new FileSignatureConfig { IsDetached = true, IncludeCertificates = true };
-      public FilePathsConfig Paths = new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL };
-      public TimestampConfig? Timestamp;
-      public TimeConfig Time = new TimeConfig { TimeType = TimeType.DEFAULT };
-      public FileExtensionsConfig Extensions;
-      public string CUZKFolder, CUZKNumber;
-    }
-
     string NewFile(string name, string text)
     {
       string path = Path.Combine(dir, name);
@@ -46,27 +33,9 @@ namespace SecurePack.Tests
       return path;
     }
 
-    TimestampConfig Tsa(bool external)
+    MultipleVerification Verify(SigningSettings s, params string[] files)
     {
-      return new TimestampConfig { UseTimestamp = true, External = external, TimestampAuthorityServerURL = pki.TsaUrl, HashAlgorithm = HashAlgorithm.SHA256 };
-    }
-
-    MultipleSigning Sign(string thumbprint, Settings s, params string[] files)
-    {
-      SBX509.TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.LocalStor, thumbprint, null, null);
-      var signing = new MultipleSigning(cert.SubjectName.CommonName, "guid", "login", "test", false, false, s.CUZKFolder, s.CUZKNumber, false,
-        files, null, cert, CertUtils.GetX509StoreCertificate(CertSource.LocalStor, thumbprint, null, null), s.Time,
-        new XmlSignatureConfig(), new ZfoSignatureConfig(), new ISDOCSignatureConfig(), new OOXMLSignatureConfig(),
-        s.Common, s.Paths, s.File, new PDFSignatureConfig(), s.Timestamp, PDFConversionType.None, s.Extensions);
-      Assert.True(signing.SignAndTimestamp());
-      return signing;
-    }
-
-    MultipleVerification Verify(Settings s, params string[] files)
-    {
-      var verification = new MultipleVerification("guid", "login", "test", files, s.Time, s.Extensions);
-      Assert.True(verification.Verify(pki.CACerts));
-      return verification;
+      return pki.Verify(s.Time, s.Extensions, files);
     }
 
     static GeneralVerification Only(MultipleVerification v)
@@ -81,10 +50,10 @@ namespace SecurePack.Tests
     [InlineData(false, true)]
     public void SignedFileVerifiesOk(bool detached, bool timestamp)
     {
-      var s = new Settings { Timestamp = timestamp ? Tsa(false) : (TimestampConfig?)null };
+      var s = new SigningSettings { Timestamp = timestamp ? pki.Tsa() : (TimestampConfig?)null };
       s.File.IsDetached = detached;
       string doc = NewFile("doc.txt", "text to sign");
-      MultipleSigning signing = Sign(pki.Valid, s, doc);
+      MultipleSigning signing = pki.Sign(pki.Valid, s, doc);
       Assert.True(signing.IsOverallOK, signing.FilesToSignAndTimestamp[0].SigningResultMsg);
       string p7s = Path.Combine(dir, "doc.p7s");
 
@@ -99,9 +68,9 @@ namespace SecurePack.Tests
     [Fact]
     public void ChangedFileIsNotOk()
     {
-      var s = new Settings();
+      var s = new SigningSettings();
       string doc = NewFile("doc.txt", "text to sign");
-      Sign(pki.Valid, s, doc);
+      pki.Sign(pki.Valid, s, doc);
       File.AppendAllText(doc, " changed");
 
       MultipleVerification v = Verify(s, doc, Path.Combine(dir, "doc.p7s"));
@@ -112,8 +81,8 @@ namespace SecurePack.Tests
     [Fact]
     public void RevokedSignerIsReported()
     {
-      var s = new Settings { File = new FileSignatureConfig { IsDetached = false, IncludeCertificates = true } };
-      Sign(pki.Revoked, s, NewFile("doc.txt", "text"));
+      var s = new SigningSettings { File = new FileSignatureConfig { IsDetached = false, IncludeCertificates = true } };
+      pki.Sign(pki.Revoked, s, NewFile("doc.txt", "text"));
 
       GeneralVerification v = Only(Verify(s, Path.Combine(dir, "doc.p7s")));
       Assert.Equal(GeneralVerification.VerificationResultEnum.NotAllCertificatesAreValid, v.VerificationResult);
@@ -123,8 +92,8 @@ namespace SecurePack.Tests
     [Fact]
     public void ExpiredSignerIsReported()
     {
-      var s = new Settings { File = new FileSignatureConfig { IsDetached = false, IncludeCertificates = true } };
-      Sign(pki.Expired, s, NewFile("doc.txt", "text"));
+      var s = new SigningSettings { File = new FileSignatureConfig { IsDetached = false, IncludeCertificates = true } };
+      pki.Sign(pki.Expired, s, NewFile("doc.txt", "text"));
 
       GeneralVerification v = Only(Verify(s, Path.Combine(dir, "doc.p7s")));
       Assert.Equal(GeneralVerification.VerificationResultEnum.NotAllCertificatesAreValid, v.VerificationResult);
@@ -136,12 +105,12 @@ namespace SecurePack.Tests
     {
       string target = Path.Combine(dir, "out");
       Directory.CreateDirectory(target);
-      var s = new Settings { Timestamp = Tsa(true) };
+      var s = new SigningSettings { Timestamp = pki.Tsa(true) };
       s.Paths = new FilePathsConfig { FileDestination = FileDestinationType.USE_CUSTOM_DESTINATION, CustomDestinationFolderPath = target };
       s.Extensions.ExtensionForCreatingSignatures = ".sig";
       File.WriteAllText(Path.Combine(target, "doc.sig"), "taken");
 
-      FileToSignAndTimestamp file = Sign(pki.Valid, s, NewFile("doc.txt", "text")).FilesToSignAndTimestamp[0];
+      FileToSignAndTimestamp file = pki.Sign(pki.Valid, s, NewFile("doc.txt", "text")).FilesToSignAndTimestamp[0];
       Assert.Equal(Path.Combine(target, "doc(1).sig"), file.GetSignaturePath());
       Assert.Equal(Path.Combine(target, "doc_TIMESTAMP.p7s"), file.GetTimestampPath());
       Assert.True(File.Exists(file.GetTimestampPath()));
@@ -150,8 +119,8 @@ namespace SecurePack.Tests
     [Fact]
     public void MissingCustomFolderFailsTheFile()
     {
-      var s = new Settings { Paths = new FilePathsConfig { FileDestination = FileDestinationType.ChooseCustomDestination, CustomDestinationFolderPath = Path.Combine(dir, "none") } };
-      MultipleSigning signing = Sign(pki.Valid, s, NewFile("doc.txt", "text"));
+      var s = new SigningSettings { Paths = new FilePathsConfig { FileDestination = FileDestinationType.ChooseCustomDestination, CustomDestinationFolderPath = Path.Combine(dir, "none") } };
+      MultipleSigning signing = pki.Sign(pki.Valid, s, NewFile("doc.txt", "text"));
       Assert.False(signing.IsOverallOK);
       Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.StoreFileIOException, signing.FilesToSignAndTimestamp[0].SigningResult);
     }
@@ -160,9 +129,9 @@ namespace SecurePack.Tests
     public void CUZKSignsOneStatementOfTheFilesHashes()
     {
       string a = NewFile("a.txt", "first"), b = NewFile(Path.Combine("sub", "b.txt"), "second");
-      var s = new Settings { CUZKFolder = dir, CUZKNumber = "123-45/2024", Timestamp = Tsa(false) };
+      var s = new SigningSettings { CUZKFolder = dir, CUZKNumber = "123-45/2024", Timestamp = pki.Tsa() };
       s.Paths.CUZKUseSourceFolderAsDestination = true;
-      Assert.True(Sign(pki.Valid, s, a, b).IsOverallOK);
+      Assert.True(pki.Sign(pki.Valid, s, a, b).IsOverallOK);
 
       string[] lines = File.ReadAllLines(Path.Combine(dir, "Overeni_UOZI.txt"));
       Assert.Equal("123-45/2024", lines[1]);
@@ -176,11 +145,11 @@ namespace SecurePack.Tests
     [Fact]
     public void DetachedSignatureIsPairedByActiveCustomExtension()
     {
-      var s = new Settings();
+      var s = new SigningSettings();
       s.Extensions.ExtensionForCreatingSignatures = ".sig";
       s.Extensions.CustomFilesExtensions = new[] { new FileExtensionConfig { FileExtension = ".sig", IsActive = true } };
       string doc = NewFile("doc.txt", "text"), sig = Path.Combine(dir, "doc.sig");
-      Sign(pki.Valid, s, doc);
+      pki.Sign(pki.Valid, s, doc);
 
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, Only(Verify(s, doc, sig)).VerificationResult);
       s.Extensions.CustomFilesExtensions[0].IsActive = false;
@@ -190,8 +159,8 @@ namespace SecurePack.Tests
     [Fact]
     public void TimeComesFromTheNtpServerOrTheLocalClock()
     {
-      var s = new Settings { Time = new TimeConfig { TimeType = TimeType.NTP, NTPserverHostAddr = "127.0.0.1:" + pki.NtpPort } };
-      Assert.Equal(TimeType.NTP, Sign(pki.Valid, s, NewFile("a.txt", "a")).TimeType);
+      var s = new SigningSettings { Time = new TimeConfig { TimeType = TimeType.NTP, NTPserverHostAddr = "127.0.0.1:" + pki.NtpPort } };
+      Assert.Equal(TimeType.NTP, pki.Sign(pki.Valid, s, NewFile("a.txt", "a")).TimeType);
       Assert.Equal(TimeType.NTP, Verify(s, Path.Combine(dir, "a.txt"), Path.Combine(dir, "a.p7s")).TimeType);
 
       // No NTP server there: the user is asked, and a no leaves the file unsigned.
@@ -206,7 +175,7 @@ namespace SecurePack.Tests
       Assert.False(File.Exists(Path.Combine(dir, "b.p7s")));
 
       s.Time.TimeType = TimeType.DEFAULT;
-      Assert.Equal(TimeType.LocalMachine, Sign(pki.Valid, s, Path.Combine(dir, "b.txt")).TimeType);
+      Assert.Equal(TimeType.LocalMachine, pki.Sign(pki.Valid, s, Path.Combine(dir, "b.txt")).TimeType);
     }
   }
 }

@@ -14,6 +14,7 @@ using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
 using SecurePack;
 using SecurePackLibrary;
+using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
 using Xunit;
 using BcCertificate = Org.BouncyCastle.X509.X509Certificate;
@@ -120,9 +121,29 @@ namespace SecurePack.Tests
       }
     }
 
-    public string TsaUrl
+    /// <summary>The stand-in server as the settings' time-stamp authority.</summary>
+    public TimestampConfig Tsa(bool external = false)
     {
-      get { return "http://127.0.0.1:" + Server.Port + "/"; }
+      return new TimestampConfig { UseTimestamp = true, External = external, TimestampAuthorityServerURL = "http://127.0.0.1:" + Server.Port + "/", HashAlgorithm = HashAlgorithm.SHA256 };
+    }
+
+    /// <summary>Signs files as the signing wizard does: the signer's certificate from the user's store, the settings' configs, one MultipleSigning.</summary>
+    public MultipleSigning Sign(string thumbprint, SigningSettings s, params string[] files)
+    {
+      SBX509.TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.LocalStor, thumbprint, null, null);
+      var signing = new MultipleSigning(cert.SubjectName.CommonName, "guid", "login", "test", false, false, s.CUZKFolder, s.CUZKNumber, s.Pdf.EncryptSignedPDF,
+        files, null, cert, CertUtils.GetX509StoreCertificate(CertSource.LocalStor, thumbprint, null, null), s.Time,
+        s.Xml, s.Zfo, s.Isdoc, s.Ooxml, s.Common, s.Paths, s.File, s.Pdf, s.Timestamp, PDFConversionType.None, s.Extensions);
+      Assert.True(signing.SignAndTimestamp());
+      return signing;
+    }
+
+    /// <summary>Verifies files against the CAs as the verification wizard does.</summary>
+    public MultipleVerification Verify(TimeConfig time, FileExtensionsConfig extensions, params string[] files)
+    {
+      var verification = new MultipleVerification("guid", "login", "test", files, time, extensions);
+      Assert.True(verification.Verify(CACerts));
+      return verification;
     }
 
     public void Dispose()
@@ -135,6 +156,23 @@ namespace SecurePack.Tests
       store.Close();
       Directory.Delete(Dir, true);
     }
+  }
+
+  /// <summary>The signing settings a user picks; the defaults sign a detached PKCS#7 without time stamp.</summary>
+  public class SigningSettings
+  {
+    public CommonSignatureConfig Common = new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 };
+    public FileSignatureConfig File = new FileSignatureConfig { IsDetached = true, IncludeCertificates = true };
+    public FilePathsConfig Paths = new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL };
+    public TimestampConfig? Timestamp;
+    public TimeConfig Time = new TimeConfig { TimeType = TimeType.DEFAULT };
+    public FileExtensionsConfig Extensions;
+    public XmlSignatureConfig Xml;
+    public ZfoSignatureConfig Zfo;
+    public ISDOCSignatureConfig Isdoc;
+    public OOXMLSignatureConfig Ooxml;
+    public PDFSignatureConfig Pdf;
+    public string CUZKFolder, CUZKNumber;
   }
 
   /// <summary>Mono keeps the first store folder of the process, so every test of the PKI shares one.</summary>

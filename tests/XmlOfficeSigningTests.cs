@@ -3,7 +3,6 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using SecurePack;
-using SecurePackLibrary;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
 using Xunit;
@@ -84,15 +83,12 @@ namespace SecurePack.Tests
 
     FileToSignAndTimestamp Sign(string path, XmlSignatureConfig xml, bool timestamp)
     {
-      SBX509.TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null);
-      TimestampConfig? tsa = timestamp ? new TimestampConfig { UseTimestamp = true, TimestampAuthorityServerURL = pki.TsaUrl, HashAlgorithm = HashAlgorithm.SHA256 } : (TimestampConfig?)null;
-      var signing = new MultipleSigning(cert.SubjectName.CommonName, "guid", "login", "test", false, false, null, null, false,
-        new[] { path }, null, cert, CertUtils.GetX509StoreCertificate(CertSource.LocalStor, pki.Valid, null, null), new TimeConfig { TimeType = TimeType.DEFAULT },
-        xml, new ZfoSignatureConfig { InnerSignature = true }, new ISDOCSignatureConfig { InnerSignature = true }, new OOXMLSignatureConfig { InnerSignature = true, UseXAdESSigForm = true },
-        new CommonSignatureConfig { HashAlgorithm = HashAlgorithm.SHA256 }, new FilePathsConfig { FileDestination = FileDestinationType.OVERRIDE_ORIGINAL },
-        new FileSignatureConfig(), new PDFSignatureConfig(), tsa, PDFConversionType.None, new FileExtensionsConfig());
-      signing.SignAndTimestamp();
-      return signing.FilesToSignAndTimestamp[0];
+      var settings = new SigningSettings
+      {
+        Xml = xml, Zfo = new ZfoSignatureConfig { InnerSignature = true }, Isdoc = new ISDOCSignatureConfig { InnerSignature = true },
+        Ooxml = new OOXMLSignatureConfig { InnerSignature = true, UseXAdESSigForm = true }, Timestamp = timestamp ? pki.Tsa() : (TimestampConfig?)null
+      };
+      return pki.Sign(pki.Valid, settings, path).FilesToSignAndTimestamp[0];
     }
 
     static string Signed(FileToSignAndTimestamp file)
@@ -103,9 +99,7 @@ namespace SecurePack.Tests
 
     SigVerification Verify(string path)
     {
-      var verification = new MultipleVerification("guid", "login", "test", new[] { path }, new TimeConfig { TimeType = TimeType.DEFAULT }, new FileExtensionsConfig());
-      Assert.True(verification.Verify(pki.CACerts));
-      return (SigVerification)verification.FilesVerifications.Single().GeneralVerifications.Single();
+      return (SigVerification)pki.Verify(new TimeConfig(), new FileExtensionsConfig(), path).FilesVerifications.Single().GeneralVerifications.Single();
     }
 
     [Theory]

@@ -12,28 +12,22 @@ namespace SecurePackLibrary
     }
 
     /// <summary>
-    /// Progress of a batch: the file now processed, its zero-based index and the count.
+    /// Progress of a batch: the file now processed and the share of the batch done.
     /// </summary>
     public class MultipleActionProgressEventArgs : EventArgs
     {
         public MultipleActionProgressEventArgs(string filePath, int fileCount, int fileIndex)
         {
             FilePath = filePath;
-            FileCount = fileCount;
-            FileIndex = fileIndex;
+            Percent = fileCount == 0 ? 100 : fileIndex * 100 / fileCount;
         }
 
         public string FilePath { get; private set; }
-        public int FileCount { get; private set; }
-        public int FileIndex { get; private set; }
 
         /// <summary>
         /// Share of the batch done before this file, 0 to 100.
         /// </summary>
-        public int Percent
-        {
-            get { return FileCount == 0 ? 100 : FileIndex * 100 / FileCount; }
-        }
+        public int Percent { get; private set; }
     }
 
     public class EncapsulatingExceptionEventArgs : EventArgs

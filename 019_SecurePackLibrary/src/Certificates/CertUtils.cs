@@ -41,12 +41,7 @@ namespace SecurePackLibrary
         /// </summary>
         public static TElX509Certificate GetTElX509StoreCertificate(string thumbprint)
         {
-            foreach (TElX509Certificate cert in GetTElX509StoreCertificates("MY", true))
-            {
-                if (cert.GetCertThumbprint() == thumbprint.ToLower())
-                    return cert;
-            }
-            return null;
+            return AutorizovanaKonverze.Global.Utils.CertUtils.GetXTElX509Certificate(null, null, thumbprint);
         }
 
         public static TElX509Certificate GetTElX509StoreCertificate(CertSource source, string thumbprint, string path = null, string password = null)
