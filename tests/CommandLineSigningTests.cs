@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Xml.Serialization;
 using DBLibrary;
 using SecurePackLibrary;
@@ -102,7 +103,7 @@ namespace SecurePack.Tests
       string host = ChildProgram.Host(dir, typeof(HiddenSigningDriver).GetMethod(nameof(HiddenSigningDriver.Drive)));
       string output;
       Assert.True(ChildProgram.Run(dir, host, files, out output, store) == 0, output);
-      Assert.Contains("signing book: Valid Signer: a.txt b.txt\n", output);
+      Assert.Contains("signing book: Valid Signer: a.txt b.txt\nsigning book today: 1\n", output);
       AssertSigned(files);
     }
   }
@@ -120,6 +121,12 @@ namespace SecurePack.Tests
         default(XmlSignatureConfig), default(ZfoSignatureConfig), default(ISDOCSignatureConfig), default(OOXMLSignatureConfig), null, null, null,
         default(PDFSignatureConfig), null, default(PDFConversionType), default(FileExtensionsConfig)))
         Console.WriteLine("signing book: " + batch.SignerCN + ": " + string.Join(" ", batch.FilesToSignAndTimestamp.Select(f => f.OriginalFileName)));
+      // The book's date filter ticked as a user would (from today to today), then the book reloaded as after a signing.
+      var main = (SecurePack.MainForms.MainForm)SMainForm._Instance;
+      var filter = (SecurePack.Controls.CheckEditor)main.signNavigatorPanel1.GetType().GetField("chkUseCustomDateRange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main.signNavigatorPanel1);
+      filter.Value = true;
+      typeof(SecurePack.MainForms.MainForm).GetMethod("ReloadSignaturesGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null });
+      Console.WriteLine("signing book today: " + main.signPanel1._MultipleSigningData.Count);
       Console.Out.Flush();
       Environment.Exit(0);
     }

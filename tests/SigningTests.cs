@@ -174,6 +174,14 @@ namespace SecurePack.Tests
       Assert.True(asked);
       Assert.False(File.Exists(Path.Combine(dir, "b.p7s")));
 
+      // A yes goes on with the local clock.
+      var verification = new MultipleVerification("guid", "login", "test", new[] { Path.Combine(dir, "a.txt"), Path.Combine(dir, "a.p7s") }, s.Time, s.Extensions);
+      verification.NTPTimeNotAvailable += (sender, e) => e.Answer = true;
+      Assert.True(verification.Verify(pki.CACerts));
+      Assert.Equal(TimeType.LocalMachine, verification.TimeType);
+      Assert.InRange(verification.VerificationTime, DateTime.UtcNow.AddMinutes(-1), DateTime.UtcNow);
+      Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, Only(verification).VerificationResult);
+
       s.Time.TimeType = TimeType.DEFAULT;
       Assert.Equal(TimeType.LocalMachine, pki.Sign(pki.Valid, s, Path.Combine(dir, "b.txt")).TimeType);
     }

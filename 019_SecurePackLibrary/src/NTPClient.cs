@@ -20,12 +20,12 @@ namespace SecurePackLibrary
         static readonly DateTime ntpEpoch = new DateTime(1900, 1, 1, 0, 0, 0, DateTimeKind.Utc);
 
         /// <summary>
-        /// Asks host ("name" or "name:port") for the time. Returns false when the host can't be
-        /// reached or gives no valid answer within the timeout.
+        /// Asks host ("name" or "name:port") for the time. Returns false, with the local clock (UTC)
+        /// as the time, when the host can't be reached or gives no valid answer within the timeout.
         /// </summary>
         public static bool GetDateTimeUTC(out DateTime dateTimeUTC, string host)
         {
-            dateTimeUTC = DateTime.MinValue;
+            dateTimeUTC = DateTime.UtcNow;
             if (string.IsNullOrEmpty(host))
                 return false;
             try

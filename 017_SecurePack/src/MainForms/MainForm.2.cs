@@ -199,7 +199,7 @@ namespace SecurePack.MainForms
             // The comparison is on dates only, and both ends are inclusive. For example, DateFrom
             // = DateTo = one day shows every record from that whole day.
             if (panelInfo.UseCustomDateTimeRange)
-                verificationPanel1._MultipleVerificationData = mvdata.Where(x => x.VerificationTime.Date >= panelInfo.DateFrom && x.VerificationTime.Date <= panelInfo.DateTo).ToList();
+                verificationPanel1._MultipleVerificationData = mvdata.Where(x => x.VerificationTime.Date >= panelInfo.DateFrom.Date && x.VerificationTime.Date <= panelInfo.DateTo.Date).ToList();
             else
                 verificationPanel1._MultipleVerificationData = mvdata;
         }
@@ -262,7 +262,7 @@ namespace SecurePack.MainForms
                 NavigatorPanelInfo panelInfo = signNavigatorPanel1._NavigatorPanelInfo;
 
                 if (panelInfo.UseCustomDateTimeRange)
-                    signPanel1._MultipleSigningData = multipleSigningData.Where(x => x.SigningTime.Date >= panelInfo.DateFrom && x.SigningTime.Date <= panelInfo.DateTo).ToList();
+                    signPanel1._MultipleSigningData = multipleSigningData.Where(x => x.SigningTime.Date >= panelInfo.DateFrom.Date && x.SigningTime.Date <= panelInfo.DateTo.Date).ToList();
                 else
                     signPanel1._MultipleSigningData = multipleSigningData.ToList();
 
@@ -412,7 +412,7 @@ namespace SecurePack.MainForms
                     NavigatorPanelInfo panelInfo = verificationNavigatorPanel1._NavigatorPanelInfo;
 
                     if (panelInfo.UseCustomDateTimeRange)
-                        verificationPanel1._MultipleVerificationData = mvdata.Where(x => x.VerificationTime.Date >= panelInfo.DateFrom && x.VerificationTime.Date <= panelInfo.DateTo).ToList();
+                        verificationPanel1._MultipleVerificationData = mvdata.Where(x => x.VerificationTime.Date >= panelInfo.DateFrom.Date && x.VerificationTime.Date <= panelInfo.DateTo.Date).ToList();
                     else
                         verificationPanel1._MultipleVerificationData = mvdata;
 

@@ -42,6 +42,8 @@ namespace SecurePackLibrary
 
         public static void ShowCertDetailSystemDialog(TElX509Certificate cert, IntPtr hwndParent)
         {
+            if (cert == null)
+                return;
             X509Certificate2 certificate = new X509Certificate2(cert.CertificateBinary);
             // Mono has no system certificate dialog: the details go to a message box.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
