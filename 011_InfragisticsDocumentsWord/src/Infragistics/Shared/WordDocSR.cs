@@ -162,7 +162,7 @@ namespace Infragistics.Shared
 			// fails then go to the embedded strings resource
 			//
 			if (allowCustomizedStrings)
-				s = Infragistics.Shared.ResourceCustomizerLocator.Customizer.GetCustomizedString(name);
+				s = ResourceCustomizerLocator.Customizer.GetCustomizedString(name);
 
 			if (s == null)
 			{
