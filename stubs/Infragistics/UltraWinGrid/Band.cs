@@ -158,6 +158,15 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
+    /// <summary>
+    /// A column's entry in a row layout: the sizes its cell and its label prefer.
+    /// </summary>
+    public class RowLayoutColumnInfo
+    {
+        public System.Drawing.Size PreferredCellSize { get; set; }
+        public System.Drawing.Size PreferredLabelSize { get; set; }
+    }
+
     public class UltraGridColumn
     {
         private readonly ColumnHeader header;
