@@ -212,7 +212,7 @@ namespace Infragistics.Documents.Word
         public void AddAnchoredShape(AnchoredShape shape) { this.body.AddAnchoredShape(shape); }
         public void AddPageNumberField(PageNumberField field) { this.body.AddPageNumberField(field); }
 
-        /// <summary>Columns of equal width sharing the table's width.</summary>
+        /// <summary>Columns of equal width, 6.5 inches across together (a page less its margins).</summary>
         public void StartTable(int columnCount, TableProperties properties) { this.body.StartTable(new float[columnCount], properties); }
 
         public void StartTable(IList<float> columnWidths, TableProperties properties) { this.body.StartTable(columnWidths, properties); }
