@@ -77,12 +77,14 @@ namespace SecurePack.Tests
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.VerificationResult);
       Assert.Equal("PAdES-T Basic", v.SignatureForm);
       Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, v.TimestampsVerifications.Single().VerificationResult);
-      // The widget sits in the upper right corner of the last page, its text in the FreeSerif font.
+      // The widget sits in the upper right corner of the last page, its text in the FreeSerif font;
+      // its width follows the five-point text (at least 100 points, as short names get).
       using (var reader = new PdfReader(file.GetSignaturePath()))
       {
         string name = reader.AcroFields.GetSignatureNames().Single();
         float[] box = reader.AcroFields.GetFieldPositions(name);
         Assert.Equal(new float[] { 2, 595 - 12, 842 - 12 }, new[] { box[0], box[3], box[4] });
+        Assert.InRange(box[3] - box[1], 100, 150);
         Assert.Contains("/BaseFont/FreeSerif", Encoding.ASCII.GetString(File.ReadAllBytes(file.GetSignaturePath())));
       }
     }

@@ -115,7 +115,7 @@ public class SingleApplication
     /// Matches by process name, across every process on the machine, so another user's session
     /// or a copy started from another folder also counts. Mono names other Mono processes after
     /// the runtime and keeps named mutexes within a process, so there the running instance is the
-    /// one holding the lock on a file in the temp folder: a start that gets the lock keeps it.
+    /// one holding the lock on a file in the user's own folder: a start that gets the lock keeps it.
     /// </summary>
     public static bool IsAlreadyRunning()
     {
@@ -123,16 +123,23 @@ public class SingleApplication
 
         foreach (Process process in Process.GetProcesses())
         {
-            if (process.ProcessName == current_process.ProcessName && process.Id != current_process.Id)
+            try
             {
-                return true;
+                if (process.ProcessName == current_process.ProcessName && process.Id != current_process.Id)
+                {
+                    return true;
+                }
+            }
+            catch (InvalidOperationException)
+            {
+                // The process ended while the loop looked at it.
             }
         }
         try
         {
             if (instanceLock == null)
             {
-                instanceLock = new FileStream(Path.Combine(Path.GetTempPath(), "meldeVikmutex.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+                instanceLock = new FileStream(Path.Combine(SecurePackCommon.Paths.LocalApplicationDir, "meldeVikmutex.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
                 instanceLock.Lock(0, 1);
             }
         }

@@ -320,13 +320,13 @@ namespace SecurePack.Controls
                     // its text must be something the shell can open.
                     if (string.IsNullOrEmpty(m_HyperLinkValue))
                     {
-                        // Process.Start hands the string to the shell, which opens a link in the
-                        // browser or a document in its associated program.
-                        System.Diagnostics.Process.Start(lblTextValue.Text);
+                        // The shell opens a link in the browser or a document in its associated
+                        // program.
+                        Logic.ShellFunctions.Open(lblTextValue.Text);
                     }
                     else
                     {
-                        System.Diagnostics.Process.Start(m_HyperLinkValue);
+                        Logic.ShellFunctions.Open(m_HyperLinkValue);
                     }
                 }
                 catch { }

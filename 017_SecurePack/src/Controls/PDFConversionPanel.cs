@@ -284,7 +284,7 @@ namespace SecurePack.Controls
             {
                 try
                 {
-                    Process.Start(openFile);
+                    Logic.ShellFunctions.Open(openFile);
                 }
                 catch
                 {

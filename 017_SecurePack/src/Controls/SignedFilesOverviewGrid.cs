@@ -799,9 +799,9 @@ namespace SecurePack.Controls
 
             try
             {
-                // Process.Start with a file path opens it in the application associated with its
-                // extension. Any failure, such as having no association, is logged and reported.
-                Process.Start(filepath);
+                // The file opens in the application associated with its extension. Any failure,
+                // such as having no association, is logged and reported.
+                Logic.ShellFunctions.Open(filepath);
             }
             catch (Exception ex)
             {

@@ -637,9 +637,9 @@ namespace SecurePack.MainForms
 
             try
             {
-                // The PDF opens in the program associated with PDF files. If none is associated,
-                // starting it throws, and that is reported below.
-                Process.Start(filename);
+                // The PDF opens in the program associated with PDF files; a failure to start it is
+                // reported below.
+                Logic.ShellFunctions.Open(filename);
             }
             catch
             {

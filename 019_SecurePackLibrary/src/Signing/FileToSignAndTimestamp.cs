@@ -1343,7 +1343,10 @@ namespace SecurePackLibrary.Signing
 			// Only the first family in the font file is used; the file must hold at least one,
 			// otherwise indexing throws.
 			FontFamily family = privateFonts.Families[0];
-			System.Drawing.Font font = new System.Drawing.Font(family, widgetFontSize);
+			// libgdiplus measures a private-collection font at one fixed size; the same family by
+			// its name (installed) measures at the size given.
+			System.Drawing.Font font = Environment.OSVersion.Platform == PlatformID.Unix
+				? new System.Drawing.Font(family.Name, widgetFontSize) : new System.Drawing.Font(family, widgetFontSize);
 			// The Font keeps what it needs from the family, so the family can be disposed here
 			// while the returned Font stays usable.
 			family.Dispose();

@@ -159,8 +159,8 @@ namespace SecurePack.Controls.Sign
         {
             // When no file has been chosen in this dialog, the preview opens the default image at
             // Paths.SignBackgroundImageFilename_orig in the shell's associated viewer.
-            if (string.IsNullOrEmpty(backgroundImagePath)) System.Diagnostics.Process.Start(Paths.SignBackgroundImageFilename_orig);
-            else System.Diagnostics.Process.Start(backgroundImagePath);
+            if (string.IsNullOrEmpty(backgroundImagePath)) Logic.ShellFunctions.Open(Paths.SignBackgroundImageFilename_orig);
+            else Logic.ShellFunctions.Open(backgroundImagePath);
         }
 
         private void chkUseBackgroundImage_CheckStateChanged(object sender, EventArgs e)

@@ -188,7 +188,7 @@ namespace SecurePack.Controls.Verification
         {
             try
             {
-                Process.Start(((FileVerification)SelectedObject).GetFilePath());
+                Logic.ShellFunctions.Open(((FileVerification)SelectedObject).GetFilePath());
             }
             catch (Exception ex)
             {
