@@ -9,12 +9,12 @@ using System.Linq;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGridBand
+    public partial class UltraGridBand
     {
         private readonly ColumnsCollection columns;
         private readonly BandHeader header;
         private readonly SortedColumnsCollection sortedColumns;
-        private readonly UltraGridOverride @override = new UltraGridOverride();
+        private UltraGridOverride @override = new UltraGridOverride();
         private readonly Dictionary<UltraGridColumn, string> filters = new Dictionary<UltraGridColumn, string>();
         private bool hidden;
 
@@ -61,7 +61,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridBand ParentBand
         {
-            get { return Grid != null && ParentIndex >= 0 ? Grid.DisplayLayout.Bands[ParentIndex] : null; }
+            get { return Layout != null && ParentIndex >= 0 ? Layout.Bands[ParentIndex] : null; }
         }
 
         internal int Depth
@@ -107,7 +107,7 @@ namespace Infragistics.Win.UltraWinGrid
         }
     }
 
-    public class BandHeader
+    public class BandHeader : HeaderBase
     {
         private readonly UltraGridBand band;
         private string caption;
@@ -120,10 +120,12 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>
         /// The band's key until a caption is set.
         /// </summary>
-        public string Caption { get { return caption ?? band.Key; } set { caption = value; } }
+        public override string Caption { get { return caption ?? band.Key; } set { caption = value; } }
+
+        internal override UltraGridBand Band { get { return band; } }
     }
 
-    public class ColumnHeader
+    public class ColumnHeader : HeaderBase
     {
         private readonly UltraGridColumn column;
         private string caption;
@@ -137,7 +139,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>
         /// The column's key until a caption is set.
         /// </summary>
-        public string Caption
+        public override string Caption
         {
             get { return caption ?? column.Key; }
             set
@@ -156,11 +158,13 @@ namespace Infragistics.Win.UltraWinGrid
                 column.OnLayoutChanged();
             }
         }
+
+        internal override UltraGridBand Band { get { return column.Band; } }
     }
 
-    public class UltraGridColumn
+    public partial class UltraGridColumn
     {
-        private readonly ColumnHeader header;
+        private ColumnHeader header;
         private int width = 100;
         private bool hidden;
         private string format;
@@ -296,9 +300,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>
         /// The column of a child list (shown as the child band, not as a cell).
         /// </summary>
-        internal bool IsChaptered { get; set; }
+        public bool IsChaptered { get; internal set; }
 
-        internal bool IsGroupByColumn { get; set; }
+        public bool IsGroupByColumn { get; internal set; }
 
         /// <summary>
         /// Takes the width the user dragged the column to, without laying the grid out again.

@@ -30,27 +30,27 @@ namespace Infragistics.Win.UltraWinGrid
     public enum FixedHeaderIndicator { Default, Button }
     public enum FixedRowSortOrder { Default, Sorted }
     public enum GroupByRowInitialExpansionState { Default, Expanded }
-    public enum GroupBySummaryDisplayStyle { Default, Text }
+    public enum GroupBySummaryDisplayStyle { Default, Text, SummaryCells }
     public enum HeaderClickAction { Default, SortSingle, SortMulti }
-    public enum HeaderPlacement { Default, FixedOnTop, OncePerGroupedRowIsland }
+    public enum HeaderPlacement { Default, FixedOnTop, OncePerGroupedRowIsland, OncePerRowIsland }
     public enum MergedCellStyle { Default, Always, OnlyWhenSorted }
     public enum NewBandLoadStyle { Default, Hide }
     public enum NewColumnLoadStyle { Default, Hide }
     public enum RowFilterAction { Default, HideFilteredOutRows }
     public enum RowSelectorHeaderStyle { Default, SeparateElement, ColumnChooserButton }
     public enum RowSelectorNumberStyle { Default, RowIndex, ListIndex, VisibleIndex }
-    public enum RowSizing { Default, Fixed }
+    public enum RowSizing { Default, Fixed, AutoFree }
     public enum RowSizingArea { Default, EntireRow }
     public enum ScrollBounds { Default, ScrollToLastItem, ScrollToFill }
     public enum ScrollStyle { Default, Immediate }
     public enum Scrollbars { Default, Vertical }
     public enum SelectType { Default, None, Single, Extended, ExtendedAutoDrag }
     public enum ShowBandLabels { Default, None }
-    public enum ShowExpansionIndicator { Default, CheckOnExpand }
+    public enum ShowExpansionIndicator { Default, CheckOnExpand, Never }
     public enum SortIndicator { None, Ascending, Descending, Disabled }
     public enum TabNavigation { Default, NextControl }
     public enum ViewStyle { Default, SingleBand }
-    public enum ViewStyleBand { Default, OutlookGroupBy }
+    public enum ViewStyleBand { Default, OutlookGroupBy, Vertical, Horizontal }
 
     public class InitializeRowEventArgs : EventArgs
     {

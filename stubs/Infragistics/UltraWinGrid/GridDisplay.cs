@@ -19,7 +19,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         private enum CellKind { Text, Check, Image, Button }
 
-        private const int Indent = 16;
+        internal const int Indent = 16;
 
         private readonly UltraGrid grid;
         private readonly DataGridView view;
@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinGrid
                 CollectBands(root);
                 headerColumns = visibleColumns[root];
                 slotCount = Math.Max(1, headerColumns.Count);
-                bool grouped = grid.Rows.Items.Any(r => r is GroupByRow);
+                bool grouped = grid.Rows.Items.Any(r => r is UltraGridGroupByRow);
                 firstSlot = visibleColumns.Count > 1 || grouped || ChooserEnabled || Layout.Override.RowSelectors == DefaultableBoolean.True ? 1 : 0;
                 ApplyStyles();
                 AddColumns();
@@ -199,7 +199,7 @@ namespace Infragistics.Win.UltraWinGrid
                 if (row.IsFilteredOut) continue;
                 lines.Add(MakeLine(row, depth));
                 if (!row.Expanded) continue;
-                var group = row as GroupByRow;
+                var group = row as UltraGridGroupByRow;
                 if (group != null)
                 {
                     AddLines(group.Rows, depth + 1);
@@ -215,7 +215,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private bool Expandable(UltraGridRow row)
         {
-            return row is GroupByRow || row.ChildRows.Any(c => c.Count > 0 && visibleColumns.ContainsKey(c.Band));
+            return row is UltraGridGroupByRow || row.ChildRows.Any(c => c.Count > 0 && visibleColumns.ContainsKey(c.Band));
         }
 
         private string Sign(UltraGridRow row)
@@ -230,7 +230,7 @@ namespace Infragistics.Win.UltraWinGrid
         private static bool Painted(object tag)
         {
             var row = tag as UltraGridRow;
-            return tag is BandHeaderLine || row is GroupByRow || (row != null && row.Band.Index > 0);
+            return tag is BandHeaderLine || row is UltraGridGroupByRow || (row != null && row.Band.Index > 0);
         }
 
         /// <summary>
@@ -278,7 +278,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell CellAt(int rowIndex, int columnIndex, int x)
         {
             var row = view.Rows[rowIndex].Tag as UltraGridRow;
-            if (row == null || row is GroupByRow) return null;
+            if (row == null || row is UltraGridGroupByRow) return null;
             if (row.Band.Index == 0) return CellAt(row, columnIndex);
             foreach (KeyValuePair<UltraGridColumn, Rectangle> r in ColumnRects(row.Band, view.GetRowDisplayRectangle(rowIndex, false)))
             {
@@ -294,7 +294,7 @@ namespace Infragistics.Win.UltraWinGrid
             var line = new DataGridViewRow { Tag = row };
             var cells = new List<DataGridViewCell>();
             bool painted = Painted(row);
-            if (firstSlot == 1) cells.Add(TextCell(painted && !(row is GroupByRow) ? string.Empty : new string(' ', depth * 2) + Sign(row)));
+            if (firstSlot == 1) cells.Add(TextCell(painted && !(row is UltraGridGroupByRow) ? string.Empty : new string(' ', depth * 2) + Sign(row)));
             List<UltraGridColumn> columns = painted ? new List<UltraGridColumn>() : visibleColumns[row.Band];
             for (int i = 0; i < slotCount; i++)
             {
@@ -397,7 +397,7 @@ namespace Infragistics.Win.UltraWinGrid
         private void StyleLine(DataGridViewRow line, UltraGridRow row)
         {
             var style = new DataGridViewCellStyle();
-            if (row is GroupByRow)
+            if (row is UltraGridGroupByRow)
             {
                 Appearance appearance = Layout.Override.GroupByRowAppearance;
                 style.BackColor = style.SelectionBackColor = Or(Back(appearance), SystemColors.Control);
@@ -418,7 +418,7 @@ namespace Infragistics.Win.UltraWinGrid
         internal void RefreshRow(UltraGridRow row)
         {
             DataGridViewRow line;
-            if (dirty || row is GroupByRow || !shown.TryGetValue(row, out line) || line.Index < 0) return;
+            if (dirty || row is UltraGridGroupByRow || !shown.TryGetValue(row, out line) || line.Index < 0) return;
             if (Painted(row))
             {
                 view.InvalidateRow(line.Index);
@@ -566,7 +566,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             if (syncing || view.CurrentRow == null) return;
             var row = view.CurrentRow.Tag as UltraGridRow;
-            if (row != null && !(row is GroupByRow)) grid.ActiveRow = row;
+            if (row != null && !(row is UltraGridGroupByRow)) grid.ActiveRow = row;
         }
 
         private void OnSelectionChanged(object sender, EventArgs e)
@@ -586,7 +586,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (!selectionPosted || grid.IsDisposed) return;
             selectionPosted = false;
             List<DataGridViewRow> lines = view.SelectedRows.Cast<DataGridViewRow>().OrderBy(r => r.Index).ToList();
-            List<UltraGridRow> rows = lines.Select(r => r.Tag as UltraGridRow).Where(r => r != null && !(r is GroupByRow)).ToList();
+            List<UltraGridRow> rows = lines.Select(r => r.Tag as UltraGridRow).Where(r => r != null && !(r is UltraGridGroupByRow)).ToList();
             // A click on the filter row, a band header or a group-by row keeps the selection.
             if (rows.Count == 0 && lines.Count > 0) SyncSelection();
             else grid.ChangeSelection(Layout.Override.SelectTypeRow == SelectType.None ? new List<UltraGridRow>() : rows);
@@ -599,7 +599,7 @@ namespace Infragistics.Win.UltraWinGrid
         private UltraGridCell CellAt(UltraGridRow row, int columnIndex)
         {
             List<UltraGridColumn> columns;
-            if (row == null || row is GroupByRow || !visibleColumns.TryGetValue(row.Band, out columns)) return null;
+            if (row == null || row is UltraGridGroupByRow || !visibleColumns.TryGetValue(row.Band, out columns)) return null;
             int slot = columnIndex - firstSlot;
             return slot >= 0 && slot < columns.Count ? row.Cells[columns[slot]] : null;
         }
@@ -636,7 +636,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         private bool OnExpander(UltraGridRow row, int rowIndex, int columnIndex, int x)
         {
-            if (row.Band.Index == 0 || row is GroupByRow) return columnIndex < firstSlot;
+            if (row.Band.Index == 0 || row is UltraGridGroupByRow) return columnIndex < firstSlot;
             int start = LineStart(row.Band, view.GetRowDisplayRectangle(rowIndex, false));
             return x >= start - Indent && x < start;
         }
@@ -655,7 +655,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.RowIndex < 0) return;
             var row = view.Rows[e.RowIndex].Tag as UltraGridRow;
             if (row == null || (Expandable(row) && OnExpander(row, e.RowIndex, e.ColumnIndex, MouseX))) return;
-            if (row is GroupByRow) grid.SetExpanded(row, !row.Expanded, true);
+            if (row is UltraGridGroupByRow) grid.SetExpanded(row, !row.Expanded, true);
             else grid.OnDoubleClickRow();
         }
 
@@ -826,7 +826,7 @@ namespace Infragistics.Win.UltraWinGrid
             Color fore = selected ? style.SelectionForeColor : style.ForeColor;
             using (var pen = new Pen(view.GridColor))
             {
-                var group = tag as GroupByRow;
+                var group = tag as UltraGridGroupByRow;
                 if (group != null)
                 {
                     Rectangle cell = view.GetCellDisplayRectangle(firstSlot, e.RowIndex, false);
@@ -925,7 +925,7 @@ namespace Infragistics.Win.UltraWinGrid
                 bounds.Offset(view.Location);
                 var element = new UIElement(root, null, row) { Rect = bounds };
                 root.ChildElements.Add(element);
-                if (row is GroupByRow) continue;
+                if (row is UltraGridGroupByRow) continue;
                 foreach (KeyValuePair<UltraGridColumn, Rectangle> r in ColumnRects(row.Band, view.GetRowDisplayRectangle(i, false)))
                 {
                     Rectangle cellBounds = r.Value;

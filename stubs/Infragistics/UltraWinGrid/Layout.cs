@@ -12,22 +12,22 @@ using Infragistics.Win.UltraWinScrollBar;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGridLayout
+    public partial class UltraGridLayout
     {
         private readonly UltraGrid grid;
-        private readonly UltraGridOverride @override = new UltraGridOverride();
+        private UltraGridOverride @override = new UltraGridOverride();
         private readonly GroupByBox groupByBox = new GroupByBox();
         private readonly AddNewBox addNewBox = new AddNewBox();
         private readonly EmptyRowSettings emptyRowSettings = new EmptyRowSettings();
         private readonly BandsSerializer bandsSerializer;
-        private readonly BandsCollection bands;
+        private BandsCollection bands;
         private readonly ValueListsCollection valueLists = new ValueListsCollection();
         private Appearance appearance;
 
         internal UltraGridLayout(UltraGrid grid)
         {
             this.grid = grid;
-            bands = new BandsCollection(grid);
+            bands = new BandsCollection(grid, this);
             bandsSerializer = new BandsSerializer(bands);
         }
 
@@ -38,7 +38,7 @@ namespace Infragistics.Win.UltraWinGrid
         public BandsSerializer BandsSerializer { get { return bandsSerializer; } }
         public BandsCollection Bands { get { return bands; } }
         public ValueListsCollection ValueLists { get { return valueLists; } }
-        public RowsCollection Rows { get { return grid.Rows; } }
+        public RowsCollection Rows { get { return exportRows ?? grid.Rows; } }
 
         /// <summary>
         /// The grid's element tree: the shown rows and their cells, for hit tests.
@@ -73,7 +73,7 @@ namespace Infragistics.Win.UltraWinGrid
         public ViewStyleBand ViewStyleBand { get; set; }
     }
 
-    public class UltraGridOverride
+    public partial class UltraGridOverride
     {
         public Appearance ActiveCellAppearance { get; set; }
         public Appearance ActiveRowAppearance { get; set; }
@@ -187,11 +187,13 @@ namespace Infragistics.Win.UltraWinGrid
     public class BandsCollection : IEnumerable<UltraGridBand>
     {
         private readonly UltraGrid grid;
+        private readonly UltraGridLayout layout;
         private readonly List<UltraGridBand> list = new List<UltraGridBand>();
 
-        internal BandsCollection(UltraGrid grid)
+        internal BandsCollection(UltraGrid grid, UltraGridLayout layout)
         {
             this.grid = grid;
+            this.layout = layout;
         }
 
         public int Count { get { return list.Count; } }
@@ -210,6 +212,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             band.Index = list.Count;
             band.Grid = grid;
+            band.Layout = layout;
             list.Add(band);
         }
 

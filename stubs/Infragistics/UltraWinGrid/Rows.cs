@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGridRow
+    public partial class UltraGridRow
     {
         private readonly CellsCollection cells;
         private readonly List<RowsCollection> childRows = new List<RowsCollection>();
@@ -99,7 +99,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGrid Grid { get; private set; }
 
-        internal UltraGridRow ParentRow { get; set; }
+        public UltraGridRow ParentRow { get; internal set; }
 
         /// <summary>
         /// The rows of each bound child band.
@@ -148,9 +148,9 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>
     /// The row over the rows that share a value of a group-by column.
     /// </summary>
-    internal class GroupByRow : UltraGridRow
+    public partial class UltraGridGroupByRow : UltraGridRow
     {
-        internal GroupByRow(UltraGrid grid, UltraGridBand band, UltraGridColumn column, string valueText, string path)
+        internal UltraGridGroupByRow(UltraGrid grid, UltraGridBand band, UltraGridColumn column, string valueText, string path)
             : base(grid, band, null)
         {
             Column = column;
@@ -168,7 +168,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         internal string Path { get; private set; }
 
-        internal RowsCollection Rows { get; private set; }
+        internal RowsCollection Rows { get; set; }
 
         internal override IEnumerable<RowsCollection> ChildCollections { get { return new[] { Rows }; } }
 
@@ -259,7 +259,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal string DisplayText { get { return Format(DisplayValue); } }
 
-        private string Format(object v)
+        internal string Format(object v)
         {
             if (v == null || v is DBNull) return string.Empty;
             string listText = Column.ValueList != null ? Column.ValueList.GetText(v) : null;
@@ -381,7 +381,7 @@ namespace Infragistics.Win.UltraWinGrid
     /// The rows of one band under one parent row (or of band 0), in their sorted order; when the
     /// band is grouped, the group-by rows.
     /// </summary>
-    public class RowsCollection : IEnumerable<UltraGridRow>
+    public partial class RowsCollection : IEnumerable<UltraGridRow>
     {
         private readonly List<UltraGridRow> dataRows = new List<UltraGridRow>();
         private List<UltraGridRow> items = new List<UltraGridRow>();
@@ -405,10 +405,10 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public int FilteredInNonGroupByRowCount
         {
-            get { return items.Sum(r => r is GroupByRow ? ((GroupByRow)r).Rows.FilteredInNonGroupByRowCount : r.IsFilteredOut ? 0 : 1); }
+            get { return items.Sum(r => r is UltraGridGroupByRow ? ((UltraGridGroupByRow)r).Rows.FilteredInNonGroupByRowCount : r.IsFilteredOut ? 0 : 1); }
         }
 
-        internal UltraGridBand Band { get; private set; }
+        public UltraGridBand Band { get; private set; }
 
         /// <summary>
         /// The data rows in the order of the data.

@@ -15,7 +15,7 @@ using Infragistics.Win.UltraWinDataSource;
 
 namespace Infragistics.Win.UltraWinGrid
 {
-    public class UltraGrid : Control, ISupportInitialize
+    public partial class UltraGrid : Control, ISupportInitialize
     {
         private readonly UltraGridLayout displayLayout;
         private readonly List<UltraGridRow> selectedRows = new List<UltraGridRow>();
@@ -269,7 +269,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private RowsCollection BuildRows(UltraGridBand band, IEnumerable items, UltraGridRow parent, Dictionary<UltraGridBand, Dictionary<object, UltraGridRow>> oldRows)
         {
-            var collection = new RowsCollection(band);
+            var collection = new RowsCollection(band) { ParentRow = parent };
             Dictionary<object, UltraGridRow> old;
             oldRows.TryGetValue(band, out old);
             List<UltraGridBand> childBands = ChildBands(band).ToList();
@@ -394,16 +394,31 @@ namespace Infragistics.Win.UltraWinGrid
                 ? sortColumns.TakeWhile(c => c.IsGroupByColumn).ToList()
                 : new List<UltraGridColumn>();
             var expansion = new Dictionary<string, bool?>();
-            foreach (GroupByRow group in AllGroups(collection.Items)) expansion[group.Path] = group.ExplicitExpanded;
+            foreach (UltraGridGroupByRow group in AllGroups(collection.Items)) expansion[group.Path] = group.ExplicitExpanded;
             collection.Items = groupColumns.Count == 0 ? ordered.ToList() : Group(collection.Band, ordered.ToList(), groupColumns, 0, string.Empty, expansion);
+            SetParents(collection, collection.ParentRow);
         }
 
-        private static IEnumerable<GroupByRow> AllGroups(IEnumerable<UltraGridRow> items)
+        /// <summary>
+        /// Tells the rows their collection and parent: a group-by row is the parent of its rows.
+        /// </summary>
+        private static void SetParents(RowsCollection collection, UltraGridRow parent)
         {
-            foreach (GroupByRow group in items.OfType<GroupByRow>())
+            foreach (UltraGridRow row in collection.Items)
+            {
+                row.ParentRow = parent;
+                row.ParentCollection = collection;
+                var group = row as UltraGridGroupByRow;
+                if (group != null) SetParents(group.Rows, group);
+            }
+        }
+
+        private static IEnumerable<UltraGridGroupByRow> AllGroups(IEnumerable<UltraGridRow> items)
+        {
+            foreach (UltraGridGroupByRow group in items.OfType<UltraGridGroupByRow>())
             {
                 yield return group;
-                foreach (GroupByRow inner in AllGroups(group.Rows.Items)) yield return inner;
+                foreach (UltraGridGroupByRow inner in AllGroups(group.Rows.Items)) yield return inner;
             }
         }
 
@@ -419,7 +434,7 @@ namespace Infragistics.Win.UltraWinGrid
                 while (end < ordered.Count && ValueComparer.Instance.Compare(ordered[end].Cells[column].DisplayValue, value) == 0) end++;
                 List<UltraGridRow> members = ordered.GetRange(i, end - i);
                 string text = ordered[i].Cells[column].DisplayText;
-                var group = new GroupByRow(this, band, column, text, parentPath + "/" + column.Key + "=" + text);
+                var group = new UltraGridGroupByRow(this, band, column, text, parentPath + "/" + column.Key + "=" + text);
                 bool? expanded;
                 if (expansion.TryGetValue(group.Path, out expanded)) group.SetExpanded(expanded);
                 group.Rows.DataRows.AddRange(members);

@@ -73,6 +73,15 @@ namespace Infragistics.Win
             return new Font(string.IsNullOrEmpty(name) ? baseFont.FontFamily.Name : name, sizeInPoints > 0 ? sizeInPoints : baseFont.SizeInPoints, style, GraphicsUnit.Point);
         }
 
+        /// <summary>
+        /// Whether the font this font data makes from the base font is the given font.
+        /// </summary>
+        public bool IsSameFont(Font baseFont, Font font)
+        {
+            using (Font own = CreateFont(baseFont))
+                return own.Name == font.Name && own.SizeInPoints == font.SizeInPoints && own.Style == font.Style;
+        }
+
         private static FontStyle Apply(FontStyle style, FontStyle flag, DefaultableBoolean value)
         {
             if (value == DefaultableBoolean.True) return style | flag;

@@ -6,7 +6,7 @@ namespace Infragistics.Win
 {
     public enum DefaultableBoolean { Default, True, False }
 
-    public enum UIElementBorderStyle { Default, None, Solid, Dotted }
+    public enum UIElementBorderStyle { Default, None, Solid, Dotted, Dashed, Etched, Inset, InsetSoft, Raised, RaisedSoft, Rounded1, Rounded1Etched, Rounded3, Rounded4, Rounded4Thick, TwoColor, WindowsVista }
 
     public enum UIElementButtonStyle { Default, Button, Button3D, Office2010Button, Office2013Button, VisualStudio2005ToolbarButton, WindowsVistaButton }
 

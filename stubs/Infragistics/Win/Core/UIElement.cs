@@ -44,6 +44,14 @@ namespace Infragistics.Win
         public virtual Control Control { get { return control ?? (Parent != null ? Parent.Control : null); } }
 
         /// <summary>
+        /// An element is made with its children (its owner builds the tree when asked for it), so
+        /// there is nothing to create again.
+        /// </summary>
+        public void VerifyChildElements(bool recursive)
+        {
+        }
+
+        /// <summary>
         /// The innermost element at the point.
         /// </summary>
         public UIElement ElementFromPoint(Point point)
