@@ -43,6 +43,12 @@ namespace Infragistics.Win
 
         public float SizeInPoints { get { return sizeInPoints; } set { sizeInPoints = value; OnChanged(); } }
 
+        public DefaultableBoolean Bold { get { return bold; } set { bold = value; OnChanged(); } }
+
+        public DefaultableBoolean Italic { get { return italic; } set { italic = value; OnChanged(); } }
+
+        public DefaultableBoolean Underline { get { return underline; } set { underline = value; OnChanged(); } }
+
         public string BoldAsString { get { return bold.ToString(); } set { bold = Parse(value); OnChanged(); } }
 
         public string ItalicAsString { get { return italic.ToString(); } set { italic = Parse(value); OnChanged(); } }

@@ -1,6 +1,9 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the program's callers:
-// namespace Infragistics.Shared (customised resource strings, date spin increments).
+// namespace Infragistics.Shared (customised resource strings, date spin increments; the design-time
+// attributes of the suite's own components).
 using System.Collections;
+using System.ComponentModel;
+using System.Drawing.Design;
 
 namespace Infragistics.Shared
 {
@@ -34,5 +37,34 @@ namespace Infragistics.Shared
     public class DateTimeIncrement
     {
         public int Days { get; set; }
+    }
+
+    /// <summary>
+    /// A description given by its resource name.
+    /// </summary>
+    public class LocalizedDescriptionAttribute : DescriptionAttribute
+    {
+        public LocalizedDescriptionAttribute(string resourceName)
+            : base(resourceName)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A property category given by its resource name.
+    /// </summary>
+    public class LocalizedCategoryAttribute : CategoryAttribute
+    {
+        public LocalizedCategoryAttribute(string resourceName)
+            : base(resourceName)
+        {
+        }
+    }
+
+    /// <summary>
+    /// The design-time editor of a component's About property.
+    /// </summary>
+    public class AboutDialogEditor : UITypeEditor
+    {
     }
 }
