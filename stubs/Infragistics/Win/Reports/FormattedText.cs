@@ -1,12 +1,14 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the program's callers: the
 // HTML-like markup the program gives its formatted-text controls and reports (p, br, b, i, u, span
-// and font with face, size and colour, text-align), read into paragraphs of styled runs.
+// and font with face, size and colour, text-align; a, hr and img for the suite's 007), read into a
+// node tree and from it into paragraphs of styled runs.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Net;
 using System.Text;
 using System.Text.RegularExpressions;
+using Infragistics.Win.FormattedLinkLabel;
 
 namespace Infragistics.Win
 {
@@ -60,71 +62,127 @@ namespace Infragistics.Win
         }
 
         /// <summary>
-        /// Paragraphs of runs; whitespace collapses as in HTML.
+        /// Paragraphs of runs, read from the markup's node tree.
         /// </summary>
         internal static List<FormattedParagraph> Parse(string markup, float defaultSize)
         {
-            var paragraphs = new List<FormattedParagraph>();
-            var current = new FormattedParagraph();
-            var styles = new Stack<FormattedRun>();
-            styles.Push(new FormattedRun { Size = defaultSize });
-            Action newParagraph = () =>
+            var paragraphs = new List<FormattedParagraph> { new FormattedParagraph() };
+            AddRuns(ParseTree(markup, new FormattedRun { Size = defaultSize }), paragraphs);
+            if (paragraphs.Count > 1 && paragraphs[paragraphs.Count - 1].Runs.Count == 0) paragraphs.RemoveAt(paragraphs.Count - 1);
+            return paragraphs;
+        }
+
+        private static void AddRuns(NodeBase parent, List<FormattedParagraph> paragraphs)
+        {
+            foreach (NodeBase node in parent.Children)
             {
-                paragraphs.Add(current);
-                current = new FormattedParagraph { Alignment = current.Alignment, Justify = current.Justify };
-            };
+                FormattedParagraph current = paragraphs[paragraphs.Count - 1];
+                if (node is NodeText) current.Runs.Add(node.Run);
+                else if (node is NodeBreakLine || node is NodeHR) paragraphs.Add(new FormattedParagraph { Alignment = current.Alignment, Justify = current.Justify });
+                else if (node is NodeParagraph)
+                {
+                    if (current.Runs.Count > 0) paragraphs.Add(current = new FormattedParagraph());
+                    SetAlignment(current, node.LineAlignmentResolved);
+                    AddRuns(node, paragraphs);
+                    current = paragraphs[paragraphs.Count - 1];
+                    if (current.Runs.Count > 0) paragraphs.Add(current = new FormattedParagraph());
+                    SetAlignment(current, parent.LineAlignmentResolved);
+                }
+                else AddRuns(node, paragraphs);
+            }
+        }
+
+        private static void SetAlignment(FormattedParagraph paragraph, LineAlignment alignment)
+        {
+            paragraph.Justify = alignment == LineAlignment.Justify;
+            paragraph.Alignment = alignment == LineAlignment.Center ? StringAlignment.Center : alignment == LineAlignment.End ? StringAlignment.Far : StringAlignment.Near;
+        }
+
+        /// <summary>
+        /// The markup's node tree under a root of the given style: paragraphs (p, div), anchors,
+        /// texts in the style of their b, i, u, span and font, line breaks, rules and images.
+        /// Whitespace collapses as in HTML.
+        /// </summary>
+        internal static NodeBase ParseTree(string markup, FormattedRun rootStyle)
+        {
+            var root = new NodeBase(rootStyle, string.Empty);
+            NodeBase container = root;
+            var styles = new Stack<FormattedRun>();
+            styles.Push(rootStyle);
+            bool lineStart = true;
             foreach (Match m in Token.Matches(markup ?? string.Empty))
             {
                 if (!m.Groups[2].Success)
                 {
                     string text = Regex.Replace(WebUtility.HtmlDecode(m.Value), @"\s+", " ");
-                    if (text.Length == 0) continue;
-                    if (current.Runs.Count == 0 || current.Runs[current.Runs.Count - 1].Text.EndsWith(" ")) text = text.TrimStart();
+                    if (lineStart) text = text.TrimStart();
                     if (text.Length == 0) continue;
                     FormattedRun run = styles.Peek().Clone();
                     run.Text = text;
-                    current.Runs.Add(run);
+                    container.Add(new NodeText(run));
+                    lineStart = text.EndsWith(" ");
                     continue;
                 }
                 string tag = m.Groups[2].Value.ToLowerInvariant();
+                string attributes = m.Groups[3].Value;
                 bool closing = m.Groups[1].Value == "/";
-                bool selfClosing = m.Groups[4].Value == "/";
-                if (tag == "br")
+                if (tag == "br" || tag == "hr" || tag == "img")
                 {
-                    if (!closing) newParagraph();
+                    if (closing) continue;
+                    if (tag == "img") container.Add(new NodeImage(styles.Peek(), attributes));
+                    else container.Add(tag == "br" ? (NodeBase)new NodeBreakLine(styles.Peek()) : new NodeHR(styles.Peek()));
+                    lineStart |= tag != "img";
                     continue;
                 }
                 if (tag == "p" || tag == "div")
                 {
-                    if (current.Runs.Count > 0) newParagraph();
-                    if (!closing) SetAlignment(current, m.Groups[3].Value);
-                    else current.Alignment = StringAlignment.Near;
+                    if (closing) container = Close<NodeParagraph>(container);
+                    else container = container.Add(new NodeParagraph(styles.Peek(), attributes, Alignment(attributes)));
+                    lineStart = true;
                     continue;
                 }
                 if (closing)
                 {
+                    if (tag == "a") container = Close<NodeAnchor>(container);
                     if (styles.Count > 1) styles.Pop();
                     continue;
                 }
-                if (selfClosing) continue;
+                if (m.Groups[4].Value == "/") continue;
                 FormattedRun style = styles.Peek().Clone();
                 if (tag == "b" || tag == "strong") style.Bold = true;
                 else if (tag == "i" || tag == "em") style.Italic = true;
                 else if (tag == "u") style.Underline = true;
-                ApplyAttributes(style, m.Groups[3].Value);
+                else if (tag == "a")
+                {
+                    // A link looks as in a browser unless its own style says otherwise.
+                    style.Underline = true;
+                    style.Color = Color.Blue;
+                }
+                ApplyAttributes(style, attributes);
                 styles.Push(style);
+                if (tag == "a") container = container.Add(new NodeAnchor(style, attributes, Value(attributes, "href")));
             }
-            if (current.Runs.Count > 0 || paragraphs.Count == 0) paragraphs.Add(current);
-            return paragraphs;
+            return root;
         }
 
-        private static void SetAlignment(FormattedParagraph paragraph, string attributes)
+        /// <summary>
+        /// The container outside the innermost open node of the type, or the container itself when none is open.
+        /// </summary>
+        private static NodeBase Close<T>(NodeBase container) where T : NodeBase
+        {
+            for (NodeBase node = container; node.Parent != null; node = node.Parent)
+            {
+                if (node is T) return node.Parent;
+            }
+            return container;
+        }
+
+        private static LineAlignment? Alignment(string attributes)
         {
             string align = Style(attributes, "text-align") ?? Value(attributes, "align");
-            if (align == null) return;
+            if (align == null) return null;
             align = align.ToLowerInvariant();
-            paragraph.Justify = align == "justify";
-            paragraph.Alignment = align == "center" ? StringAlignment.Center : align == "right" ? StringAlignment.Far : StringAlignment.Near;
+            return align == "center" ? LineAlignment.Center : align == "right" ? LineAlignment.End : align == "justify" ? LineAlignment.Justify : LineAlignment.Start;
         }
 
         private static void ApplyAttributes(FormattedRun style, string attributes)
@@ -148,7 +206,7 @@ namespace Infragistics.Win
             if (fontStyle != null) style.Italic = fontStyle.ToLowerInvariant() == "italic";
         }
 
-        private static string Value(string attributes, string name)
+        internal static string Value(string attributes, string name)
         {
             foreach (Match a in Attribute.Matches(attributes))
             {
@@ -157,7 +215,7 @@ namespace Infragistics.Win
             return null;
         }
 
-        private static string Style(string attributes, string property)
+        internal static string Style(string attributes, string property)
         {
             string style = Value(attributes, "style");
             if (style == null) return null;

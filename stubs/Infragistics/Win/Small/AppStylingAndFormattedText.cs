@@ -31,26 +31,45 @@ namespace Infragistics.Win.FormattedLinkLabel
     public enum TextSmoothingMode { Default, AntiAlias }
 
     /// <summary>
-    /// Shows formatted text (the markup of its value); read-only here.
+    /// A control showing formatted text (the markup of its value) as styled plain text.
     /// </summary>
-    public class UltraFormattedTextEditor : Label
+    public abstract class UltraFormattedTextEditorBase : Label, IUltraControlElement
     {
-        private string value = string.Empty;
-
-        public UltraFormattedTextEditor()
-        {
-            BackColor = SystemColors.Window;
-            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-        }
+        private object value = string.Empty;
 
         public object Value
         {
             get { return value; }
             set
             {
-                this.value = value == null ? string.Empty : value.ToString();
-                Text = FormattedText.ToPlainText(this.value);
+                this.value = value ?? string.Empty;
+                Text = FormattedText.ToPlainText(this.value.ToString());
             }
+        }
+
+        /// <summary>
+        /// The control's element with the element of its text.
+        /// </summary>
+        public UIElement MainUIElement
+        {
+            get
+            {
+                var main = new UIElement(null, this, null) { Rect = ClientRectangle };
+                main.ChildElements.Add(new FormattedTextUIElement(main) { Rect = ClientRectangle });
+                return main;
+            }
+        }
+    }
+
+    /// <summary>
+    /// Shows formatted text; read-only here.
+    /// </summary>
+    public class UltraFormattedTextEditor : UltraFormattedTextEditorBase
+    {
+        public UltraFormattedTextEditor()
+        {
+            BackColor = SystemColors.Window;
+            BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
         }
 
         public bool ReadOnly { get; set; }
@@ -63,10 +82,9 @@ namespace Infragistics.Win.FormattedLinkLabel
     /// <summary>
     /// A label showing formatted text.
     /// </summary>
-    public class UltraFormattedLinkLabel : Label
+    public class UltraFormattedLinkLabel : UltraFormattedTextEditorBase
     {
         private readonly AppearanceBinding appearance;
-        private object value;
 
         public UltraFormattedLinkLabel()
         {
@@ -79,16 +97,6 @@ namespace Infragistics.Win.FormattedLinkLabel
         {
             get { return base.BorderStyle == System.Windows.Forms.BorderStyle.None ? UIElementBorderStyle.None : UIElementBorderStyle.Solid; }
             set { base.BorderStyle = value == UIElementBorderStyle.Solid || value == UIElementBorderStyle.Dotted ? System.Windows.Forms.BorderStyle.FixedSingle : System.Windows.Forms.BorderStyle.None; }
-        }
-
-        public object Value
-        {
-            get { return value; }
-            set
-            {
-                this.value = value;
-                Text = FormattedText.ToPlainText(value == null ? null : value.ToString());
-            }
         }
 
         public IUIElementDrawFilter DrawFilter { get; set; }
