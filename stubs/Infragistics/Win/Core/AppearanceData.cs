@@ -1,9 +1,12 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
 // suite's own pieces 006 and 007): the component base, resolved appearance data and the pixel to
-// point conversion of the screen.
+// point conversion of the screen, image copies.
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Drawing.Imaging;
+using System.Windows.Forms;
+using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
@@ -12,6 +15,20 @@ namespace Infragistics.Win
     /// </summary>
     public abstract class UltraComponentBase : Component
     {
+        /// <summary>
+        /// Tells listeners that a property changed.
+        /// </summary>
+        public event SubObjectPropChangeEventHandler PropertyChanged;
+
+        protected void NotifyPropChange(Enum propId)
+        {
+            NotifyPropChange(propId, null);
+        }
+
+        protected void NotifyPropChange(Enum propId, PropChangeInfo trigger)
+        {
+            if (PropertyChanged != null) PropertyChanged(new PropChangeInfo(this, propId, trigger));
+        }
     }
 
     /// <summary>
@@ -23,35 +40,109 @@ namespace Infragistics.Win
     }
 
     /// <summary>
-    /// The appearance properties a resolution asks for; each is cleared once it is resolved.
+    /// The appearance properties an owner resolves.
     /// </summary>
     [Flags]
     public enum AppearancePropFlags : long
     {
-        BackColor = 1,
-        ForeColor = 2,
-        FontData = 4,
-        AllRender = BackColor | ForeColor | FontData
+        BackColor = 1 << 0,
+        ForeColor = 1 << 1,
+        FontData = 1 << 2,
+        Image = 1 << 3,
+        ImageHAlign = 1 << 4,
+        ImageVAlign = 1 << 5,
+        TextHAlign = 1 << 6,
+        TextVAlign = 1 << 7,
+        AllRender = BackColor | ForeColor | FontData | Image | ImageHAlign | ImageVAlign | TextHAlign | TextVAlign
     }
 
+    public enum TextPlacement { Left, Right, Above, Below }
+
+    public enum ScaleImage { OnlyWhenNeeded, Always, Never }
+
     /// <summary>
-    /// The resolved values of an appearance.
+    /// The appearance an element ends up with, gathered from the appearances that apply to it,
+    /// the nearest first.
     /// </summary>
     public struct AppearanceData
     {
+        private AppearancePropFlags setProps;
+        private Color backColor, foreColor;
         private FontData fontData;
+        private object image;
+        private HAlign imageHAlign, textHAlign;
+        private VAlign imageVAlign, textVAlign;
 
-        public Color BackColor { get; set; }
+        public Color BackColor { get { return backColor; } set { backColor = value; Mark(AppearancePropFlags.BackColor, !value.IsEmpty); } }
 
-        public Color ForeColor { get; set; }
+        public Color ForeColor { get { return foreColor; } set { foreColor = value; Mark(AppearancePropFlags.ForeColor, !value.IsEmpty); } }
 
-        public FontData FontData
+        public FontData FontData { get { return fontData ?? (fontData = new FontData()); } }
+
+        public bool HasFontData { get { return fontData != null && !fontData.IsEmpty; } }
+
+        public HAlign ImageHAlign { get { return imageHAlign; } set { imageHAlign = value; Mark(AppearancePropFlags.ImageHAlign, value != HAlign.Default); } }
+
+        public VAlign ImageVAlign { get { return imageVAlign; } set { imageVAlign = value; Mark(AppearancePropFlags.ImageVAlign, value != VAlign.Default); } }
+
+        public HAlign TextHAlign { get { return textHAlign; } set { textHAlign = value; Mark(AppearancePropFlags.TextHAlign, value != HAlign.Default); } }
+
+        public VAlign TextVAlign { get { return textVAlign; } set { textVAlign = value; Mark(AppearancePropFlags.TextVAlign, value != VAlign.Default); } }
+
+        public bool HasPropertyBeenSet(AppearancePropFlags props)
         {
-            get
+            return (setProps & props) == props;
+        }
+
+        /// <summary>
+        /// The base font with the font data laid over it.
+        /// </summary>
+        public Font CreateFont(Font baseFont)
+        {
+            return HasFontData ? fontData.CreateFont(baseFont) : null;
+        }
+
+        /// <summary>
+        /// The image, an int index being looked up in the given image list.
+        /// </summary>
+        public Image GetImage(ImageList imageList)
+        {
+            if (image is Image) return (Image)image;
+            if (image is int && imageList != null && (int)image >= 0 && (int)image < imageList.Images.Count) return imageList.Images[(int)image];
+            return null;
+        }
+
+        /// <summary>
+        /// Takes the requested properties the appearance sets and that are still missing, and
+        /// clears their flags.
+        /// </summary>
+        internal static void Merge(ref AppearanceData data, Appearance appearance, ref AppearancePropFlags props)
+        {
+            if (appearance == null) return;
+            if (Wants(ref props, AppearancePropFlags.BackColor, !appearance.BackColor.IsEmpty)) data.BackColor = appearance.BackColor;
+            if (Wants(ref props, AppearancePropFlags.ForeColor, !appearance.ForeColor.IsEmpty)) data.ForeColor = appearance.ForeColor;
+            if (Wants(ref props, AppearancePropFlags.FontData, !appearance.FontData.IsEmpty)) data.fontData = appearance.FontData;
+            if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null))
             {
-                if (fontData == null) fontData = new FontData();
-                return fontData;
+                data.image = appearance.Image;
+                data.setProps |= AppearancePropFlags.Image;
             }
+            if (Wants(ref props, AppearancePropFlags.ImageHAlign, appearance.ImageHAlign != HAlign.Default)) data.ImageHAlign = appearance.ImageHAlign;
+            if (Wants(ref props, AppearancePropFlags.ImageVAlign, appearance.ImageVAlign != VAlign.Default)) data.ImageVAlign = appearance.ImageVAlign;
+            if (Wants(ref props, AppearancePropFlags.TextHAlign, appearance.TextHAlign != HAlign.Default)) data.TextHAlign = appearance.TextHAlign;
+            if (Wants(ref props, AppearancePropFlags.TextVAlign, appearance.TextVAlign != VAlign.Default)) data.TextVAlign = appearance.TextVAlign;
+        }
+
+        private static bool Wants(ref AppearancePropFlags props, AppearancePropFlags prop, bool isSet)
+        {
+            if ((props & prop) == 0 || !isSet) return false;
+            props &= ~prop;
+            return true;
+        }
+
+        private void Mark(AppearancePropFlags prop, bool isSet)
+        {
+            setProps = isSet ? setProps | prop : setProps & ~prop;
         }
     }
 
@@ -62,8 +153,29 @@ namespace Infragistics.Win
         /// </summary>
         public static float PixelsToPoints(float pixels, bool horizontal)
         {
+            return pixels * 72f / PixelsPerInch(horizontal);
+        }
+
+        public static float PointsToPixels(float points, bool horizontal)
+        {
+            return points * PixelsPerInch(horizontal) / 72f;
+        }
+
+        private static float PixelsPerInch(bool horizontal)
+        {
             using (Graphics g = Graphics.FromHwnd(IntPtr.Zero))
-                return pixels * 72f / (horizontal ? g.DpiX : g.DpiY);
+                return horizontal ? g.DpiX : g.DpiY;
+        }
+
+        /// <summary>
+        /// The image drawn at the given size, through the attributes when there are any.
+        /// </summary>
+        public static Image CopyImage(Image image, ImageAttributes attributes, Size size)
+        {
+            var copy = new Bitmap(size.Width, size.Height);
+            using (Graphics g = Graphics.FromImage(copy))
+                g.DrawImage(image, new Rectangle(Point.Empty, size), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, attributes);
+            return copy;
         }
     }
 }

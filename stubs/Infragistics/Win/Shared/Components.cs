@@ -1,9 +1,8 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
-// suite's own pieces 006 and 007): the component and sub-object bases with their property change
-// notices, the localised attributes and the suite's string table.
+// suite's own pieces 006 and 007): the sub-object base with its property change notices and the
+// suite's string table.
 using System;
 using System.ComponentModel;
-using System.Drawing.Design;
 
 namespace Infragistics.Shared
 {
@@ -75,61 +74,6 @@ namespace Infragistics.Shared
         public static object GetObject(string name)
         {
             return null;
-        }
-    }
-
-    [AttributeUsage(AttributeTargets.All)]
-    public sealed class LocalizedDescriptionAttribute : DescriptionAttribute
-    {
-        public LocalizedDescriptionAttribute(string id)
-            : base(id)
-        {
-        }
-
-        public override string Description { get { return SR.GetString(DescriptionValue); } }
-    }
-
-    [AttributeUsage(AttributeTargets.All)]
-    public sealed class LocalizedCategoryAttribute : CategoryAttribute
-    {
-        public LocalizedCategoryAttribute(string id)
-            : base(id)
-        {
-        }
-
-        protected override string GetLocalizedString(string value)
-        {
-            return SR.GetString(value);
-        }
-    }
-
-    /// <summary>
-    /// The designer's About box; there is no designer here.
-    /// </summary>
-    public class AboutDialogEditor : UITypeEditor
-    {
-    }
-}
-
-namespace Infragistics.Win
-{
-    using Infragistics.Shared;
-
-    /// <summary>
-    /// A component of the suite; it tells listeners when one of its properties changes.
-    /// </summary>
-    public abstract class UltraComponentBase : Component
-    {
-        public event SubObjectPropChangeEventHandler PropertyChanged;
-
-        protected void NotifyPropChange(Enum propId)
-        {
-            NotifyPropChange(propId, null);
-        }
-
-        protected void NotifyPropChange(Enum propId, PropChangeInfo trigger)
-        {
-            if (PropertyChanged != null) PropertyChanged(new PropChangeInfo(this, propId, trigger));
         }
     }
 }
