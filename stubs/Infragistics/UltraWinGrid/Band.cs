@@ -162,6 +162,15 @@ namespace Infragistics.Win.UltraWinGrid
         internal override UltraGridBand Band { get { return column.Band; } }
     }
 
+    /// <summary>
+    /// A column's entry in a row layout: the sizes its cell and its label prefer.
+    /// </summary>
+    public class RowLayoutColumnInfo
+    {
+        public System.Drawing.Size PreferredCellSize { get; set; }
+        public System.Drawing.Size PreferredLabelSize { get; set; }
+    }
+
     public partial class UltraGridColumn
     {
         private ColumnHeader header;
