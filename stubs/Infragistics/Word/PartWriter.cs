@@ -662,8 +662,8 @@ namespace Infragistics.Documents.IO
                 else if (properties.VerticalMerge == TableCellVerticalMerge.Continue)
                     this.Empty("vMerge");
                 this.WriteBorders("tcBorders", properties.BorderProperties, 4);
-                if (properties.BackColor != null && properties.BackColor.Value.A != 0)
-                    this.WriteShading(properties.BackColor.Value);
+                if (properties.BackColor.A != 0)
+                    this.WriteShading(properties.BackColor);
                 if (properties.Margins != null)
                 {
                     Padding margins = properties.Margins.Value;
@@ -674,7 +674,7 @@ namespace Infragistics.Documents.IO
                     this.WriteMargin("right", properties.ToPoints(margins.Right));
                     this.End();
                 }
-                if (properties.VerticalAlignment != null)
+                if (properties.HasVerticalAlignment)
                     this.Val("vAlign", properties.VerticalAlignment == TableCellVerticalAlignment.Middle ? "center" : properties.VerticalAlignment.ToString().ToLowerInvariant());
             }
             this.End();

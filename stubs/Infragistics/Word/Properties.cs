@@ -174,16 +174,25 @@ namespace Infragistics.Documents.Word
             this.BorderProperties = new TableBorderProperties();
         }
 
-        public Color? BackColor { get; set; }
+        private TableCellVerticalAlignment? verticalAlignment;
+
+        /// <summary>Color.Empty: no shading.</summary>
+        public Color BackColor { get; set; }
         public int? ColumnSpan { get; set; }
-        public TableCellVerticalAlignment? VerticalAlignment { get; set; }
+        /// <summary>Top until it is set; only a set alignment is written.</summary>
+        public TableCellVerticalAlignment VerticalAlignment
+        {
+            get { return this.verticalAlignment ?? TableCellVerticalAlignment.Top; }
+            set { this.verticalAlignment = value; }
+        }
+        internal bool HasVerticalAlignment { get { return this.verticalAlignment != null; } }
         public TableCellVerticalMerge? VerticalMerge { get; set; }
         public Padding? Margins { get; set; }
         public TableBorderProperties BorderProperties { get; private set; }
 
         public bool ShouldSerialize()
         {
-            return this.BackColor != null || this.ColumnSpan != null || this.VerticalAlignment != null || this.VerticalMerge != null
+            return this.BackColor.A != 0 || this.ColumnSpan != null || this.HasVerticalAlignment || this.VerticalMerge != null
                 || this.Margins != null || this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
         }
     }
