@@ -167,8 +167,13 @@ namespace Infragistics.Win.UltraWinGrid
     /// </summary>
     public class RowLayoutColumnInfo
     {
+        private readonly Insets labelInsets = new Insets();
+        private readonly Insets cellInsets = new Insets();
+
         public System.Drawing.Size PreferredCellSize { get; set; }
         public System.Drawing.Size PreferredLabelSize { get; set; }
+        public Insets LabelInsets { get { return labelInsets; } }
+        public Insets CellInsets { get { return cellInsets; } }
     }
 
     public partial class UltraGridColumn

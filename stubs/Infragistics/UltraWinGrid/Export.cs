@@ -206,6 +206,7 @@ namespace Infragistics.Win.UltraWinGrid
         {
             var copy = (UltraGridColumn)MemberwiseClone();
             copy.Band = null;
+            copy.rowLayoutColumnInfo = null;
             copy.header = new ColumnHeader(copy) { Caption = header.Caption, VisiblePosition = header.VisiblePosition };
             if (sortIndicator != SortIndicator.Disabled) copy.sortIndicator = SortIndicator.None;
             return copy;

@@ -36,6 +36,22 @@ namespace Infragistics.Win.UltraWinGrid
     }
 
     /// <summary>
+    /// Space around a label or cell in a row layout.
+    /// </summary>
+    public class Insets
+    {
+        public int Left { get; set; }
+        public int Top { get; set; }
+        public int Right { get; set; }
+        public int Bottom { get; set; }
+
+        public void Reset()
+        {
+            Left = Top = Right = Bottom = 0;
+        }
+    }
+
+    /// <summary>
     /// The one column scroll region of the grid.
     /// </summary>
     public class ColScrollRegion
@@ -306,6 +322,13 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class UltraGridColumn
     {
+        private RowLayoutColumnInfo rowLayoutColumnInfo;
+
+        /// <summary>
+        /// Kept; the grid has no row layouts.
+        /// </summary>
+        public RowLayoutColumnInfo RowLayoutColumnInfo { get { return rowLayoutColumnInfo ?? (rowLayoutColumnInfo = new RowLayoutColumnInfo()); } }
+
         /// <summary>
         /// The grid shows each cell on one line.
         /// </summary>
