@@ -229,7 +229,8 @@ namespace Infragistics.Documents.IO
                 return;
             this.Start("pPr");
             ParagraphAlignment alignment = properties.Alignment.Value;
-            this.Val("jc", alignment == ParagraphAlignment.Justified ? "both" : alignment.ToString().ToLowerInvariant());
+            // Center and Centered are one value, whose name may come out as either.
+            this.Val("jc", alignment == ParagraphAlignment.Justified ? "both" : alignment == ParagraphAlignment.Center ? "center" : alignment.ToString().ToLowerInvariant());
             this.End();
         }
 
