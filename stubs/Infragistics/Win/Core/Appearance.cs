@@ -43,6 +43,12 @@ namespace Infragistics.Win
 
         public float SizeInPoints { get { return sizeInPoints; } set { sizeInPoints = value; OnChanged(); } }
 
+        public DefaultableBoolean Bold { get { return bold; } set { bold = value; OnChanged(); } }
+
+        public DefaultableBoolean Italic { get { return italic; } set { italic = value; OnChanged(); } }
+
+        public DefaultableBoolean Underline { get { return underline; } set { underline = value; OnChanged(); } }
+
         public string BoldAsString { get { return bold.ToString(); } set { bold = Parse(value); OnChanged(); } }
 
         public string ItalicAsString { get { return italic.ToString(); } set { italic = Parse(value); OnChanged(); } }
@@ -71,6 +77,15 @@ namespace Infragistics.Win
             style = Apply(style, FontStyle.Strikeout, strikeout);
             style = Apply(style, FontStyle.Underline, underline);
             return new Font(string.IsNullOrEmpty(name) ? baseFont.FontFamily.Name : name, sizeInPoints > 0 ? sizeInPoints : baseFont.SizeInPoints, style, GraphicsUnit.Point);
+        }
+
+        /// <summary>
+        /// Whether the font this font data makes from the base font is the given font.
+        /// </summary>
+        public bool IsSameFont(Font baseFont, Font font)
+        {
+            using (Font own = CreateFont(baseFont))
+                return own.Name == font.Name && own.SizeInPoints == font.SizeInPoints && own.Style == font.Style;
         }
 
         private static FontStyle Apply(FontStyle style, FontStyle flag, DefaultableBoolean value)

@@ -1,0 +1,79 @@
+// Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
+// suite's own pieces 006 and 007): the sub-object base with its property change notices and the
+// suite's string table.
+using System;
+using System.ComponentModel;
+
+namespace Infragistics.Shared
+{
+    public delegate void SubObjectPropChangeEventHandler(PropChangeInfo propChange);
+
+    /// <summary>
+    /// A changed property: the object, its property id and the change that caused it, if any.
+    /// </summary>
+    public class PropChangeInfo
+    {
+        public PropChangeInfo(object source, Enum propId, PropChangeInfo trigger)
+        {
+            Source = source;
+            PropId = propId;
+            Trigger = trigger;
+        }
+
+        public object Source { get; private set; }
+
+        public Enum PropId { get; private set; }
+
+        public PropChangeInfo Trigger { get; private set; }
+    }
+
+    /// <summary>
+    /// A settings object of a component; it tells its owner when a property changes.
+    /// </summary>
+    public abstract class SubObjectBase
+    {
+        public object Tag { get; set; }
+
+        public event SubObjectPropChangeEventHandler SubObjectPropChanged;
+
+        protected void NotifyPropChange(Enum propId)
+        {
+            if (SubObjectPropChanged != null) SubObjectPropChanged(new PropChangeInfo(this, propId, null));
+        }
+
+        protected bool ShouldSerializeTag()
+        {
+            return Tag != null;
+        }
+
+        public void ResetTag()
+        {
+            Tag = null;
+        }
+    }
+
+    /// <summary>
+    /// The suite's string table; a customised string stands for its name, other names for themselves.
+    /// </summary>
+    public static class SR
+    {
+        private static readonly ResourceCustomizer customizer = new ResourceCustomizer();
+
+        public static ResourceCustomizer Customizer { get { return customizer; } }
+
+        public static string GetString(string name)
+        {
+            return customizer.GetString(name, name);
+        }
+
+        public static string GetString(string name, params object[] args)
+        {
+            return string.Format(GetString(name), args);
+        }
+
+        public static object GetObject(string name)
+        {
+            return null;
+        }
+    }
+}
