@@ -28,6 +28,9 @@ namespace SecurePack.Tests
       }
       Paragraph header = doc.FinalSection.HeaderAllPages.ContentBlocks.AddParagraph();
       header.ContentRuns.AddPageNumberField(PageNumberFieldFormat.Decimal);
+      // A page number field belongs in a header or footer only; the body refuses it with its message.
+      Exception refused = Assert.Throws<Exception>(() => doc.ContentBlocks.AddParagraph().ContentRuns.AddPageNumberField(PageNumberFieldFormat.Decimal));
+      Assert.Equal("A page number field can only be added to a paragraph in a header or footer.", refused.Message);
       header.ContentRuns.AddInlinePicture(new System.Drawing.Bitmap(8, 8));
       doc.Save(Path.Combine(dir, "doc.docx"));
 
