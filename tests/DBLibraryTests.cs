@@ -1,9 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using DBLibrary;
+using Infragistics.Win.UltraWinGrid.WordWriter;
 using Mono.Data.Sqlite;
 using Org.BouncyCastle.Asn1.X509;
 using Org.BouncyCastle.Crypto;
@@ -12,6 +15,7 @@ using Org.BouncyCastle.Crypto.Operators;
 using Org.BouncyCastle.Math;
 using Org.BouncyCastle.Security;
 using Org.BouncyCastle.X509;
+using SecurePack.Controls;
 using SecurePackLibrary;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
@@ -205,6 +209,27 @@ namespace SecurePack.Tests
       Assert.Equal("", batches[0].CUZKNumber);
       Assert.True(batches[1].Encrypt);
       Assert.Equal("CUZK-8", batches[1].CUZKNumber);
+    }
+
+    /// <summary>006's UltraGridWordWriter exports the signing book's grid, bound to the batches read back, to a .docx.</summary>
+    [Fact]
+    public void SigningBookGridIsExportedToWordWithItsCaptionsAndRows()
+    {
+      InsertSigning("Smlouvy za březen", false, "ZPMZ-42", SignedFile("a.pdf", false));
+      InsertSigning("Faktury", false, null, SignedFile("b.pdf", false));
+      var book = new SignedFilesOverviewGrid();
+      book._Data = SelectSigning("user-guid").ToList();
+      string docx = Path.Combine(dir, "book.docx");
+      new UltraGridWordWriter().Export(book.Grid, docx);
+
+      string[] texts;
+      using (ZipArchive zip = ZipFile.OpenRead(docx))
+      using (Stream xml = zip.GetEntry("word/document.xml").Open())
+        texts = XDocument.Load(xml).Descendants().Where(e => e.Name.LocalName == "t").Select(e => e.Value).ToArray();
+      foreach (string text in new[] { "Datum podpisové akce", "Podepisovatel (CN)", "Popis podpisové akce", "Konverze PDF", "ev. č. ZPMZ",
+        "Smlouvy za březen", "Faktury", "01.03.2024 10:30:15", "ZPMZ-42" })
+        Assert.Contains(text, texts);
+      Assert.Equal(2, texts.Count(t => t == "Signer"));
     }
   }
 }
