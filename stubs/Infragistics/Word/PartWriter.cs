@@ -28,11 +28,10 @@ namespace Infragistics.Documents.IO
         private const string PIC = "http://schemas.openxmlformats.org/drawingml/2006/picture";
         private const string V = "urn:schemas-microsoft-com:vml";
 
-        /// <summary>The blocks written into the part or a table cell so far.</summary>
+        /// <summary>The part or a table cell: whether its last block is a paragraph.</summary>
         private class Container
         {
-            internal int Blocks;
-            internal bool EndsWithTable;
+            internal bool EndsWithParagraph;
         }
 
         private class TableState
@@ -99,7 +98,7 @@ namespace Infragistics.Documents.IO
                 this.End();
                 this.End();
             }
-            else if (part.Blocks == 0 || part.EndsWithTable)
+            else if (!part.EndsWithParagraph)
             {
                 this.Empty("p");
             }
@@ -152,7 +151,7 @@ namespace Infragistics.Documents.IO
 
         internal void WriteSectionBreak(string references)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             this.Start("p");
@@ -162,14 +161,7 @@ namespace Infragistics.Documents.IO
             this.End();
             this.End();
             this.End();
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = false;
-        }
-
-        private void EnsureOpen()
-        {
-            if (!this.IsOpen)
-                this.Begin();
+            this.containers.Peek().EndsWithParagraph = true;
         }
 
         private void EnsureParagraph()
@@ -214,7 +206,7 @@ namespace Infragistics.Documents.IO
 
         public void StartParagraph(ParagraphProperties properties)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             this.Start("p");
@@ -240,8 +232,7 @@ namespace Infragistics.Documents.IO
                 return;
             this.End();
             this.InParagraph = false;
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = false;
+            this.containers.Peek().EndsWithParagraph = true;
         }
 
         public void AddTextRun(string text)
@@ -528,14 +519,14 @@ namespace Infragistics.Documents.IO
 
         public void StartTable(IList<float> columnWidths, TableProperties properties)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             TableState table = new TableState { Twips = new float[columnWidths.Count] };
             for (int i = 0; i < columnWidths.Count; i++)
             {
                 table.Twips[i] = columnWidths[i] > 0
-                    ? WordDocumentWriter.ConvertUnits(columnWidths[i], this.doc.Unit, UnitOfMeasurement.Point) * 20
+                    ? WordUtilities.ConvertToTwips(this.doc.Unit, columnWidths[i])
                     : 9360f / columnWidths.Count;
             }
             this.Start("tbl");
@@ -608,8 +599,7 @@ namespace Infragistics.Documents.IO
         {
             this.End();
             this.tables.Pop();
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = true;
+            this.containers.Peek().EndsWithParagraph = false;
         }
 
         public void StartTableRow(TableRowProperties properties)
@@ -695,8 +685,7 @@ namespace Infragistics.Documents.IO
         {
             if (this.InParagraph)
                 this.EndParagraph();
-            Container cell = this.containers.Pop();
-            if (cell.Blocks == 0 || cell.EndsWithTable)
+            if (!this.containers.Pop().EndsWithParagraph)
                 this.Empty("p");
             this.End();
         }

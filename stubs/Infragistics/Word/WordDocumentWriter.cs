@@ -57,7 +57,7 @@ namespace Infragistics.Documents.Word
         internal WordHeaderFooterWriter FooterWriterFirstPageOnly;
     }
 
-    /// <summary>A header or footer part, opened by its first content or by Open.</summary>
+    /// <summary>A header or footer part, opened by its first content or by Open; 011 closes each one it made.</summary>
     internal class WordHeaderFooterWriter : PartWriter
     {
         internal readonly WriterStateVerification StateVerification = new WriterStateVerification();
@@ -74,8 +74,7 @@ namespace Infragistics.Documents.Word
 
         internal void Close()
         {
-            if (this.IsOpen)
-                this.Finish();
+            this.Finish();
             this.StateVerification.CurrentState.DocumentOpened = false;
         }
     }
@@ -86,7 +85,6 @@ namespace Infragistics.Documents.Word
         private readonly bool ownsStream;
         private readonly PartWriter body;
         private readonly List<PartWriter> headersFooters = new List<PartWriter>();
-        private string finalSectionReferences = "";
         internal readonly Dictionary<string, byte[]> media = new Dictionary<string, byte[]>();
         private int lastId;
         private bool ended;
@@ -238,7 +236,7 @@ namespace Infragistics.Documents.Word
                 references.Append("<w:titlePg/>");
 
             if (properties == null)
-                this.finalSectionReferences = references.ToString();
+                this.body.FinalSectionReferences = references.ToString();
             else
                 this.body.WriteSectionBreak(references.ToString());
             return set;
@@ -270,15 +268,7 @@ namespace Infragistics.Documents.Word
         {
             if (!this.body.IsOpen)
                 throw new InvalidOperationException("The document was not started.");
-            this.body.FinalSectionReferences = this.finalSectionReferences;
             this.body.Finish();
-            foreach (PartWriter part in this.headersFooters)
-            {
-                if (!part.IsOpen && part.Xml == null)
-                    part.Begin();
-                if (part.IsOpen)
-                    part.Finish();
-            }
             this.ended = true;
             this.WritePackage();
             if (flush)
