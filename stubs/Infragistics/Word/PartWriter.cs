@@ -1,7 +1,6 @@
 // Stand-in for the Infragistics document suite (v12.1), written from the callers in 006, 007 and 011:
 // writes the WordprocessingML of one part (the body, a header or a footer): paragraphs and runs,
 // hyperlinks, pictures (DrawingML), shapes (VML), page-number fields and tables.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -13,7 +12,6 @@ using System.Xml;
 using Infragistics.Documents.Word;
 using Infragistics.Documents.Word.Internal;
 using Infragistics.Documents.Word.Internal.Properties;
-using Infragistics.Documents.Word.Util;
 using static Infragistics.Documents.Word.Util.OpenXmlValues;
 using Font = Infragistics.Documents.Word.Font;
 

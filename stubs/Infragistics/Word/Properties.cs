@@ -1,7 +1,6 @@
 // Stand-in for the Infragistics document suite (v12.1), written from the callers in 006, 007 and 011:
 // fonts and the paragraph, table, row, cell, section and document properties. A value left null
 // is not written; measurements are in the unit of the provider each object was made for.
-using System;
 using System.Drawing;
 using Infragistics.Documents.Word.Internal.Properties;
 

@@ -7,7 +7,6 @@ using System.Drawing;
 using System.IO;
 using System.IO.Compression;
 using System.Text;
-using System.Xml;
 using Infragistics.Documents.IO;
 using Infragistics.Documents.Word.Internal;
 using Infragistics.Documents.Word.Internal.Utilities;
@@ -87,7 +86,6 @@ namespace Infragistics.Documents.Word
         private readonly List<PartWriter> headersFooters = new List<PartWriter>();
         internal readonly Dictionary<string, byte[]> media = new Dictionary<string, byte[]>();
         private int lastId;
-        private bool ended;
 
         private WordDocumentWriter(Stream stream, bool ownsStream)
         {
@@ -109,8 +107,6 @@ namespace Infragistics.Documents.Word
         /// <summary>The stream stays open when the writer closes.</summary>
         public static WordDocumentWriter Create(Stream stream)
         {
-            if (stream == null)
-                throw new ArgumentNullException("stream");
             return new WordDocumentWriter(stream, false);
         }
 
@@ -159,15 +155,13 @@ namespace Infragistics.Documents.Word
 
         public void StartDocument()
         {
-            if (this.ended || this.body.IsOpen)
-                throw new InvalidOperationException("The document was started already.");
             this.body.Begin();
         }
 
         public void StartParagraph() { this.body.StartParagraph(null); }
         public void StartParagraph(ParagraphProperties properties) { this.body.StartParagraph(properties); }
         public void EndParagraph() { this.body.EndParagraph(); }
-        public void AddTextRun(string text) { this.body.AddTextRun(new TextRun(this, text, null)); }
+        public void AddTextRun(string text) { this.body.AddTextRun(text); }
         public void AddTextRun(string text, Font font) { this.body.AddTextRun(new TextRun(this, text, font)); }
 
         public void AddTextRun(string text, Font font, bool? checkSpellingAndGrammar)
@@ -266,10 +260,7 @@ namespace Infragistics.Documents.Word
         /// <summary>Writes the package; flush: flush the stream after it.</summary>
         public void EndDocument(bool flush)
         {
-            if (!this.body.IsOpen)
-                throw new InvalidOperationException("The document was not started.");
             this.body.Finish();
-            this.ended = true;
             this.WritePackage();
             if (flush)
                 this.stream.Flush();
@@ -296,7 +287,7 @@ namespace Infragistics.Documents.Word
                     + "<Relationship Id=\"rId2\" Type=\"http://schemas.openxmlformats.org/package/2006/relationships/metadata/core-properties\" Target=\"docProps/core.xml\"/>"
                     + "</Relationships>");
                 Add(zip, "docProps/core.xml", "<cp:coreProperties xmlns:cp=\"http://schemas.openxmlformats.org/package/2006/metadata/core-properties\""
-                    + " xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:title>" + SecurityElementEscape(this.DocumentProperties.Title) + "</dc:title></cp:coreProperties>");
+                    + " xmlns:dc=\"http://purl.org/dc/elements/1.1/\"><dc:title>" + System.Security.SecurityElement.Escape(this.DocumentProperties.Title) + "</dc:title></cp:coreProperties>");
                 Add(zip, "word/styles.xml", this.body.StylesXml());
                 this.body.AddRelationship("styles", "styles.xml", false);
                 this.body.WriteTo(zip);
@@ -308,11 +299,6 @@ namespace Infragistics.Documents.Word
                         entry.Write(picture.Value, 0, picture.Value.Length);
                 }
             }
-        }
-
-        private static string SecurityElementEscape(string text)
-        {
-            return System.Security.SecurityElement.Escape(text ?? "");
         }
 
         internal static void Add(ZipArchive zip, string name, string xml)
