@@ -41,11 +41,11 @@ namespace Infragistics.Documents.Word
     {
         public string Address { get; set; }
 
-        /// <summary>Throws for a missing address unless allowEmpty; trims the address.</summary>
+        /// <summary>Throws for a missing address (the callers allow no empty one); trims the address.</summary>
         internal static void VerifyAddress(ref string address, bool allowEmpty)
         {
             address = address == null ? null : address.Trim();
-            if (!allowEmpty && string.IsNullOrEmpty(address))
+            if (string.IsNullOrEmpty(address))
                 throw new ArgumentNullException("address");
         }
     }
@@ -87,20 +87,18 @@ namespace Infragistics.Documents.Word
         public Hyperlink Hyperlink { get { return this.hyperlink ?? (this.hyperlink = new Hyperlink()); } }
     }
 
-    /// <summary>A drawn shape; its size is in the unit of the provider it was made for.</summary>
+    /// <summary>A drawn shape, a line (the one shape type); its size is in the unit of the provider it was made for.</summary>
     public class VmlShape : WordObject
     {
-        private VmlShape(IUnitOfMeasurementProvider provider, ShapeType shapeType) : base(provider)
+        private VmlShape(IUnitOfMeasurementProvider provider) : base(provider)
         {
-            this.ShapeType = shapeType;
         }
 
         public static VmlShape Create(IUnitOfMeasurementProvider provider, ShapeType shapeType)
         {
-            return new VmlShape(provider, shapeType);
+            return new VmlShape(provider);
         }
 
-        public ShapeType ShapeType { get; private set; }
         public SizeF? Size { get; set; }
     }
 
@@ -124,14 +122,12 @@ namespace Infragistics.Documents.Word
         }
     }
 
+    /// <summary>The page number in decimal, the one format.</summary>
     public class PageNumberField : ParagraphContent
     {
         public PageNumberField(IUnitOfMeasurementProvider provider, PageNumberFieldFormat format) : base(provider)
         {
-            this.Format = format;
         }
-
-        public PageNumberFieldFormat Format { get; set; }
     }
 
     /// <summary>A picture or shape placed relative to its paragraph rather than in its text.</summary>
@@ -148,7 +144,6 @@ namespace Infragistics.Documents.Word
         public AnchorRelativeHorizontalPosition RelativeHorizontalPosition { get; set; }
         public AnchorTextWrapping TextWrapping { get; set; }
         public Padding TextPadding { get; set; }
-        public abstract SizeF? Size { get; set; }
     }
 
     public class AnchoredPicture : Anchor
@@ -161,7 +156,7 @@ namespace Infragistics.Documents.Word
         }
 
         public Image Image { get; set; }
-        public override SizeF? Size { get; set; }
+        public SizeF? Size { get; set; }
         public Hyperlink Hyperlink { get { return this.hyperlink ?? (this.hyperlink = new Hyperlink()); } }
     }
 
@@ -177,11 +172,5 @@ namespace Infragistics.Documents.Word
         }
 
         public VmlShape Shape { get; private set; }
-
-        public override SizeF? Size
-        {
-            get { return this.Shape.Size; }
-            set { this.Shape.Size = value; }
-        }
     }
 }

@@ -107,16 +107,11 @@ namespace Infragistics.Documents.Word
 
     public enum TableBorderStyle { None, Single, Dotted, Dashed, Inset }
 
+    /// <summary>All: the top, left, bottom, right, inside horizontal and inside vertical borders (bits 0 to 5).</summary>
     [Flags]
     public enum TableBorderSides
     {
         None = 0,
-        Top = 1,
-        Left = 2,
-        Bottom = 4,
-        Right = 8,
-        InsideHorizontal = 16,
-        InsideVertical = 32,
         All = 63,
     }
 

@@ -122,7 +122,7 @@ namespace Infragistics.Documents.Word
             return this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
         }
 
-        public virtual void Reset()
+        public void Reset()
         {
             this.BorderProperties = new TableBorderProperties();
         }
