@@ -546,7 +546,7 @@ namespace Infragistics.Documents.IO
                 this.Attr("type", "auto");
             }
             this.End();
-            TableBorderProperties borders = properties != null && (properties.BorderProperties.Style != null || properties.BorderProperties.Sides != null)
+            TableBorderProperties borders = properties != null && properties.BorderProperties.ShouldSerialize()
                 ? properties.BorderProperties
                 : this.doc.DefaultTableProperties.BorderProperties;
             this.WriteBorders("tblBorders", borders, 6);
@@ -571,7 +571,7 @@ namespace Infragistics.Documents.IO
         /// <summary>Top, left, bottom, right and, for a table, the inside borders, as the sides say.</summary>
         private void WriteBorders(string name, TableBorderProperties borders, int count)
         {
-            if (borders.Style == null && borders.Sides == null)
+            if (!borders.ShouldSerialize())
                 return;
             TableBorderStyle style = borders.Style ?? TableBorderStyle.Single;
             TableBorderSides sides = borders.Sides ?? TableBorderSides.All;

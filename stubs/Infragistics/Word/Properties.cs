@@ -15,6 +15,11 @@ namespace Infragistics.Documents.Word.Internal.Properties
     {
         public TableBorderStyle? Style { get; set; }
         public TableBorderSides? Sides { get; set; }
+
+        internal bool ShouldSerialize()
+        {
+            return this.Style != null || this.Sides != null;
+        }
     }
 }
 
@@ -119,7 +124,7 @@ namespace Infragistics.Documents.Word
 
         public virtual bool ShouldSerialize()
         {
-            return this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
+            return this.BorderProperties.ShouldSerialize();
         }
 
         public void Reset()
@@ -192,7 +197,7 @@ namespace Infragistics.Documents.Word
         public bool ShouldSerialize()
         {
             return this.BackColor.A != 0 || this.ColumnSpan != null || this.HasVerticalAlignment || this.VerticalMerge != null
-                || this.Margins != null || this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
+                || this.Margins != null || this.BorderProperties.ShouldSerialize();
         }
     }
 
