@@ -218,9 +218,7 @@ namespace Infragistics.Documents.IO
             if (properties == null || properties.Alignment == null)
                 return;
             this.Start("pPr");
-            ParagraphAlignment alignment = properties.Alignment.Value;
-            // Center and Centered are one value, whose name may come out as either.
-            this.Val("jc", alignment == ParagraphAlignment.Justified ? "both" : alignment == ParagraphAlignment.Center ? "center" : alignment.ToString().ToLowerInvariant());
+            this.Val("jc", new[] { "left", "center", "right", "both" }[(int)properties.Alignment.Value]);
             this.End();
         }
 
@@ -664,7 +662,7 @@ namespace Infragistics.Documents.IO
                     this.End();
                 }
                 if (properties.HasVerticalAlignment)
-                    this.Val("vAlign", properties.VerticalAlignment == TableCellVerticalAlignment.Middle ? "center" : properties.VerticalAlignment.ToString().ToLowerInvariant());
+                    this.Val("vAlign", new[] { "top", "center", "bottom" }[(int)properties.VerticalAlignment]);
             }
             this.End();
             this.containers.Push(new Container());
