@@ -1,7 +1,6 @@
 // Stand-in for the Infragistics document suite (v12.1), written from the callers in 006, 007 and 011:
 // writes the WordprocessingML of one part (the body, a header or a footer): paragraphs and runs,
 // hyperlinks, pictures (DrawingML), shapes (VML), page-number fields and tables.
-using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
@@ -13,7 +12,6 @@ using System.Xml;
 using Infragistics.Documents.Word;
 using Infragistics.Documents.Word.Internal;
 using Infragistics.Documents.Word.Internal.Properties;
-using Infragistics.Documents.Word.Util;
 using static Infragistics.Documents.Word.Util.OpenXmlValues;
 using Font = Infragistics.Documents.Word.Font;
 
@@ -28,11 +26,10 @@ namespace Infragistics.Documents.IO
         private const string PIC = "http://schemas.openxmlformats.org/drawingml/2006/picture";
         private const string V = "urn:schemas-microsoft-com:vml";
 
-        /// <summary>The blocks written into the part or a table cell so far.</summary>
+        /// <summary>The part or a table cell: whether its last block is a paragraph.</summary>
         private class Container
         {
-            internal int Blocks;
-            internal bool EndsWithTable;
+            internal bool EndsWithParagraph;
         }
 
         private class TableState
@@ -99,7 +96,7 @@ namespace Infragistics.Documents.IO
                 this.End();
                 this.End();
             }
-            else if (part.Blocks == 0 || part.EndsWithTable)
+            else if (!part.EndsWithParagraph)
             {
                 this.Empty("p");
             }
@@ -152,7 +149,7 @@ namespace Infragistics.Documents.IO
 
         internal void WriteSectionBreak(string references)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             this.Start("p");
@@ -162,14 +159,7 @@ namespace Infragistics.Documents.IO
             this.End();
             this.End();
             this.End();
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = false;
-        }
-
-        private void EnsureOpen()
-        {
-            if (!this.IsOpen)
-                this.Begin();
+            this.containers.Peek().EndsWithParagraph = true;
         }
 
         private void EnsureParagraph()
@@ -214,7 +204,7 @@ namespace Infragistics.Documents.IO
 
         public void StartParagraph(ParagraphProperties properties)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             this.Start("p");
@@ -228,9 +218,7 @@ namespace Infragistics.Documents.IO
             if (properties == null || properties.Alignment == null)
                 return;
             this.Start("pPr");
-            ParagraphAlignment alignment = properties.Alignment.Value;
-            // Center and Centered are one value, whose name may come out as either.
-            this.Val("jc", alignment == ParagraphAlignment.Justified ? "both" : alignment == ParagraphAlignment.Center ? "center" : alignment.ToString().ToLowerInvariant());
+            this.Val("jc", new[] { "left", "center", "right", "both" }[(int)properties.Alignment.Value]);
             this.End();
         }
 
@@ -240,8 +228,7 @@ namespace Infragistics.Documents.IO
                 return;
             this.End();
             this.InParagraph = false;
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = false;
+            this.containers.Peek().EndsWithParagraph = true;
         }
 
         public void AddTextRun(string text)
@@ -528,14 +515,14 @@ namespace Infragistics.Documents.IO
 
         public void StartTable(IList<float> columnWidths, TableProperties properties)
         {
-            this.EnsureOpen();
+            this.Begin();
             if (this.InParagraph)
                 this.EndParagraph();
             TableState table = new TableState { Twips = new float[columnWidths.Count] };
             for (int i = 0; i < columnWidths.Count; i++)
             {
                 table.Twips[i] = columnWidths[i] > 0
-                    ? WordDocumentWriter.ConvertUnits(columnWidths[i], this.doc.Unit, UnitOfMeasurement.Point) * 20
+                    ? WordUtilities.ConvertToTwips(this.doc.Unit, columnWidths[i])
                     : 9360f / columnWidths.Count;
             }
             this.Start("tbl");
@@ -557,7 +544,7 @@ namespace Infragistics.Documents.IO
                 this.Attr("type", "auto");
             }
             this.End();
-            TableBorderProperties borders = properties != null && (properties.BorderProperties.Style != null || properties.BorderProperties.Sides != null)
+            TableBorderProperties borders = properties != null && properties.BorderProperties.ShouldSerialize()
                 ? properties.BorderProperties
                 : this.doc.DefaultTableProperties.BorderProperties;
             this.WriteBorders("tblBorders", borders, 6);
@@ -582,7 +569,7 @@ namespace Infragistics.Documents.IO
         /// <summary>Top, left, bottom, right and, for a table, the inside borders, as the sides say.</summary>
         private void WriteBorders(string name, TableBorderProperties borders, int count)
         {
-            if (borders.Style == null && borders.Sides == null)
+            if (!borders.ShouldSerialize())
                 return;
             TableBorderStyle style = borders.Style ?? TableBorderStyle.Single;
             TableBorderSides sides = borders.Sides ?? TableBorderSides.All;
@@ -608,8 +595,7 @@ namespace Infragistics.Documents.IO
         {
             this.End();
             this.tables.Pop();
-            this.containers.Peek().Blocks++;
-            this.containers.Peek().EndsWithTable = true;
+            this.containers.Peek().EndsWithParagraph = false;
         }
 
         public void StartTableRow(TableRowProperties properties)
@@ -676,7 +662,7 @@ namespace Infragistics.Documents.IO
                     this.End();
                 }
                 if (properties.HasVerticalAlignment)
-                    this.Val("vAlign", properties.VerticalAlignment == TableCellVerticalAlignment.Middle ? "center" : properties.VerticalAlignment.ToString().ToLowerInvariant());
+                    this.Val("vAlign", new[] { "top", "center", "bottom" }[(int)properties.VerticalAlignment]);
             }
             this.End();
             this.containers.Push(new Container());
@@ -695,8 +681,7 @@ namespace Infragistics.Documents.IO
         {
             if (this.InParagraph)
                 this.EndParagraph();
-            Container cell = this.containers.Pop();
-            if (cell.Blocks == 0 || cell.EndsWithTable)
+            if (!this.containers.Pop().EndsWithParagraph)
                 this.Empty("p");
             this.End();
         }

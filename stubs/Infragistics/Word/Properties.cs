@@ -1,7 +1,6 @@
 // Stand-in for the Infragistics document suite (v12.1), written from the callers in 006, 007 and 011:
 // fonts and the paragraph, table, row, cell, section and document properties. A value left null
 // is not written; measurements are in the unit of the provider each object was made for.
-using System;
 using System.Drawing;
 using Infragistics.Documents.Word.Internal.Properties;
 
@@ -16,6 +15,11 @@ namespace Infragistics.Documents.Word.Internal.Properties
     {
         public TableBorderStyle? Style { get; set; }
         public TableBorderSides? Sides { get; set; }
+
+        internal bool ShouldSerialize()
+        {
+            return this.Style != null || this.Sides != null;
+        }
     }
 }
 
@@ -120,10 +124,10 @@ namespace Infragistics.Documents.Word
 
         public virtual bool ShouldSerialize()
         {
-            return this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
+            return this.BorderProperties.ShouldSerialize();
         }
 
-        public virtual void Reset()
+        public void Reset()
         {
             this.BorderProperties = new TableBorderProperties();
         }
@@ -193,7 +197,7 @@ namespace Infragistics.Documents.Word
         public bool ShouldSerialize()
         {
             return this.BackColor.A != 0 || this.ColumnSpan != null || this.HasVerticalAlignment || this.VerticalMerge != null
-                || this.Margins != null || this.BorderProperties.Style != null || this.BorderProperties.Sides != null;
+                || this.Margins != null || this.BorderProperties.ShouldSerialize();
         }
     }
 
