@@ -4,7 +4,6 @@
 // card view, row layouts, column groups or summaries: those answer none, empty or false.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,52 +12,41 @@ using Infragistics.Win.FormattedLinkLabel;
 namespace Infragistics.Win.UltraWinGrid
 {
     public enum BandOrigin { PreRowArea, RowSelector }
-    public enum PerformAutoSizeType { None, VisibleRows, AllRowsInBand }
+    public enum PerformAutoSizeType { VisibleRows }
     public enum RowLayoutLabelStyle { Separate, WithCellData }
-    public enum RowLayoutStyle { None, ColumnLayout, GroupLayout }
+    public enum RowLayoutStyle { None }
     public enum SummaryPosition { UseSummaryPositionColumn, Left, Center, Right }
 
     /// <summary>
-    /// The kind of element an appearance is resolved for and the properties still wanted.
+    /// The kind of element an appearance is resolved for (callers ask for headers) and the
+    /// properties still wanted.
     /// </summary>
     public struct ResolveAppearanceContext
     {
         public ResolveAppearanceContext(Type objectType, AppearancePropFlags requestedProps)
             : this()
         {
-            ObjectType = objectType;
             RequestedProps = requestedProps;
         }
-
-        public Type ObjectType { get; private set; }
 
         public AppearancePropFlags RequestedProps { get; set; }
     }
 
     /// <summary>
-    /// Space around a label or cell in a row layout.
+    /// Space around a label or cell in a row layout; the grid has no row layouts, so none.
     /// </summary>
     public class Insets
     {
-        public int Left { get; set; }
-        public int Top { get; set; }
-        public int Right { get; set; }
-        public int Bottom { get; set; }
-
         public void Reset()
         {
-            Left = Top = Right = Bottom = 0;
         }
     }
 
     /// <summary>
-    /// The one column scroll region of the grid.
+    /// A column scroll region a header can be kept to.
     /// </summary>
     public class ColScrollRegion
     {
-        internal ColScrollRegion()
-        {
-        }
     }
 
     public abstract class HeaderBase
@@ -72,12 +60,12 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Height
         {
-            get { return Band != null && Band.Layout != null ? Band.Layout.Grid.HeaderHeight : 0; }
+            get { return Band.Layout.Grid.HeaderHeight; }
         }
 
         public void ResolveAppearance(ref AppearanceData appData, AppearancePropFlags props)
         {
-            if (Band != null) Band.ResolveHeaderAppearance(ref appData, ref props);
+            Band.ResolveHeaderAppearance(ref appData, ref props);
         }
 
         internal abstract UltraGridBand Band { get; }
@@ -192,7 +180,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public partial class UltraGridBand
     {
-        private static readonly IList<UltraGridGroup> NoGroups = new ReadOnlyCollection<UltraGridGroup>(new UltraGridGroup[0]);
+        private static readonly UltraGridGroup[] NoGroups = new UltraGridGroup[0];
 
         public UltraGridLayout Layout { get; internal set; }
 
@@ -228,12 +216,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public HeaderPlacement HeaderPlacementResolved
         {
-            get
-            {
-                HeaderPlacement placement = Resolve(o => o.HeaderPlacement, HeaderPlacement.Default);
-                if (placement != HeaderPlacement.Default) return placement;
-                return Index == 0 ? HeaderPlacement.FixedOnTop : HeaderPlacement.OncePerRowIsland;
-            }
+            get { return Resolve(o => o.HeaderPlacement, Index == 0 ? HeaderPlacement.FixedOnTop : HeaderPlacement.OncePerRowIsland); }
         }
 
         public UIElementBorderStyle BorderStyleCellResolved { get { return Resolve(o => o.BorderStyleCell, UIElementBorderStyle.Solid); } }
@@ -255,7 +238,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool HasChildBands(bool excludeHidden)
         {
-            return Layout != null && Layout.Bands.Any(b => b.ParentIndex == Index && b.Index > 0 && !(excludeHidden && b.HiddenResolved));
+            return Layout.Bands.Any(b => b.ParentIndex == Index && b.Index > 0 && !(excludeHidden && b.HiddenResolved));
         }
 
         /// <summary>
@@ -274,12 +257,13 @@ namespace Infragistics.Win.UltraWinGrid
             return VisibleColumns.Sum(c => c.Width);
         }
 
+        /// <summary>
+        /// The band's appearance for headers, the one kind callers resolve through the band.
+        /// </summary>
         public void ResolveAppearance(ref AppearanceData appData, ref ResolveAppearanceContext context)
         {
             AppearancePropFlags props = context.RequestedProps;
-            if (typeof(HeaderBase).IsAssignableFrom(context.ObjectType)) ResolveHeaderAppearance(ref appData, ref props);
-            else if (typeof(UltraGridGroupByRow).IsAssignableFrom(context.ObjectType)) ResolveGroupByRowAppearance(ref appData, ref props);
-            else ResolveCellAppearance(ref appData, ref props);
+            ResolveHeaderAppearance(ref appData, ref props);
             context.RequestedProps = props;
         }
 
@@ -300,13 +284,13 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Merge(ref appData, ref props, o => o.CellAppearance);
             Merge(ref appData, ref props, o => o.RowAppearance);
-            if (Layout != null) Layout.ResolveLayoutAppearance(ref appData, ref props, false);
+            Layout.ResolveLayoutAppearance(ref appData, ref props, false);
         }
 
         private void Merge(ref AppearanceData appData, ref AppearancePropFlags props, Func<UltraGridOverride, Appearance> appearance)
         {
             AppearanceData.Merge(ref appData, appearance(@override), ref props);
-            if (Layout != null) AppearanceData.Merge(ref appData, appearance(Layout.Override), ref props);
+            AppearanceData.Merge(ref appData, appearance(Layout.Override), ref props);
         }
 
         /// <summary>
@@ -315,7 +299,7 @@ namespace Infragistics.Win.UltraWinGrid
         private T Resolve<T>(Func<UltraGridOverride, T> setting, T defaultValue)
         {
             T value = setting(@override);
-            if (EqualityComparer<T>.Default.Equals(value, default(T)) && Layout != null) value = setting(Layout.Override);
+            if (EqualityComparer<T>.Default.Equals(value, default(T))) value = setting(Layout.Override);
             return EqualityComparer<T>.Default.Equals(value, default(T)) ? defaultValue : value;
         }
     }
@@ -345,20 +329,18 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// Makes the column as wide as its caption and the texts (or images) of its rows need.
+        /// Makes the column as wide as its caption and the texts (or images) of the band's rows
+        /// the filters let through need.
         /// </summary>
         public void PerformAutoResize(PerformAutoSizeType type)
         {
-            if (Band == null || Band.Layout == null) return;
-            Font font = Band.Layout.Grid.Font;
+            UltraGrid grid = Band.Layout.Grid;
+            Font font = grid.Font;
             int width = TextRenderer.MeasureText(Header.Caption, font).Width;
-            if (type != PerformAutoSizeType.None)
+            foreach (UltraGridRow row in UltraGrid.AllDataRows(grid.Rows).Where(r => r.Band.Index == Band.Index && !r.IsFilteredOut))
             {
-                foreach (UltraGridRow row in UltraGridRow.AllRows(Band.Layout.Rows).Where(r => r.Band == Band && !r.IsGroupByRow && !r.HiddenResolved))
-                {
-                    object value = row.GetCellValue(this);
-                    width = Math.Max(width, value is Image ? ((Image)value).Width : TextRenderer.MeasureText(GetCellText(row, value), font).Width);
-                }
+                object value = row.GetCellValue(this);
+                width = Math.Max(width, value is Image ? ((Image)value).Width : TextRenderer.MeasureText(GetCellText(row, value), font).Width);
             }
             width += 2 * Band.CellPaddingResolved + 8;
             Width = Math.Max(MinWidth, MaxWidth > 0 ? Math.Min(MaxWidth, width) : width);
@@ -438,15 +420,6 @@ namespace Infragistics.Win.UltraWinGrid
             UltraGridRow row = PrintSource ?? this;
             if (row.HasAppearance) AppearanceData.Merge(ref appData, row.Appearance, ref props);
             Band.ResolveCellAppearance(ref appData, ref props);
-        }
-
-        internal static IEnumerable<UltraGridRow> AllRows(RowsCollection rows)
-        {
-            foreach (UltraGridRow row in rows)
-            {
-                yield return row;
-                foreach (UltraGridRow descendant in row.ChildCollections.SelectMany(AllRows)) yield return descendant;
-            }
         }
     }
 

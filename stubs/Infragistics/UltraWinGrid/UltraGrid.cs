@@ -356,7 +356,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        private static IEnumerable<UltraGridRow> AllDataRows(RowsCollection collection)
+        internal static IEnumerable<UltraGridRow> AllDataRows(RowsCollection collection)
         {
             foreach (UltraGridRow row in collection.DataRows)
             {
