@@ -69,7 +69,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public int[] GetRowDimsForHeader(UltraGridBand band)
         {
-            return new[] { 0, band.Columns.Select(c => c.Header.Height).DefaultIfEmpty(0).Max() };
+            return new[] { 0, band.Header.Height };
         }
 
         public int[] GetRowDimsForRow(UltraGridRow row)
@@ -96,16 +96,12 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// The rendering control of the cell's editor drawn at the given size.
+        /// None: no cell of the grid is shown through a control (GetEditorResolved gives no
+        /// ControlContainerEditor).
         /// </summary>
         public static Image GetControlContainerEditorImage(Size size, UltraGridRow row, UltraGridColumn column, object value)
         {
-            var editor = row.GetEditorResolved(column) as ControlContainerEditor;
-            if (editor == null || editor.RenderingControl == null || size.Width <= 0 || size.Height <= 0) return null;
-            var image = new Bitmap(size.Width, size.Height);
-            editor.RenderingControl.Size = size;
-            editor.RenderingControl.DrawToBitmap(image, new Rectangle(Point.Empty, size));
-            return image;
+            return null;
         }
 
         /// <summary>
@@ -118,18 +114,15 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         /// <summary>
-        /// One header, cell or summary of a band in the table: its column, where it starts and how
-        /// many columns and logical rows it spans.
+        /// One header, cell or summary of a band in the table: its column, in the first logical
+        /// row, one column and one logical row wide.
         /// </summary>
         public class DocumentHeaderInfo
         {
-            internal DocumentHeaderInfo(UltraGridColumn column, DocumentHeaderInfoType type, int originX)
+            internal DocumentHeaderInfo(UltraGridColumn column, DocumentHeaderInfoType type)
             {
                 Column = column;
                 DocumentHeaderInfoType = type;
-                OriginX = originX;
-                SpanX = 1;
-                SpanY = 1;
             }
 
             public UltraGridColumn Column { get; private set; }
@@ -138,13 +131,11 @@ namespace Infragistics.Win.UltraWinGrid
 
             public DocumentHeaderInfoType DocumentHeaderInfoType { get; private set; }
 
-            public int OriginX { get; private set; }
+            public int OriginY { get { return 0; } }
 
-            public int OriginY { get; private set; }
+            public int SpanX { get { return 1; } }
 
-            public int SpanX { get; private set; }
-
-            public int SpanY { get; private set; }
+            public int SpanY { get { return 1; } }
         }
 
         /// <summary>
@@ -152,7 +143,6 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public class DocumentBandInfo
         {
-            private static readonly List<UltraGridGroup> NoGroups = new List<UltraGridGroup>();
             private readonly List<DocumentHeaderInfo> items = new List<DocumentHeaderInfo>();
 
             internal DocumentBandInfo(UltraGridBand band, PlaceholderType placeholderType)
@@ -164,7 +154,7 @@ namespace Infragistics.Win.UltraWinGrid
                 var edges = new List<int> { 0 };
                 foreach (UltraGridColumn column in columns)
                 {
-                    items.Add(new DocumentHeaderInfo(column, type, items.Count));
+                    items.Add(new DocumentHeaderInfo(column, type));
                     edges.Add(edges[edges.Count - 1] + column.Width);
                 }
                 ColDims = edges.ToArray();
@@ -179,14 +169,14 @@ namespace Infragistics.Win.UltraWinGrid
 
             public bool HasGroups { get { return false; } }
 
-            public List<UltraGridGroup> GroupList { get { return NoGroups; } }
+            public IList<UltraGridGroup> GroupList { get { return Band.Groups; } }
 
             /// <summary>
-            /// The items that cover the logical row, from the left.
+            /// The items from the left: all are in the one logical row the grid's rows have.
             /// </summary>
             public List<DocumentHeaderInfo> GetItemsInLogicalRow(int row)
             {
-                return items.Where(i => i.OriginY <= row && row < i.OriginY + i.SpanY).OrderBy(i => i.OriginX).ToList();
+                return items;
             }
         }
 
