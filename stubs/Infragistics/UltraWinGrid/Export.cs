@@ -2,8 +2,6 @@
 // suite's own piece 006): exporting the grid. An exporter gets a copy of the layout (bands, columns
 // and settings it may change without touching the display) and the print rows, copies of the
 // grid's rows on the copied bands that share the grid rows' cells, one by one in the shown order.
-using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -142,7 +140,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         private RowsCollection CopyRows(RowsCollection rows, UltraGridRow parent)
         {
-            var copy = new RowsCollection(rows.Band != null ? bands[rows.Band.Index] : null) { ParentRow = parent };
+            var copy = new RowsCollection(rows.Band != null ? bands[rows.Band.Index] : null);
             foreach (UltraGridRow row in rows)
             {
                 UltraGridRow printRow = row.CopyForExport(copy.Band);
@@ -188,7 +186,7 @@ namespace Infragistics.Win.UltraWinGrid
     {
         internal UltraGridBand CopyForExport()
         {
-            var copy = new UltraGridBand(Key, ParentIndex) { hidden = hidden, CardView = CardView, @override = @override.Copy() };
+            var copy = new UltraGridBand(Key, ParentIndex) { hidden = hidden, @override = @override.Copy() };
             copy.Header.Caption = header.Caption;
             foreach (UltraGridColumn column in columns) copy.columns.Add(column.CopyForExport());
             foreach (UltraGridColumn column in sortedColumns)
@@ -200,7 +198,7 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGridColumn
     {
         /// <summary>
-        /// A copy outside any band, not yet sorted (the band copy sorts it).
+        /// A copy outside any band (the band copy sorts its copies in the band's order).
         /// </summary>
         internal UltraGridColumn CopyForExport()
         {
@@ -208,7 +206,6 @@ namespace Infragistics.Win.UltraWinGrid
             copy.Band = null;
             copy.rowLayoutColumnInfo = null;
             copy.header = new ColumnHeader(copy) { Caption = header.Caption, VisiblePosition = header.VisiblePosition };
-            if (sortIndicator != SortIndicator.Disabled) copy.sortIndicator = SortIndicator.None;
             return copy;
         }
     }
@@ -248,13 +245,5 @@ namespace Infragistics.Win.UltraWinGrid
             copy.PrintSource = this;
             return copy;
         }
-    }
-
-    public partial class RowsCollection
-    {
-        /// <summary>
-        /// The row the collection's rows are under; null for band 0's.
-        /// </summary>
-        internal UltraGridRow ParentRow { get; set; }
     }
 }

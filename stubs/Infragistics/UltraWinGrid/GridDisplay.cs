@@ -124,7 +124,7 @@ namespace Infragistics.Win.UltraWinGrid
                 CollectBands(root);
                 headerColumns = visibleColumns[root];
                 slotCount = Math.Max(1, headerColumns.Count);
-                bool grouped = grid.Rows.Items.Any(r => r is UltraGridGroupByRow);
+                bool grouped = grid.Rows.IsGroupByRows;
                 firstSlot = visibleColumns.Count > 1 || grouped || ChooserEnabled || Layout.Override.RowSelectors == DefaultableBoolean.True ? 1 : 0;
                 ApplyStyles();
                 AddColumns();

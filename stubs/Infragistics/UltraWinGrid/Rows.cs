@@ -417,6 +417,11 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal List<UltraGridRow> Items { get { return items; } set { items = value; } }
 
+        /// <summary>
+        /// The row the collection's rows are under; null for band 0's.
+        /// </summary>
+        internal UltraGridRow ParentRow { get; set; }
+
         public IEnumerator<UltraGridRow> GetEnumerator()
         {
             return items.GetEnumerator();

@@ -280,7 +280,6 @@ namespace Infragistics.Win.UltraWinGrid
                     UltraGridRow row;
                     if (old != null && item != null && old.TryGetValue(item, out row)) row.Reset();
                     else row = new UltraGridRow(this, band, item);
-                    row.ParentRow = parent;
                     foreach (UltraGridBand child in childBands)
                     {
                         object childList = item == null ? null : ChildList(child.ListAccessors[child.ListAccessors.Length - 1], item);
