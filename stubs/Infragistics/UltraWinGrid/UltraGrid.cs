@@ -280,7 +280,6 @@ namespace Infragistics.Win.UltraWinGrid
                     UltraGridRow row;
                     if (old != null && item != null && old.TryGetValue(item, out row)) row.Reset();
                     else row = new UltraGridRow(this, band, item);
-                    row.ParentRow = parent;
                     foreach (UltraGridBand child in childBands)
                     {
                         object childList = item == null ? null : ChildList(child.ListAccessors[child.ListAccessors.Length - 1], item);
@@ -356,7 +355,7 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        private static IEnumerable<UltraGridRow> AllDataRows(RowsCollection collection)
+        internal static IEnumerable<UltraGridRow> AllDataRows(RowsCollection collection)
         {
             foreach (UltraGridRow row in collection.DataRows)
             {
