@@ -69,7 +69,7 @@ namespace Infragistics.Win
         private AppearancePropFlags setProps;
         private Color backColor, foreColor;
         private FontData fontData;
-        private object image;
+        private Appearance imageAppearance;
         private HAlign imageHAlign, textHAlign;
         private VAlign imageVAlign, textVAlign;
 
@@ -103,13 +103,11 @@ namespace Infragistics.Win
         }
 
         /// <summary>
-        /// The image, an int index being looked up in the given image list.
+        /// The image of the appearance it came from, an int index being looked up in the given image list.
         /// </summary>
         public Image GetImage(ImageList imageList)
         {
-            if (image is Image) return (Image)image;
-            if (image is int && imageList != null && (int)image >= 0 && (int)image < imageList.Images.Count) return imageList.Images[(int)image];
-            return null;
+            return imageAppearance != null ? imageAppearance.GetImage(imageList) : null;
         }
 
         /// <summary>
@@ -124,7 +122,7 @@ namespace Infragistics.Win
             if (Wants(ref props, AppearancePropFlags.FontData, !appearance.FontData.IsEmpty)) data.fontData = appearance.FontData;
             if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null))
             {
-                data.image = appearance.Image;
+                data.imageAppearance = appearance;
                 data.setProps |= AppearancePropFlags.Image;
             }
             if (Wants(ref props, AppearancePropFlags.ImageHAlign, appearance.ImageHAlign != HAlign.Default)) data.ImageHAlign = appearance.ImageHAlign;
