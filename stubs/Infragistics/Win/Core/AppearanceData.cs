@@ -1,44 +1,13 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
-// suite's own pieces 006 and 007): the component base, resolved appearance data and the pixel to
-// point conversion of the screen, image copies.
+// suite's own pieces 006 and 007): resolved appearance data and the pixel to point conversion of
+// the screen, image copies.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-    /// <summary>
-    /// Base of the suite's components.
-    /// </summary>
-    public abstract class UltraComponentBase : Component
-    {
-        /// <summary>
-        /// Tells listeners that a property changed.
-        /// </summary>
-        public event SubObjectPropChangeEventHandler PropertyChanged;
-
-        protected void NotifyPropChange(Enum propId)
-        {
-            NotifyPropChange(propId, null);
-        }
-
-        protected void NotifyPropChange(Enum propId, PropChangeInfo trigger)
-        {
-            if (PropertyChanged != null) PropertyChanged(new PropChangeInfo(this, propId, trigger));
-        }
-    }
-
-    /// <summary>
-    /// A control drawn from an element tree.
-    /// </summary>
-    public interface IUltraControlElement
-    {
-        UIElement MainUIElement { get; }
-    }
-
     /// <summary>
     /// The appearance properties an owner resolves.
     /// </summary>
@@ -57,8 +26,6 @@ namespace Infragistics.Win
     }
 
     public enum TextPlacement { Left, Right, Above, Below }
-
-    public enum ScaleImage { OnlyWhenNeeded, Always, Never }
 
     /// <summary>
     /// The appearance an element ends up with, gathered from the appearances that apply to it,

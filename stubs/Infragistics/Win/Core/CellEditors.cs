@@ -5,6 +5,8 @@ using System.Windows.Forms;
 
 namespace Infragistics.Win
 {
+    public enum ScaleImage { OnlyWhenNeeded, Always, Never }
+
     /// <summary>
     /// Shows a value as text.
     /// </summary>

@@ -122,6 +122,14 @@ namespace Infragistics.Win
         }
     }
 
+    /// <summary>
+    /// A control drawn from an element tree.
+    /// </summary>
+    public interface IUltraControlElement
+    {
+        UIElement MainUIElement { get; }
+    }
+
     public interface IUIElementCreationFilter
     {
         void AfterCreateChildElements(UIElement parent);

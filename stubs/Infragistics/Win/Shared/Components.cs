@@ -1,30 +1,42 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
-// suite's own pieces 006 and 007): the sub-object base with its property change notices and the
-// suite's string table.
+// suite's own pieces 006 and 007): the component and sub-object bases with their property change
+// notices and the suite's string table.
 using System;
 using System.ComponentModel;
+using Infragistics.Shared;
+
+namespace Infragistics.Win
+{
+    /// <summary>
+    /// Base of the suite's components; nothing here listens to a component's own changes.
+    /// </summary>
+    public abstract class UltraComponentBase : Component
+    {
+        protected void NotifyPropChange(Enum propId)
+        {
+        }
+
+        protected void NotifyPropChange(Enum propId, PropChangeInfo trigger)
+        {
+        }
+    }
+}
 
 namespace Infragistics.Shared
 {
     public delegate void SubObjectPropChangeEventHandler(PropChangeInfo propChange);
 
     /// <summary>
-    /// A changed property: the object, its property id and the change that caused it, if any.
+    /// A property change: the object whose property changed.
     /// </summary>
     public class PropChangeInfo
     {
-        public PropChangeInfo(object source, Enum propId, PropChangeInfo trigger)
+        public PropChangeInfo(object source)
         {
             Source = source;
-            PropId = propId;
-            Trigger = trigger;
         }
 
         public object Source { get; private set; }
-
-        public Enum PropId { get; private set; }
-
-        public PropChangeInfo Trigger { get; private set; }
     }
 
     /// <summary>
@@ -38,7 +50,7 @@ namespace Infragistics.Shared
 
         protected void NotifyPropChange(Enum propId)
         {
-            if (SubObjectPropChanged != null) SubObjectPropChanged(new PropChangeInfo(this, propId, null));
+            if (SubObjectPropChanged != null) SubObjectPropChanged(new PropChangeInfo(this));
         }
 
         protected bool ShouldSerializeTag()
