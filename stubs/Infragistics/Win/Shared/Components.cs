@@ -65,17 +65,13 @@ namespace Infragistics.Shared
     }
 
     /// <summary>
-    /// The suite's string table; a customised string stands for its name, other names for themselves.
+    /// The suite's string table; the pieces here ship no strings, so a name stands for itself.
     /// </summary>
     public static class SR
     {
-        private static readonly ResourceCustomizer customizer = new ResourceCustomizer();
-
-        public static ResourceCustomizer Customizer { get { return customizer; } }
-
         public static string GetString(string name)
         {
-            return customizer.GetString(name, name);
+            return name;
         }
 
         public static string GetString(string name, params object[] args)
