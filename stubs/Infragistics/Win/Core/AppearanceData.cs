@@ -33,32 +33,35 @@ namespace Infragistics.Win
     /// </summary>
     public struct AppearanceData
     {
-        private AppearancePropFlags setProps;
-        private Color backColor, foreColor;
         private FontData fontData;
         private Appearance imageAppearance;
-        private HAlign imageHAlign, textHAlign;
-        private VAlign imageVAlign, textVAlign;
 
-        public Color BackColor { get { return backColor; } set { backColor = value; Mark(AppearancePropFlags.BackColor, !value.IsEmpty); } }
+        public Color BackColor { get; set; }
 
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; Mark(AppearancePropFlags.ForeColor, !value.IsEmpty); } }
+        public Color ForeColor { get; set; }
 
         public FontData FontData { get { return fontData ?? (fontData = new FontData()); } }
 
         public bool HasFontData { get { return fontData != null && !fontData.IsEmpty; } }
 
-        public HAlign ImageHAlign { get { return imageHAlign; } set { imageHAlign = value; Mark(AppearancePropFlags.ImageHAlign, value != HAlign.Default); } }
+        public HAlign ImageHAlign { get; set; }
 
-        public VAlign ImageVAlign { get { return imageVAlign; } set { imageVAlign = value; Mark(AppearancePropFlags.ImageVAlign, value != VAlign.Default); } }
+        public VAlign ImageVAlign { get; set; }
 
-        public HAlign TextHAlign { get { return textHAlign; } set { textHAlign = value; Mark(AppearancePropFlags.TextHAlign, value != HAlign.Default); } }
+        public HAlign TextHAlign { get; set; }
 
-        public VAlign TextVAlign { get { return textVAlign; } set { textVAlign = value; Mark(AppearancePropFlags.TextVAlign, value != VAlign.Default); } }
+        public VAlign TextVAlign { get; set; }
 
+        /// <summary>
+        /// Whether each of the given properties has a value (not the empty colour or default alignment).
+        /// </summary>
         public bool HasPropertyBeenSet(AppearancePropFlags props)
         {
-            return (setProps & props) == props;
+            AppearancePropFlags set = (BackColor.IsEmpty ? 0 : AppearancePropFlags.BackColor) | (ForeColor.IsEmpty ? 0 : AppearancePropFlags.ForeColor)
+                | (HasFontData ? AppearancePropFlags.FontData : 0) | (imageAppearance != null ? AppearancePropFlags.Image : 0)
+                | (ImageHAlign != HAlign.Default ? AppearancePropFlags.ImageHAlign : 0) | (ImageVAlign != VAlign.Default ? AppearancePropFlags.ImageVAlign : 0)
+                | (TextHAlign != HAlign.Default ? AppearancePropFlags.TextHAlign : 0) | (TextVAlign != VAlign.Default ? AppearancePropFlags.TextVAlign : 0);
+            return (set & props) == props;
         }
 
         /// <summary>
@@ -87,11 +90,7 @@ namespace Infragistics.Win
             if (Wants(ref props, AppearancePropFlags.BackColor, !appearance.BackColor.IsEmpty)) data.BackColor = appearance.BackColor;
             if (Wants(ref props, AppearancePropFlags.ForeColor, !appearance.ForeColor.IsEmpty)) data.ForeColor = appearance.ForeColor;
             if (Wants(ref props, AppearancePropFlags.FontData, !appearance.FontData.IsEmpty)) data.fontData = appearance.FontData;
-            if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null))
-            {
-                data.imageAppearance = appearance;
-                data.setProps |= AppearancePropFlags.Image;
-            }
+            if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null)) data.imageAppearance = appearance;
             if (Wants(ref props, AppearancePropFlags.ImageHAlign, appearance.ImageHAlign != HAlign.Default)) data.ImageHAlign = appearance.ImageHAlign;
             if (Wants(ref props, AppearancePropFlags.ImageVAlign, appearance.ImageVAlign != VAlign.Default)) data.ImageVAlign = appearance.ImageVAlign;
             if (Wants(ref props, AppearancePropFlags.TextHAlign, appearance.TextHAlign != HAlign.Default)) data.TextHAlign = appearance.TextHAlign;
@@ -103,11 +102,6 @@ namespace Infragistics.Win
             if ((props & prop) == 0 || !isSet) return false;
             props &= ~prop;
             return true;
-        }
-
-        private void Mark(AppearancePropFlags prop, bool isSet)
-        {
-            setProps = isSet ? setProps | prop : setProps & ~prop;
         }
     }
 
