@@ -1,44 +1,13 @@
 // Stand-in for the Infragistics WinForms suite (v12.1), written from the callers in the tree (the
-// suite's own pieces 006 and 007): the component base, resolved appearance data and the pixel to
-// point conversion of the screen, image copies.
+// suite's own pieces 006 and 007): resolved appearance data and the pixel to point conversion of
+// the screen, image copies.
 using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using Infragistics.Shared;
 
 namespace Infragistics.Win
 {
-    /// <summary>
-    /// Base of the suite's components.
-    /// </summary>
-    public abstract class UltraComponentBase : Component
-    {
-        /// <summary>
-        /// Tells listeners that a property changed.
-        /// </summary>
-        public event SubObjectPropChangeEventHandler PropertyChanged;
-
-        protected void NotifyPropChange(Enum propId)
-        {
-            NotifyPropChange(propId, null);
-        }
-
-        protected void NotifyPropChange(Enum propId, PropChangeInfo trigger)
-        {
-            if (PropertyChanged != null) PropertyChanged(new PropChangeInfo(this, propId, trigger));
-        }
-    }
-
-    /// <summary>
-    /// A control drawn from an element tree.
-    /// </summary>
-    public interface IUltraControlElement
-    {
-        UIElement MainUIElement { get; }
-    }
-
     /// <summary>
     /// The appearance properties an owner resolves.
     /// </summary>
@@ -58,40 +27,41 @@ namespace Infragistics.Win
 
     public enum TextPlacement { Left, Right, Above, Below }
 
-    public enum ScaleImage { OnlyWhenNeeded, Always, Never }
-
     /// <summary>
     /// The appearance an element ends up with, gathered from the appearances that apply to it,
     /// the nearest first.
     /// </summary>
     public struct AppearanceData
     {
-        private AppearancePropFlags setProps;
-        private Color backColor, foreColor;
         private FontData fontData;
-        private object image;
-        private HAlign imageHAlign, textHAlign;
-        private VAlign imageVAlign, textVAlign;
+        private Appearance imageAppearance;
 
-        public Color BackColor { get { return backColor; } set { backColor = value; Mark(AppearancePropFlags.BackColor, !value.IsEmpty); } }
+        public Color BackColor { get; set; }
 
-        public Color ForeColor { get { return foreColor; } set { foreColor = value; Mark(AppearancePropFlags.ForeColor, !value.IsEmpty); } }
+        public Color ForeColor { get; set; }
 
         public FontData FontData { get { return fontData ?? (fontData = new FontData()); } }
 
         public bool HasFontData { get { return fontData != null && !fontData.IsEmpty; } }
 
-        public HAlign ImageHAlign { get { return imageHAlign; } set { imageHAlign = value; Mark(AppearancePropFlags.ImageHAlign, value != HAlign.Default); } }
+        public HAlign ImageHAlign { get; set; }
 
-        public VAlign ImageVAlign { get { return imageVAlign; } set { imageVAlign = value; Mark(AppearancePropFlags.ImageVAlign, value != VAlign.Default); } }
+        public VAlign ImageVAlign { get; set; }
 
-        public HAlign TextHAlign { get { return textHAlign; } set { textHAlign = value; Mark(AppearancePropFlags.TextHAlign, value != HAlign.Default); } }
+        public HAlign TextHAlign { get; set; }
 
-        public VAlign TextVAlign { get { return textVAlign; } set { textVAlign = value; Mark(AppearancePropFlags.TextVAlign, value != VAlign.Default); } }
+        public VAlign TextVAlign { get; set; }
 
+        /// <summary>
+        /// Whether each of the given properties has a value (not the empty colour or default alignment).
+        /// </summary>
         public bool HasPropertyBeenSet(AppearancePropFlags props)
         {
-            return (setProps & props) == props;
+            AppearancePropFlags set = (BackColor.IsEmpty ? 0 : AppearancePropFlags.BackColor) | (ForeColor.IsEmpty ? 0 : AppearancePropFlags.ForeColor)
+                | (HasFontData ? AppearancePropFlags.FontData : 0) | (imageAppearance != null ? AppearancePropFlags.Image : 0)
+                | (ImageHAlign != HAlign.Default ? AppearancePropFlags.ImageHAlign : 0) | (ImageVAlign != VAlign.Default ? AppearancePropFlags.ImageVAlign : 0)
+                | (TextHAlign != HAlign.Default ? AppearancePropFlags.TextHAlign : 0) | (TextVAlign != VAlign.Default ? AppearancePropFlags.TextVAlign : 0);
+            return (set & props) == props;
         }
 
         /// <summary>
@@ -103,13 +73,11 @@ namespace Infragistics.Win
         }
 
         /// <summary>
-        /// The image, an int index being looked up in the given image list.
+        /// The image of the appearance it came from, an int index being looked up in the given image list.
         /// </summary>
         public Image GetImage(ImageList imageList)
         {
-            if (image is Image) return (Image)image;
-            if (image is int && imageList != null && (int)image >= 0 && (int)image < imageList.Images.Count) return imageList.Images[(int)image];
-            return null;
+            return imageAppearance != null ? imageAppearance.GetImage(imageList) : null;
         }
 
         /// <summary>
@@ -122,11 +90,7 @@ namespace Infragistics.Win
             if (Wants(ref props, AppearancePropFlags.BackColor, !appearance.BackColor.IsEmpty)) data.BackColor = appearance.BackColor;
             if (Wants(ref props, AppearancePropFlags.ForeColor, !appearance.ForeColor.IsEmpty)) data.ForeColor = appearance.ForeColor;
             if (Wants(ref props, AppearancePropFlags.FontData, !appearance.FontData.IsEmpty)) data.fontData = appearance.FontData;
-            if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null))
-            {
-                data.image = appearance.Image;
-                data.setProps |= AppearancePropFlags.Image;
-            }
+            if (Wants(ref props, AppearancePropFlags.Image, appearance.Image != null)) data.imageAppearance = appearance;
             if (Wants(ref props, AppearancePropFlags.ImageHAlign, appearance.ImageHAlign != HAlign.Default)) data.ImageHAlign = appearance.ImageHAlign;
             if (Wants(ref props, AppearancePropFlags.ImageVAlign, appearance.ImageVAlign != VAlign.Default)) data.ImageVAlign = appearance.ImageVAlign;
             if (Wants(ref props, AppearancePropFlags.TextHAlign, appearance.TextHAlign != HAlign.Default)) data.TextHAlign = appearance.TextHAlign;
@@ -138,11 +102,6 @@ namespace Infragistics.Win
             if ((props & prop) == 0 || !isSet) return false;
             props &= ~prop;
             return true;
-        }
-
-        private void Mark(AppearancePropFlags prop, bool isSet)
-        {
-            setProps = isSet ? setProps | prop : setProps & ~prop;
         }
     }
 
