@@ -1,8 +1,17 @@
 using System;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
+using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinListView;
 using iTextSharp.text.pdf;
+using SecurePack.Controls;
+using SecurePack.MainForms;
 using SecurePackLibrary;
 using Xunit;
 
@@ -71,6 +80,72 @@ namespace SecurePack.Tests
       var code = ConversionToPDFALogic.PDFAConversionResultCode.OK;
       e = Assert.ThrowsAny<Exception>(() => ConversionToPDFALogic.ConvertToPDFA(text, ConversionToPdfLogic.ConversionType.PDFA_2b, ref code));
       Assert.StartsWith("Konverze do PDF/A se nezdařila", e.Message);
+    }
+
+    [Fact]
+    public void OnlyTheTickedFilesAreOpenedAfterTheirConversion()
+    {
+      string host = ChildProgram.Host(dir, typeof(ConversionDriver).GetMethod(nameof(ConversionDriver.Drive)));
+      string output;
+      Assert.True(ChildProgram.Run(dir, host, new string[0], out output) == 0, output);
+      Assert.Contains("opened: a.pdf c.pdf\n", output);
+      Assert.True(File.Exists(Path.Combine(dir, "tmp", "b.pdf")), output);
+    }
+  }
+
+  /// <summary>
+  /// In the child of the conversion test: starts the program as StartupDriver does. On the main window it lists a.txt,
+  /// b.txt and c.txt in the PDF conversion panel, ticks a and c (a double-click each), asks for the ticked files to be
+  /// opened afterwards and converts them with LibreOffice. When the panel is done it prints what was handed to
+  /// xdg-open (a logging one, first on the PATH). The message boxes are answered as they show.
+  /// </summary>
+  public static class ConversionDriver
+  {
+    static BackgroundWorker worker;
+
+    public static void Drive()
+    {
+      string bin = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "bin")).FullName;
+      File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(bin, "opened.log") + "\"\n");
+      Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+      Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+      Application.Idle += (sender, e) =>
+      {
+        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired);
+        if (box != null)
+          box.DialogResult = DialogResult.No;
+      };
+      StartupDriver.OnMain = Convert;
+      StartupDriver.Drive();
+    }
+
+    static void Convert(MainForm main)
+    {
+      PDFConversionPanel panel = main.pdfConversionPanel1;
+      if (worker == null)
+      {
+        worker = (BackgroundWorker)StartupDriver.Field(panel, "backgroundWorker1");
+        var list = (SecurePack.Controls.ListView)StartupDriver.Field(panel, "listView1");
+        string[] files = "abc".Select(c => Path.Combine(Path.GetTempPath(), c + ".txt")).ToArray();
+        foreach (string file in files)
+          File.WriteAllText(file, "Soubor " + file);
+        list.GetType().GetMethod("AddDocuments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { files });
+        var view = (UltraListView)StartupDriver.Field(list, "ultraListView1");
+        foreach (UltraListViewItem item in view.Items.Cast<UltraListViewItem>().Where(i => ((FileInfo)i.Tag).Name != "b.txt"))
+          list.GetType().GetMethod("ultraListView1_ItemDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { view, new ItemDoubleClickEventArgs(item) });
+        ((CheckEditor)StartupDriver.Field(panel, "chkOpenInViewerAfterConversion")).Value = true;
+        panel._PDFConversionType = PDFConversionType.OpenOffice;
+        panel._Convert(ConversionToPdfLogic.ConversionType.PDF);
+      }
+      else if (!worker.IsBusy)
+      {
+        // The xdg-open processes run on their own.
+        Thread.Sleep(2000);
+        string log = Path.Combine(Path.GetTempPath(), "bin", "opened.log");
+        Console.WriteLine("opened: " + (File.Exists(log) ? string.Join(" ", File.ReadAllLines(log).Select(Path.GetFileName).OrderBy(name => name)) : ""));
+        Console.Out.Flush();
+        Environment.Exit(0);
+      }
     }
   }
 }

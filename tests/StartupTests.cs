@@ -61,6 +61,8 @@ namespace SecurePack.Tests
   {
     static Thread ui;
     static bool accountMade, loggedIn;
+    /// <summary>What is done on the main window, whenever the UI thread is idle; by default Report.</summary>
+    internal static Action<MainForm> OnMain = Report;
 
     public static void Drive()
     {
@@ -95,18 +97,21 @@ namespace SecurePack.Tests
         Click(login, "btnLogin_Click");
       }
       else if (main != null && main.Visible)
-      {
-        Console.WriteLine("main window: " + main.Text);
-        Console.WriteLine("groups: " + string.Join(" ", main.MainExplorerBar.Groups.Cast<UltraExplorerBarGroup>().Where(g => g.Visible).Select(g => g.Key)));
-        Console.WriteLine("books: " + main.signPanel1.Grid.Rows.Count + " " + main.verificationPanel1.Grid.Rows.Count);
-        Console.Out.Flush();
-        Environment.Exit(0);
-      }
+        OnMain(main);
     }
 
-    static object Field(Form form, string name)
+    static void Report(MainForm main)
     {
-      return form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      Console.WriteLine("main window: " + main.Text);
+      Console.WriteLine("groups: " + string.Join(" ", main.MainExplorerBar.Groups.Cast<UltraExplorerBarGroup>().Where(g => g.Visible).Select(g => g.Key)));
+      Console.WriteLine("books: " + main.signPanel1.Grid.Rows.Count + " " + main.verificationPanel1.Grid.Rows.Count);
+      Console.Out.Flush();
+      Environment.Exit(0);
+    }
+
+    internal static object Field(object owner, string name)
+    {
+      return owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(owner);
     }
 
     static string Get(Form form, string editor)

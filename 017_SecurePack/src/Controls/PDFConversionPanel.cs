@@ -530,6 +530,7 @@ namespace SecurePack.Controls
             // listView1
             // 
             this.listView1._ShowPDFColumn = true;
+            this.listView1._ShowUseTimestamps = true;
             this.listView1.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
             | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right);
