@@ -97,7 +97,7 @@ namespace SecurePack.Tests
   /// In the child of the conversion test: starts the program as StartupDriver does. On the main window it lists a.txt,
   /// b.txt and c.txt in the PDF conversion panel, ticks a and c (a double-click each), asks for the ticked files to be
   /// opened afterwards and converts them with LibreOffice. When the panel is done it prints what was handed to
-  /// xdg-open (a logging one, first on the PATH). The message boxes are answered as they show.
+  /// xdg-open (a logging one, first on the PATH).
   /// </summary>
   public static class ConversionDriver
   {
@@ -109,11 +109,12 @@ namespace SecurePack.Tests
       File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$1\" >> \"" + Path.Combine(bin, "opened.log") + "\"\n");
       Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
       Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
+      // The panel's messages show on its worker, a pool thread.
       Application.Idle += (sender, e) =>
       {
-        Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired);
+        Form box = Thread.CurrentThread.IsThreadPoolThread ? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm" && !f.InvokeRequired) : null;
         if (box != null)
-          box.DialogResult = DialogResult.No;
+          box.DialogResult = DialogResult.OK;
       };
       StartupDriver.OnMain = Convert;
       StartupDriver.Drive();
