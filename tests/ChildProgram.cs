@@ -5,6 +5,9 @@ using System.Linq;
 using System.Reflection;
 using System.Reflection.Emit;
 
+// The programs the tests start share one X display and the temp folder, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace SecurePack.Tests
 {
   /// <summary>
