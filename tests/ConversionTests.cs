@@ -132,7 +132,7 @@ namespace SecurePack.Tests
           File.WriteAllText(file, "Soubor " + file);
         list.GetType().GetMethod("AddDocuments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { files });
         var view = (UltraListView)StartupDriver.Field(list, "ultraListView1");
-        foreach (UltraListViewItem item in view.Items.Cast<UltraListViewItem>().Where(i => ((FileInfo)i.Tag).Name != "b.txt"))
+        foreach (UltraListViewItem item in view.Items.Where(i => ((FileInfo)i.Tag).Name != "b.txt"))
           list.GetType().GetMethod("ultraListView1_ItemDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { view, new ItemDoubleClickEventArgs(item) });
         ((CheckEditor)StartupDriver.Field(panel, "chkOpenInViewerAfterConversion")).Value = true;
         panel._PDFConversionType = PDFConversionType.OpenOffice;

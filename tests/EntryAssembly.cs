@@ -11,16 +11,11 @@ namespace SecurePack.Tests
   /// </summary>
   public static class EntryAssembly
   {
-    static readonly object sync = new object();
-
     public static void Ensure()
     {
-      lock (sync)
-      {
-        if (Assembly.GetEntryAssembly() == null)
-          AppDomain.CurrentDomain.ExecuteAssembly(ChildProgram.Host(Path.Combine(Path.GetTempPath(), "SecurePack.Tests." + Guid.NewGuid().ToString("N")),
-            typeof(EntryAssembly).GetMethod(nameof(Nothing))));
-      }
+      if (Assembly.GetEntryAssembly() == null)
+        AppDomain.CurrentDomain.ExecuteAssembly(ChildProgram.Host(Path.Combine(Path.GetTempPath(), "SecurePack.Tests." + Guid.NewGuid().ToString("N")),
+          typeof(EntryAssembly).GetMethod(nameof(Nothing))));
     }
 
     public static void Nothing()
