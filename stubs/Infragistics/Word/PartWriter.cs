@@ -86,8 +86,7 @@ namespace Infragistics.Documents.IO
 
         internal void Finish()
         {
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             Container part = this.containers.Pop();
             if (this.Root == "document")
             {
@@ -150,8 +149,7 @@ namespace Infragistics.Documents.IO
         internal void WriteSectionBreak(string references)
         {
             this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             this.Start("p");
             this.Start("pPr");
             this.Start("sectPr");
@@ -205,8 +203,7 @@ namespace Infragistics.Documents.IO
         public void StartParagraph(ParagraphProperties properties)
         {
             this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             this.Start("p");
             this.WriteParagraphProperties(properties);
             this.paragraphProperties = properties;
@@ -516,8 +513,7 @@ namespace Infragistics.Documents.IO
         public void StartTable(IList<float> columnWidths, TableProperties properties)
         {
             this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             TableState table = new TableState { Twips = new float[columnWidths.Count] };
             for (int i = 0; i < columnWidths.Count; i++)
             {
@@ -679,8 +675,7 @@ namespace Infragistics.Documents.IO
         /// <summary>A cell ends with a paragraph, an empty one if it has none after its last table.</summary>
         public void EndTableCell()
         {
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             if (!this.containers.Pop().EndsWithParagraph)
                 this.Empty("p");
             this.End();
