@@ -148,7 +148,6 @@ namespace Infragistics.Documents.IO
 
         internal void WriteSectionBreak(string references)
         {
-            this.Begin();
             this.EndParagraph();
             this.Start("p");
             this.Start("pPr");
