@@ -61,8 +61,12 @@ namespace Infragistics.Documents.Word
     {
         internal readonly WriterStateVerification StateVerification = new WriterStateVerification();
 
-        internal WordHeaderFooterWriter(WordDocumentWriter doc, string root, int number) : base(doc, root, root == "hdr" ? "header" + number : "footer" + number)
+        /// <summary>"header" or "footer".</summary>
+        internal readonly string Kind;
+
+        internal WordHeaderFooterWriter(WordDocumentWriter doc, string kind, int number) : base(doc, kind == "header" ? "hdr" : "ftr", kind + number)
         {
+            this.Kind = kind;
         }
 
         internal void Open()
@@ -83,7 +87,7 @@ namespace Infragistics.Documents.Word
         private Stream stream;
         private readonly bool ownsStream;
         private readonly PartWriter body;
-        private readonly List<PartWriter> headersFooters = new List<PartWriter>();
+        private readonly List<WordHeaderFooterWriter> headersFooters = new List<WordHeaderFooterWriter>();
         internal readonly Dictionary<string, byte[]> media = new Dictionary<string, byte[]>();
         private int lastId;
 
@@ -222,10 +226,10 @@ namespace Infragistics.Documents.Word
         {
             SectionHeaderFooterWriterSet set = new SectionHeaderFooterWriterSet();
             StringBuilder references = new StringBuilder();
-            set.HeaderWriterAllPages = this.AddHeaderFooter(parts, SectionHeaderFooterParts.HeaderAllPages, "hdr", "default", references);
-            set.HeaderWriterFirstPageOnly = this.AddHeaderFooter(parts, SectionHeaderFooterParts.HeaderFirstPageOnly, "hdr", "first", references);
-            set.FooterWriterAllPages = this.AddHeaderFooter(parts, SectionHeaderFooterParts.FooterAllPages, "ftr", "default", references);
-            set.FooterWriterFirstPageOnly = this.AddHeaderFooter(parts, SectionHeaderFooterParts.FooterFirstPageOnly, "ftr", "first", references);
+            set.HeaderWriterAllPages = this.AddHeaderFooter(parts, SectionHeaderFooterParts.HeaderAllPages, "header", "default", references);
+            set.HeaderWriterFirstPageOnly = this.AddHeaderFooter(parts, SectionHeaderFooterParts.HeaderFirstPageOnly, "header", "first", references);
+            set.FooterWriterAllPages = this.AddHeaderFooter(parts, SectionHeaderFooterParts.FooterAllPages, "footer", "default", references);
+            set.FooterWriterFirstPageOnly = this.AddHeaderFooter(parts, SectionHeaderFooterParts.FooterFirstPageOnly, "footer", "first", references);
             if ((parts & (SectionHeaderFooterParts.HeaderFirstPageOnly | SectionHeaderFooterParts.FooterFirstPageOnly)) != 0)
                 references.Append("<w:titlePg/>");
 
@@ -236,14 +240,14 @@ namespace Infragistics.Documents.Word
             return set;
         }
 
-        private WordHeaderFooterWriter AddHeaderFooter(SectionHeaderFooterParts parts, SectionHeaderFooterParts part, string root, string type, StringBuilder references)
+        private WordHeaderFooterWriter AddHeaderFooter(SectionHeaderFooterParts parts, SectionHeaderFooterParts part, string kind, string type, StringBuilder references)
         {
             if ((parts & part) == 0)
                 return null;
-            WordHeaderFooterWriter writer = new WordHeaderFooterWriter(this, root, this.headersFooters.Count + 1);
+            WordHeaderFooterWriter writer = new WordHeaderFooterWriter(this, kind, this.headersFooters.Count + 1);
             this.headersFooters.Add(writer);
-            string id = this.body.AddRelationship(root == "hdr" ? "header" : "footer", writer.PartName + ".xml", false);
-            references.AppendFormat("<w:{0}Reference w:type=\"{1}\" r:id=\"{2}\"/>", root == "hdr" ? "header" : "footer", type, id);
+            string id = this.body.AddRelationship(kind, writer.PartName + ".xml", false);
+            references.AppendFormat("<w:{0}Reference w:type=\"{1}\" r:id=\"{2}\"/>", kind, type, id);
             return writer;
         }
 
@@ -276,10 +280,10 @@ namespace Infragistics.Documents.Word
                     + "<Override PartName=\"/word/document.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.document.main+xml\"/>"
                     + "<Override PartName=\"/word/styles.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.styles+xml\"/>"
                     + "<Override PartName=\"/docProps/core.xml\" ContentType=\"application/vnd.openxmlformats-package.core-properties+xml\"/>");
-                foreach (PartWriter part in this.headersFooters)
+                foreach (WordHeaderFooterWriter part in this.headersFooters)
                 {
                     types.AppendFormat("<Override PartName=\"/word/{0}.xml\" ContentType=\"application/vnd.openxmlformats-officedocument.wordprocessingml.{1}+xml\"/>",
-                        part.PartName, part.Root == "hdr" ? "header" : "footer");
+                        part.PartName, part.Kind);
                 }
                 Add(zip, "[Content_Types].xml", types.Append("</Types>").ToString());
                 Add(zip, "_rels/.rels", "<Relationships xmlns=\"http://schemas.openxmlformats.org/package/2006/relationships\">"
@@ -291,7 +295,7 @@ namespace Infragistics.Documents.Word
                 Add(zip, "word/styles.xml", this.body.StylesXml());
                 this.body.AddRelationship("styles", "styles.xml", false);
                 this.body.WriteTo(zip);
-                foreach (PartWriter part in this.headersFooters)
+                foreach (WordHeaderFooterWriter part in this.headersFooters)
                     part.WriteTo(zip);
                 foreach (KeyValuePair<string, byte[]> picture in this.media)
                 {
