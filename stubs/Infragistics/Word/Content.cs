@@ -67,8 +67,6 @@ namespace Infragistics.Documents.Word
 
     public class InlinePicture : ParagraphContent
     {
-        private Hyperlink hyperlink;
-
         public InlinePicture(IUnitOfMeasurementProvider provider, Image image) : base(provider)
         {
             this.Image = image;
@@ -84,7 +82,7 @@ namespace Infragistics.Documents.Word
         /// <summary>Null: the image's own size at 96 dpi.</summary>
         public SizeF? Size { get; set; }
 
-        public Hyperlink Hyperlink { get { return this.hyperlink ?? (this.hyperlink = new Hyperlink()); } }
+        public Hyperlink Hyperlink { get; } = new Hyperlink();
     }
 
     /// <summary>A drawn shape, a line (the one shape type); its size is in the unit of the provider it was made for.</summary>
@@ -148,8 +146,6 @@ namespace Infragistics.Documents.Word
 
     public class AnchoredPicture : Anchor
     {
-        private Hyperlink hyperlink;
-
         public AnchoredPicture(IUnitOfMeasurementProvider provider, Image image) : base(provider)
         {
             this.Image = image;
@@ -157,7 +153,7 @@ namespace Infragistics.Documents.Word
 
         public Image Image { get; set; }
         public SizeF? Size { get; set; }
-        public Hyperlink Hyperlink { get { return this.hyperlink ?? (this.hyperlink = new Hyperlink()); } }
+        public Hyperlink Hyperlink { get; } = new Hyperlink();
     }
 
     public class AnchoredShape : Anchor
