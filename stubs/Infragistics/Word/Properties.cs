@@ -73,7 +73,7 @@ namespace Infragistics.Documents.Word
         public void InitializeFrom(Font source)
         {
             this.Name = source.Name;
-            this.Size = source.Size == null ? (float?)null : WordDocumentWriter.ConvertUnits(source.Size.Value, source.Unit, this.Unit);
+            this.Size = source.Size;
             this.Bold = source.Bold;
             this.Italic = source.Italic;
             this.Underline = source.Underline;
