@@ -84,7 +84,7 @@ namespace Infragistics.Documents.Word
 
     public class WordDocumentWriter : IContentWriter, IUnitOfMeasurementProvider, IDisposable
     {
-        private Stream stream;
+        private readonly Stream stream;
         private readonly bool ownsStream;
         private readonly PartWriter body;
         private readonly List<WordHeaderFooterWriter> headersFooters = new List<WordHeaderFooterWriter>();
@@ -322,9 +322,8 @@ namespace Infragistics.Documents.Word
         /// <summary>Closes the file the writer made; a stream handed to Create stays open.</summary>
         public void Close()
         {
-            if (this.stream != null && this.ownsStream)
+            if (this.ownsStream)
                 this.stream.Close();
-            this.stream = null;
         }
 
         public void Dispose()
