@@ -293,8 +293,9 @@ namespace Infragistics.Documents.IO
                 this.Val("color", "0563C1");
             if (f.Size != null)
             {
-                this.Val("sz", Number(f.ToPoints(f.Size.Value) * 2));
-                this.Val("szCs", Number(f.ToPoints(f.Size.Value) * 2));
+                string halfPoints = Number(f.ToPoints(f.Size.Value) * 2);
+                this.Val("sz", halfPoints);
+                this.Val("szCs", halfPoints);
             }
             Underline? underline = f.Underline ?? (link ? Underline.Single : (Underline?)null);
             if (underline != null)
