@@ -47,7 +47,6 @@ namespace Infragistics.Documents.IO
         private MemoryStream buffer;
         private XmlWriter xw;
         private ParagraphProperties paragraphProperties;
-        internal byte[] Xml;
         internal string FinalSectionReferences = "";
 
         internal PartWriter(WordDocumentWriter doc, string root, string partName)
@@ -103,7 +102,6 @@ namespace Infragistics.Documents.IO
             this.xw.WriteEndDocument();
             this.xw.Close();
             this.xw = null;
-            this.Xml = this.buffer.ToArray();
         }
 
         internal string AddRelationship(string type, string target, bool external)
@@ -117,7 +115,7 @@ namespace Infragistics.Documents.IO
         internal void WriteTo(ZipArchive zip)
         {
             using (Stream entry = zip.CreateEntry("word/" + this.PartName + ".xml").Open())
-                entry.Write(this.Xml, 0, this.Xml.Length);
+                this.buffer.WriteTo(entry);
             if (this.relationships.Count > 0)
             {
                 WordDocumentWriter.Add(zip, "word/_rels/" + this.PartName + ".xml.rels",
