@@ -35,11 +35,10 @@ namespace Infragistics.Documents.Word
             this.provider = provider;
         }
 
-        internal UnitOfMeasurement Unit { get { return this.provider == null ? UnitOfMeasurement.Point : this.provider.Unit; } }
-
+        /// <summary>Without a provider a value is in points.</summary>
         internal float ToPoints(float value)
         {
-            return WordDocumentWriter.ConvertUnits(value, this.Unit, UnitOfMeasurement.Point);
+            return this.provider == null ? value : WordDocumentWriter.ConvertUnits(value, this.provider.Unit, UnitOfMeasurement.Point);
         }
     }
 
