@@ -47,7 +47,6 @@ namespace Infragistics.Documents.IO
         private MemoryStream buffer;
         private XmlWriter xw;
         private ParagraphProperties paragraphProperties;
-        internal byte[] Xml;
         internal string FinalSectionReferences = "";
 
         internal PartWriter(WordDocumentWriter doc, string root, string partName)
@@ -86,8 +85,7 @@ namespace Infragistics.Documents.IO
 
         internal void Finish()
         {
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             Container part = this.containers.Pop();
             if (this.Root == "document")
             {
@@ -104,7 +102,6 @@ namespace Infragistics.Documents.IO
             this.xw.WriteEndDocument();
             this.xw.Close();
             this.xw = null;
-            this.Xml = this.buffer.ToArray();
         }
 
         internal string AddRelationship(string type, string target, bool external)
@@ -118,7 +115,7 @@ namespace Infragistics.Documents.IO
         internal void WriteTo(ZipArchive zip)
         {
             using (Stream entry = zip.CreateEntry("word/" + this.PartName + ".xml").Open())
-                entry.Write(this.Xml, 0, this.Xml.Length);
+                this.buffer.WriteTo(entry);
             if (this.relationships.Count > 0)
             {
                 WordDocumentWriter.Add(zip, "word/_rels/" + this.PartName + ".xml.rels",
@@ -149,9 +146,7 @@ namespace Infragistics.Documents.IO
 
         internal void WriteSectionBreak(string references)
         {
-            this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             this.Start("p");
             this.Start("pPr");
             this.Start("sectPr");
@@ -205,8 +200,7 @@ namespace Infragistics.Documents.IO
         public void StartParagraph(ParagraphProperties properties)
         {
             this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             this.Start("p");
             this.WriteParagraphProperties(properties);
             this.paragraphProperties = properties;
@@ -297,8 +291,9 @@ namespace Infragistics.Documents.IO
                 this.Val("color", "0563C1");
             if (f.Size != null)
             {
-                this.Val("sz", Number(f.ToPoints(f.Size.Value) * 2));
-                this.Val("szCs", Number(f.ToPoints(f.Size.Value) * 2));
+                string halfPoints = Number(f.ToPoints(f.Size.Value) * 2);
+                this.Val("sz", halfPoints);
+                this.Val("szCs", halfPoints);
             }
             Underline? underline = f.Underline ?? (link ? Underline.Single : (Underline?)null);
             if (underline != null)
@@ -516,8 +511,7 @@ namespace Infragistics.Documents.IO
         public void StartTable(IList<float> columnWidths, TableProperties properties)
         {
             this.Begin();
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             TableState table = new TableState { Twips = new float[columnWidths.Count] };
             for (int i = 0; i < columnWidths.Count; i++)
             {
@@ -679,8 +673,7 @@ namespace Infragistics.Documents.IO
         /// <summary>A cell ends with a paragraph, an empty one if it has none after its last table.</summary>
         public void EndTableCell()
         {
-            if (this.InParagraph)
-                this.EndParagraph();
+            this.EndParagraph();
             if (!this.containers.Pop().EndsWithParagraph)
                 this.Empty("p");
             this.End();

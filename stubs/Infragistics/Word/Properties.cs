@@ -35,11 +35,10 @@ namespace Infragistics.Documents.Word
             this.provider = provider;
         }
 
-        internal UnitOfMeasurement Unit { get { return this.provider == null ? UnitOfMeasurement.Point : this.provider.Unit; } }
-
+        /// <summary>Without a provider a value is in points.</summary>
         internal float ToPoints(float value)
         {
-            return WordDocumentWriter.ConvertUnits(value, this.Unit, UnitOfMeasurement.Point);
+            return this.provider == null ? value : WordDocumentWriter.ConvertUnits(value, this.provider.Unit, UnitOfMeasurement.Point);
         }
     }
 
@@ -73,7 +72,7 @@ namespace Infragistics.Documents.Word
         public void InitializeFrom(Font source)
         {
             this.Name = source.Name;
-            this.Size = source.Size == null ? (float?)null : WordDocumentWriter.ConvertUnits(source.Size.Value, source.Unit, this.Unit);
+            this.Size = source.Size;
             this.Bold = source.Bold;
             this.Italic = source.Italic;
             this.Underline = source.Underline;
