@@ -19,12 +19,10 @@ namespace Infragistics.Win
     /// </summary>
     public class CheckEditor : EmbeddableEditorBase
     {
-        public CheckEditor()
-        {
-            CheckAlign = ContentAlignment.MiddleCenter;
-        }
-
-        public ContentAlignment CheckAlign { get; set; }
+        /// <summary>
+        /// The box sits in the middle of the cell.
+        /// </summary>
+        public ContentAlignment CheckAlign { get { return ContentAlignment.MiddleCenter; } }
 
         public CheckState GetOwnerCheckState(object value, EmbeddableEditorOwnerBase owner, object ownerContext)
         {
@@ -34,18 +32,13 @@ namespace Infragistics.Win
     }
 
     /// <summary>
-    /// Shows an image value.
+    /// Shows an image value, made smaller to fit the cell when it must, keeping its proportions.
     /// </summary>
     public class EmbeddableImageRenderer : EmbeddableEditorBase
     {
-        public EmbeddableImageRenderer()
-        {
-            MaintainAspectRatio = true;
-        }
+        public bool MaintainAspectRatio { get { return true; } }
 
-        public bool MaintainAspectRatio { get; set; }
-
-        public ScaleImage ScaleImage { get; set; }
+        public ScaleImage ScaleImage { get { return ScaleImage.OnlyWhenNeeded; } }
     }
 
     /// <summary>
