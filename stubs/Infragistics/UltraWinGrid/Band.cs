@@ -81,15 +81,9 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        internal DefaultableBoolean AllowUpdate
-        {
-            get { return @override.AllowUpdate != DefaultableBoolean.Default || Grid == null ? @override.AllowUpdate : Grid.DisplayLayout.Override.AllowUpdate; }
-        }
+        internal DefaultableBoolean AllowUpdate { get { return Resolve(o => o.AllowUpdate, DefaultableBoolean.Default); } }
 
-        internal CellClickAction CellClickAction
-        {
-            get { return @override.CellClickAction != CellClickAction.Default || Grid == null ? @override.CellClickAction : Grid.DisplayLayout.Override.CellClickAction; }
-        }
+        internal CellClickAction CellClickAction { get { return Resolve(o => o.CellClickAction, CellClickAction.Default); } }
 
         /// <summary>
         /// The text each filtered column's cells must contain (the filter row's entries).

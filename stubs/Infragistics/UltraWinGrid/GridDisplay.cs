@@ -676,7 +676,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         private void SortBy(UltraGridBand band, UltraGridColumn column)
         {
-            HeaderClickAction action = band.Override.HeaderClickAction != HeaderClickAction.Default ? band.Override.HeaderClickAction : Layout.Override.HeaderClickAction;
+            HeaderClickAction action = band.Resolve(o => o.HeaderClickAction, HeaderClickAction.Default);
             if ((action != HeaderClickAction.SortSingle && action != HeaderClickAction.SortMulti) || column.SortIndicator == SortIndicator.Disabled) return;
             bool descending = column.SortIndicator == SortIndicator.Ascending;
             if (action == HeaderClickAction.SortSingle || (Control.ModifierKeys & Keys.Control) == 0)
@@ -950,10 +950,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         #endregion
 
-        private bool FilterEnabled(UltraGridBand band)
+        private static bool FilterEnabled(UltraGridBand band)
         {
-            DefaultableBoolean allow = band.Override.AllowRowFiltering != DefaultableBoolean.Default ? band.Override.AllowRowFiltering : Layout.Override.AllowRowFiltering;
-            return allow == DefaultableBoolean.True;
+            return band.Resolve(o => o.AllowRowFiltering, DefaultableBoolean.Default) == DefaultableBoolean.True;
         }
 
         private sealed class BandHeaderLine

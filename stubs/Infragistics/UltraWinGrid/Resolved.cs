@@ -296,7 +296,7 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>
         /// The band override's setting, else the layout's, else the given default.
         /// </summary>
-        private T Resolve<T>(Func<UltraGridOverride, T> setting, T defaultValue)
+        internal T Resolve<T>(Func<UltraGridOverride, T> setting, T defaultValue)
         {
             T value = setting(@override);
             if (EqualityComparer<T>.Default.Equals(value, default(T))) value = setting(Layout.Override);
