@@ -17,7 +17,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     internal class GridDisplay
     {
-        private enum CellKind { Text, Check, Image, Button }
+        internal enum CellKind { Text, Check, Image, Button }
 
         internal const int Indent = 16;
 
@@ -354,7 +354,7 @@ namespace Infragistics.Win.UltraWinGrid
             return new DataGridViewTextBoxCell { Value = text };
         }
 
-        private static CellKind KindOf(UltraGridCell cell)
+        internal static CellKind KindOf(UltraGridCell cell)
         {
             UltraGridColumn column = cell.Column;
             if (column.Style == ColumnStyle.Button) return CellKind.Button;

@@ -392,10 +392,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public EmbeddableEditorBase GetEditorResolved(UltraGridColumn column)
         {
-            object value = GetCellValue(column);
-            Type type = column.ValueType;
-            if (value is Image) return ImageRenderer;
-            if (column.Style != ColumnStyle.Image && (type == typeof(bool) || type == typeof(bool?) || value is bool)) return CheckEditor;
+            GridDisplay.CellKind kind = GridDisplay.KindOf(Cells[column]);
+            if (kind == GridDisplay.CellKind.Image) return ImageRenderer;
+            if (kind == GridDisplay.CellKind.Check) return CheckEditor;
             if (column.CellDisplayStyle == CellDisplayStyle.FormattedText) return FormattedTextEditor;
             return TextEditor;
         }
