@@ -69,7 +69,7 @@ namespace Infragistics.Win
         /// </summary>
         public Font CreateFont(Font baseFont)
         {
-            return HasFontData ? fontData.CreateFont(baseFont) : null;
+            return FontData.CreateFont(baseFont);
         }
 
         /// <summary>
