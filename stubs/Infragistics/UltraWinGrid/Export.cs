@@ -43,9 +43,9 @@ namespace Infragistics.Win.UltraWinGrid
     public partial class UltraGrid
     {
         /// <summary>
-        /// Images that appearances name by index.
+        /// Images that appearances name by index; the program gives its grids none.
         /// </summary>
-        public ImageList ImageList { get; set; }
+        public ImageList ImageList { get { return null; } }
 
         /// <summary>
         /// Runs the exporter over a copy of the layout and all rows.
