@@ -30,7 +30,6 @@ namespace Infragistics.Win.UltraWinGrid
         /// </summary>
         public void BuildReportInfoCache(UltraGridLayout layout)
         {
-            ClearGridBagLayoutManagerCache();
             foreach (UltraGridBand band in layout.Bands)
             {
                 var infos = new Dictionary<PlaceholderType, DocumentBandInfo>();
