@@ -108,7 +108,15 @@ namespace SecurePack.Tests
       // Mono's store keeps no key given to X509Store.Add: its certmgr imports both.
       CertMgr("-importKey -c -p test My \"" + file + ".pfx\"");
       CertMgr("-add -c My \"" + file + ".cer\"");
-      return new X509Certificate2(cert.GetEncoded()).Thumbprint;
+      string thumbprint = new X509Certificate2(cert.GetEncoded()).Thumbprint;
+      // Mono's store drops a key whose RSA parameters are a byte short: such a signer is made again.
+      store.Open(OpenFlags.ReadWrite);
+      X509Certificate2Collection kept = store.Certificates.Find(X509FindType.FindByThumbprint, thumbprint, false);
+      bool hasKey = kept.Count == 1 && kept[0].HasPrivateKey;
+      if (!hasKey)
+        store.RemoveRange(kept);
+      store.Close();
+      return hasKey ? thumbprint : AddSigner(name, serial, from, to, keys, ca, caKey);
     }
 
     static void CertMgr(string arguments)
