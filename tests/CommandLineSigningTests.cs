@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Xml.Serialization;
 using DBLibrary;
 using SecurePackLibrary;
@@ -123,9 +122,9 @@ namespace SecurePack.Tests
         Console.WriteLine("signing book: " + batch.SignerCN + ": " + string.Join(" ", batch.FilesToSignAndTimestamp.Select(f => f.OriginalFileName)));
       // The book's date filter ticked as a user would (from today to today), then the book reloaded as after a signing.
       var main = (SecurePack.MainForms.MainForm)SMainForm._Instance;
-      var filter = (SecurePack.Controls.CheckEditor)main.signNavigatorPanel1.GetType().GetField("chkUseCustomDateRange", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main.signNavigatorPanel1);
+      var filter = (SecurePack.Controls.CheckEditor)StartupDriver.Field(main.signNavigatorPanel1, "chkUseCustomDateRange");
       filter.Value = true;
-      typeof(SecurePack.MainForms.MainForm).GetMethod("ReloadSignaturesGrid", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { null });
+      StartupDriver.Call(main, "ReloadSignaturesGrid", new object[] { null });
       Console.WriteLine("signing book today: " + main.signPanel1._MultipleSigningData.Count);
       Console.Out.Flush();
       Environment.Exit(0);

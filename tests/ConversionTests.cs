@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
@@ -130,10 +129,10 @@ namespace SecurePack.Tests
         string[] files = "abc".Select(c => Path.Combine(Path.GetTempPath(), c + ".txt")).ToArray();
         foreach (string file in files)
           File.WriteAllText(file, "Soubor " + file);
-        list.GetType().GetMethod("AddDocuments", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { files });
+        StartupDriver.Call(list, "AddDocuments", new object[] { files });
         var view = (UltraListView)StartupDriver.Field(list, "ultraListView1");
         foreach (UltraListViewItem item in view.Items.Where(i => ((FileInfo)i.Tag).Name != "b.txt"))
-          list.GetType().GetMethod("ultraListView1_ItemDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { view, new ItemDoubleClickEventArgs(item) });
+          StartupDriver.Call(list, "ultraListView1_ItemDoubleClick", new object[] { view, new ItemDoubleClickEventArgs(item) });
         ((CheckEditor)StartupDriver.Field(panel, "chkOpenInViewerAfterConversion")).Value = true;
         panel._PDFConversionType = PDFConversionType.OpenOffice;
         panel._Convert(ConversionToPdfLogic.ConversionType.PDF);

@@ -126,7 +126,12 @@ namespace SecurePack.Tests
 
     static void Click(Form form, string handler)
     {
-      form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+      Call(form, handler, new object[] { null, EventArgs.Empty });
+    }
+
+    internal static object Call(object owner, string method, object[] arguments)
+    {
+      return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, arguments);
     }
   }
 }
