@@ -288,7 +288,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultFolderEL == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultFolderEL = settings.conversionELdefaultFolder;
+                _defaultFolderEL = settings != null ? settings.conversionELdefaultFolder : null;
             }
 
             return _defaultFolderEL;
@@ -299,7 +299,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultFolderLE == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultFolderLE = settings.conversionLEdefaultFolder;
+                _defaultFolderLE = settings != null ? settings.conversionLEdefaultFolder : null;
             }
 
             return _defaultFolderLE;
@@ -310,7 +310,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultStorageEL == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultStorageEL = settings.conversionELstorageFolder;
+                _defaultStorageEL = settings != null ? settings.conversionELstorageFolder : null;
             }
 
             return _defaultStorageEL;
@@ -321,7 +321,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultBackupEL == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultBackupEL = settings.conversionELbackupFolder;
+                _defaultBackupEL = settings != null ? settings.conversionELbackupFolder : null;
             }
 
             return _defaultBackupEL;
@@ -332,7 +332,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultStorageLE == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultStorageLE = settings.conversionLEstorageFolder;
+                _defaultStorageLE = settings != null ? settings.conversionLEstorageFolder : null;
             }
 
             return _defaultStorageLE;
@@ -343,7 +343,7 @@ namespace AutorizovanaKonverze.Database
             if (_defaultBackupLE == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _defaultBackupLE = settings.conversionLEbackupFolder;
+                _defaultBackupLE = settings != null ? settings.conversionLEbackupFolder : null;
             }
 
             return _defaultBackupLE;
@@ -364,7 +364,7 @@ namespace AutorizovanaKonverze.Database
             if (_czechpointUrl == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _czechpointUrl = settings.serviceUrl;
+                _czechpointUrl = settings != null ? settings.serviceUrl : null;
             }
             return _czechpointUrl;
         }
@@ -379,7 +379,7 @@ namespace AutorizovanaKonverze.Database
             if (_czechpointCheckUrl == null)
             {
                 ConversionGlobalSettingsXml settings = LoadConversionGlobalSettings();
-                _czechpointCheckUrl = settings.checkUrl;
+                _czechpointCheckUrl = settings != null ? settings.checkUrl : null;
             }
             return _czechpointCheckUrl;
         }
