@@ -553,6 +553,7 @@ namespace AutorizovanaKonverze.GUI.Controls
             this.cbEvidenceTypKonverze.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem3,
             valueListItem4});
+            this.cbEvidenceTypKonverze.SelectedIndex = 0;
             this.cbEvidenceTypKonverze.Location = new System.Drawing.Point(102, 13);
             this.cbEvidenceTypKonverze.Name = "cbEvidenceTypKonverze";
             this.cbEvidenceTypKonverze.Size = new System.Drawing.Size(249, 21);
