@@ -242,6 +242,10 @@ namespace AutorizovanaKonverze.GUI.Controls
             {
                 DisplayedFile.ConversionDate = DateTime.Now;
             }
+            catch (NullReferenceException)
+            {
+                DisplayedFile.ConversionDate = DateTime.Now;
+            }
 
             DisplayedFile.ConversionDate = AddTimeToCustomConversionDate(DisplayedFile.ConversionDate);
 
