@@ -270,6 +270,7 @@ namespace AutorizovanaKonverze.GUI
                 fileProgress = (int)(20.0 / numberOfFiles);
                 Service.Konverze curentConversion = new Service.Konverze(args.ConnectionPoint, args.Login, args.Password, args.CommercialCert, _conversionType);
                 AutorizovanaKonverze.Global.Service.cReport report = curentConversion.PrepareLoginXML();
+                e.Result = report.IsOk == true;
                 if (report.IsOk == true)
                 {
                     progress = progress + 10;
@@ -533,6 +534,8 @@ namespace AutorizovanaKonverze.GUI
 
         protected void DragDrop(object sender, DragEventArgs e)
         {
+            if (_bwConvertFiles.IsBusy)
+                return;
             string[] FileList = (string[])e.Data.GetData(DataFormats.FileDrop, false);
             FileList = RemoveNonPdfsFromFileList(FileList);
             LoadFilesToGrid(FileList);
@@ -936,15 +939,17 @@ namespace AutorizovanaKonverze.GUI
             if (!String.IsNullOrEmpty(path))
             {   
                 // True when the file has no register GUID yet. The source is then still at its own
-                // path. After registration, it is looked up in the backup folder by FileName.
+                // path. After registration, it is looked up in the backup folder by the name it was moved under.
                 bool convertedFile = String.IsNullOrEmpty(fileInfos[GetSelectedFileGuid()].registerGuid);
-                string showFilePath = (convertedFile) ? path : Path.Combine(GetDefaultStorageBackupPath(), GetSelectedFileName());
+                string showFilePath = (convertedFile || string.IsNullOrEmpty(GetDefaultStoragePath())) ? path : Path.Combine(GetDefaultStorageBackupPath(), Path.GetFileName(path));
                 DocumentUtils.ShowFilePath(showFilePath);
             }
         }
 
         private void ConvertSelectedFiles(bool convertAllFiles)
         {
+            if (_bwConvertFiles.IsBusy)
+                return;
             // Saves pending edits of the selected file before validation reads the file infos.
             LoadFileDetailInformation();
             fileVerificationResults = null;
@@ -1270,8 +1275,9 @@ namespace AutorizovanaKonverze.GUI
                         Directory.CreateDirectory(backupDirectory);
                     }
                     // The source is moved, not copied, into the backup folder. After a successful
-                    // save it is no longer at FullPath.
+                    // save FullPath points to the moved copy.
                     File.Move(file.FullPath, Path.Combine(backupDirectory, fileName));
+                    file.FullPath = Path.Combine(backupDirectory, fileName);
                 }
                 catch (IOException e)
                 {
