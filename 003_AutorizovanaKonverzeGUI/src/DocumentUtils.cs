@@ -35,6 +35,13 @@ namespace AutorizovanaKonverze.GUI
         private static bool useDefaultOffset = true;
 
         /// <summary>
+        /// Index of the page drawn by the next PrintPage call, and the page count of the last generation.
+        /// </summary>
+        private static int pageToPrintIndex;
+
+        private static int generatedPageCount;
+
+        /// <summary>
         /// Nastaveni rozvrzeni
         /// </summary>
         /// <param name="section"></param>
@@ -134,9 +141,12 @@ namespace AutorizovanaKonverze.GUI
             if (pageCollection == null || pageCollection.Count() == 0)
                 return null;
 
-            // Only the first page is returned, so content that spans several pages prints and
-            // previews just page one.
-            return pageCollection[0];
+            // The page at pageToPrintIndex is returned, so content that spans several pages is
+            // printed and previewed page by page.
+            generatedPageCount = pageCollection.Count();
+            if (pageToPrintIndex >= generatedPageCount)
+                pageToPrintIndex = 0;
+            return pageCollection[pageToPrintIndex];
         }
 
         #region Tisk
@@ -156,6 +166,7 @@ namespace AutorizovanaKonverze.GUI
         public static void ShowPrintDialog(string content, string documentName)
         {
             contentToPrint = content;
+            pageToPrintIndex = 0;
 
             var printDialog = new PrintDialog();        
             if (printDialog.ShowDialog() == DialogResult.OK)
@@ -178,6 +189,7 @@ namespace AutorizovanaKonverze.GUI
         public static void ShowPreviewWindow(string content)
         {
             contentToPrint = content;
+            pageToPrintIndex = 0;
             
             UltraPrintDocument printDocument = new UltraPrintDocument();
 
@@ -208,6 +220,11 @@ namespace AutorizovanaKonverze.GUI
             graphics.SaveState();           
             pageToPrint.Draw(graphics);
             graphics.RestoreState();
+
+            pageToPrintIndex++;
+            e.HasMorePages = pageToPrintIndex < generatedPageCount;
+            if (!e.HasMorePages)
+                pageToPrintIndex = 0;
         }
         #endregion
 
