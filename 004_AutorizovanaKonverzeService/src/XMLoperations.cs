@@ -619,7 +619,7 @@ namespace AutorizovanaKonverze.Service
                 if (position >= overeni.Length) go = false;
                 else
                 {
-                    // The search restarts at the start of the tag name just replaced, so a value
+                    // The search restarts at the start of the tag just replaced, so a value
                     // inserted by a replacement is scanned again and any "[:" it contains is
                     // treated as a new tag.
                     first = overeni.IndexOf(firstValue, position);
@@ -650,7 +650,7 @@ namespace AutorizovanaKonverze.Service
                                 // String.Replace swaps every occurrence of the same tag at once,
                                 // so a repeated tag is looked up only once.
                                 overeni = overeni.Replace(firstValue + val + lastValue, Node.InnerText);
-                                position = first;
+                                position = first - firstValue.Length;
                             }
                             else
                             {
