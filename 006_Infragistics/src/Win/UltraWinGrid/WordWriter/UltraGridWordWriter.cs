@@ -1322,7 +1322,7 @@ namespace Infragistics.Win.UltraWinGrid.WordWriter
 						continue;
 					}
 
-					switch ( item.DocumentHeaderInfoType )
+					switch ( documentHeaderInfoType )
 					{
 						case GridExportCache.DocumentHeaderInfoType.Summary:
 							{
