@@ -102,10 +102,14 @@ namespace Infragistics.Win.UltraWinGrid.WordWriter
 				XmlNode childNode = childNodes[i];
 
 				// Puts the &nbsp; text back in place of the marker before the node is serialized.
-				// Assigning InnerText replaces an element's children with one text node, so this
-				// only runs usefully where the marker occurs.
-				if (childNode.NodeType == XmlNodeType.Text || childNode.NodeType == XmlNodeType.Element)
+				// For an element, each descendant text node is updated so its child elements stay.
+				if (childNode.NodeType == XmlNodeType.Text)
 					childNode.InnerText = childNode.InnerText.Replace(SPACE_REPLACEMENT_CODE, "&nbsp;");
+				else if (childNode.NodeType == XmlNodeType.Element)
+				{
+					foreach (XmlNode textNode in childNode.SelectNodes(".//text()"))
+						textNode.InnerText = textNode.InnerText.Replace(SPACE_REPLACEMENT_CODE, "&nbsp;");
+				}
 
 				// A container holding blocks is split. Content gathered so far is emitted first so
 				// output order follows document order, then the children are processed with this
