@@ -288,7 +288,7 @@ namespace Infragistics.Win.UltraWinFormattedText.WordWriter {
 						// since node text clears away the text of the children nodes skip going down
 						// to that level in the printlayout hierarchy if it is an anchor
 						// if the child node is an image then add the image as an hyperlink
-						if(node.FirstChildNode.GetType() == typeof(NodeImage))
+						if(node.FirstChildNode != null && node.FirstChildNode.GetType() == typeof(NodeImage))
 						{
 							NodeBase childImage = node.FirstChildNode;
 							Size imgsizePixels = new Size(childImage.Style.Width.Value,childImage.Style.Height.Value);
@@ -350,7 +350,7 @@ namespace Infragistics.Win.UltraWinFormattedText.WordWriter {
 						else
 						{
 							// Only the first child's text becomes the hyperlink display text.
-							string hyperlinkText = node.FirstChildNode.GetText(true);
+							string hyperlinkText = node.FirstChildNode != null ? node.FirstChildNode.GetText(true) : string.Empty;
 
 							// Raise the Exporting/Exported events so the process can be customized.
 							//
@@ -373,7 +373,8 @@ namespace Infragistics.Win.UltraWinFormattedText.WordWriter {
 
 						// step over the child node of the anchor node
 						// since the anchor node already takes care of it
-						node = node.GetSuccessor();
+						if (node.FirstChildNode != null)
+							node = node.GetSuccessor();
 					}
 				}
 				else if( node is NodeImage )
