@@ -490,9 +490,12 @@ namespace Infragistics.Documents.Word
 
 				for ( int i = 0; i < count; i++ )
 				{
-					// Dictionary.Add throws if the same item appears twice, so lookups on large
-					// collections require each item to be stored only once.
-					this.indexTable.Add( this.list[ i ], i );
+					// Only the first occurrence of an item is recorded, so lookups on large
+					// collections return the same index as the linear search.
+					if ( !this.indexTable.ContainsKey( this.list[ i ] ) )
+					{
+						this.indexTable.Add( this.list[ i ], i );
+					}
 				}
 			}
 		}
