@@ -35,8 +35,8 @@ namespace Infragistics.Documents.Word
         private WordDocumentProperties documentProperties;
         private Font defaultFont;
         /// <summary>
-        /// Starts as the enum's zero value, not DefaultUnitOfMeasurement; only Reset assigns the
-        /// default explicitly.
+        /// Starts as DefaultUnitOfMeasurement, assigned by the constructor; Reset assigns the
+        /// default again.
         /// </summary>
         private UnitOfMeasurement unit;
 
@@ -65,6 +65,7 @@ namespace Infragistics.Documents.Word
         /// </summary>
         public Document()
 		{
+            this.unit = Document.DefaultUnitOfMeasurement;
 		}
 
         #endregion Constructor
