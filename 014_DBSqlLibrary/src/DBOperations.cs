@@ -273,7 +273,7 @@ namespace DBSqlLibrary
                             {
                                 if (vts.IsSignatureNotTimestamp)
                                     lGenVer.Add(new SigVerification(vts.IsIntegrity,
-                                                                    (vts.SavedFile.FileGuid != null) ? vts.SavedFile.FileGuid : null,
+                                                                    (vts.SavedFile != null) ? vts.SavedFile.FileGuid : null,
                                                                     vts.FileName,
                                                                     vts.VerifiedCreationTime,
                                                                     vts.IsDetached,
@@ -283,7 +283,7 @@ namespace DBSqlLibrary
                                                                 ));
                                 else
                                     lGenVer.Add(new TmsVerification(vts.IsIntegrity,
-                                                                    vts.SavedFile.FileGuid,
+                                                                    (vts.SavedFile != null) ? vts.SavedFile.FileGuid : null,
                                                                     vts.FileName,
                                                                     vts.VerifiedCreationTime,
                                                                     vts.IsDetached,
