@@ -110,7 +110,7 @@ namespace ISDSLibrary
 
         public string Encrypt(string clearText)
         {
-            byte[] clearData = Encoding.ASCII.GetBytes(clearText);
+            byte[] clearData = Encoding.UTF8.GetBytes(clearText);
             return Convert.ToBase64String(Encrypt(clearData));
         }
 
@@ -176,7 +176,7 @@ namespace ISDSLibrary
         public string Decrypt(string cipherText)
         {
             byte[] cipherData = Convert.FromBase64String(cipherText);
-            return Encoding.ASCII.GetString(Decrypt(cipherData));
+            return Encoding.UTF8.GetString(Decrypt(cipherData));
         }
 
         public void Clear()
