@@ -198,8 +198,10 @@ namespace Syneza.SecurePack.PDFCreator
         {    
             // m_oTimer is static, so only one RunTimer may be active at a time; Timer.Dispose
             // tolerates the callback having disposed it already.
-            m_oTimer.Dispose();
+            System.Threading.Timer t = m_oTimer;
             m_oTimer = null;
+            if (t != null)
+                t.Dispose();
         }
 
 
@@ -245,12 +247,13 @@ namespace Syneza.SecurePack.PDFCreator
 
 
             // pokud najde dialogove okna - zastavi se...
-            if (el.Count == el.EndCount || FindWarningWindow() == true)  // odpocitava asi 10s a pri kazde detekci upozorneni se 
+            System.Threading.Timer t = el.Timer;
+            if (t != null && (el.Count == el.EndCount || FindWarningWindow() == true))  // odpocitava asi 10s a pri kazde detekci upozorneni se 
             {
                 // Stops on the 50th tick or as soon as the warning dialog is seen; the dialog
                 // itself is not closed here.
                 log.WriteLn("- timer was stoped.");
-                el.Timer.Dispose();
+                t.Dispose();
                 el.Timer = null;
 
             }
@@ -505,9 +508,9 @@ namespace Syneza.SecurePack.PDFCreator
 
                     // Get the document itself...
                     XComponent xComponent = initDocument(xComponentLoader, PathConverter(sourcefilename), "_blank");
-                    while (xComponent == null)
+                    if (xComponent == null)
                     {
-                        Thread.Sleep(500);
+                        throw new Exception("- OpenOffice could not load the document.");
                     }
 
                     // -------
