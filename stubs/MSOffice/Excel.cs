@@ -14,6 +14,7 @@ namespace Microsoft.Office.Interop.Excel
     public interface Application
     {
         Workbooks Workbooks { get; }
+        Microsoft.Office.Core.MsoAutomationSecurity AutomationSecurity { get; set; }
         void Quit();
     }
 
@@ -25,6 +26,7 @@ namespace Microsoft.Office.Interop.Excel
         }
 
         public Workbooks Workbooks { get { throw NotInstalled(); } }
+        public Microsoft.Office.Core.MsoAutomationSecurity AutomationSecurity { get { throw NotInstalled(); } set { throw NotInstalled(); } }
 
         public void Quit()
         {

@@ -20,6 +20,7 @@ namespace Microsoft.Office.Interop.Word
     {
         Documents Documents { get; }
         Document ActiveDocument { get; }
+        Microsoft.Office.Core.MsoAutomationSecurity AutomationSecurity { get; set; }
         void Quit([Optional] ref object SaveChanges, [Optional] ref object OriginalFormat, [Optional] ref object RouteDocument);
     }
 
@@ -32,6 +33,7 @@ namespace Microsoft.Office.Interop.Word
 
         public Documents Documents { get { throw NotInstalled(); } }
         public Document ActiveDocument { get { throw NotInstalled(); } }
+        public Microsoft.Office.Core.MsoAutomationSecurity AutomationSecurity { get { throw NotInstalled(); } set { throw NotInstalled(); } }
 
         public void Quit(ref object SaveChanges, ref object OriginalFormat, ref object RouteDocument)
         {

@@ -52,6 +52,8 @@ namespace Syneza.SecurePack.PdfConvert
                     // afterwards to quit both.
                     WordApp = new WORD.ApplicationClass();
                     ExcelApp = new EXCEL.ApplicationClass();
+                    WordApp.AutomationSecurity = Microsoft.Office.Core.MsoAutomationSecurity.msoAutomationSecurityForceDisable;
+                    ExcelApp.AutomationSecurity = Microsoft.Office.Core.MsoAutomationSecurity.msoAutomationSecurityForceDisable;
                     ret = WordApp != null && ExcelApp != null;
                 }
                 catch (Exception e)

@@ -1,0 +1,9 @@
+// Stand-in for the shared Office type (Microsoft.Office.Core) that 015_Syneza sets on Word and
+// Excel before it opens a document.
+namespace Microsoft.Office.Core
+{
+    public enum MsoAutomationSecurity
+    {
+        msoAutomationSecurityForceDisable = 3
+    }
+}
