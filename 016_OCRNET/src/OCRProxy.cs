@@ -154,6 +154,11 @@ namespace OCRNET
       {
         job.LastError = Marshal.GetHRForException(ex);
         SP.LinkState = ServicePoint.ELinkState.Offline;
+        lock (Pending)
+        {
+          if (Pending.Remove(job))
+            SP.MyLoad--;
+        }
       }
       return false;
     }
@@ -179,11 +184,14 @@ namespace OCRNET
         job.LastError = 0;
         lock (Completed)
         {
+          lock (Pending)
+          {
+            if (!Pending.Remove(job))
+              return;
+          }
           if (Completed.Contains(job))
             Completed.Remove(job);
           Completed.Add(job);
-          lock (Pending)
-            Pending.Remove(job);
         }
       }
       catch(System.Exception Ex)
@@ -255,11 +263,14 @@ namespace OCRNET
         }
         lock (Completed)
         {
+          lock (Pending)
+          {
+            if (!Pending.Remove(job))
+              return;
+          }
           if (Completed.Contains(job))
             Completed.Remove(job);
           Completed.Add(job);
-          lock (Pending)
-            Pending.Remove(job);
         }
       }
     }
@@ -276,6 +287,8 @@ namespace OCRNET
         Job job = null;
         lock (Rejected)
         {
+          if (Rejected.Count == 0)
+            break;
           job = Rejected[0];
           Rejected.RemoveAt(0);
         }
@@ -357,6 +370,17 @@ namespace OCRNET
           // loop ends only when a call is dispatched or no server is left.
           LastError = Marshal.GetHRForException(Ex);
           SP.LinkState = ServicePoint.ELinkState.Offline;
+          lock (Completed)
+          {
+            lock (Pending)
+            {
+              if (Pending.Remove(job))
+              {
+                NumPending--;
+                SP.MyLoad--;
+              }
+            }
+          }
           Servers.RefreshStatus();
         }
       }
@@ -532,7 +556,11 @@ namespace OCRNET
 
       public void Reset()
       {
-        Servers.Clear();
+        lock (Servers)
+        {
+          Servers.Clear();
+          Cursor = -1;
+        }
       }
 
       /// <summary>
