@@ -479,6 +479,7 @@ namespace SecurePack.Controls.Audits {
                                 "Otevření souboru",
                                 MessageBoxButtons.OK,
                                 MessageBoxIcon.Hand);
+                return;
             }
             System.Diagnostics.Process.Start(fileSavePath);
         }
