@@ -290,6 +290,7 @@ namespace SecurePack.Controls
                 ultraLabel1.Top = 0;
                 ultraLabel1.Left = 0;
 
+                lblTextValue.Height = 21;
                 lblTextValue.Top = 22;
                 lblTextValue.Left = 0;
                 lblTextValue.Width = Width;
