@@ -425,7 +425,7 @@ namespace SecurePack.Controls
                     // Folder mode replaces the list with all files found recursively, while file
                     // mode appends.
                     m_SelectedFiles = new List<string>();
-                    AddDocuments(Directory.GetFiles(this.folderBrowserDialog1.SelectedPath, "*.*", SearchOption.AllDirectories));
+                    AddDocuments(GetReadableFiles(this.folderBrowserDialog1.SelectedPath));
                     // The chosen folder becomes the start folder for the next dialog and the
                     // selected folder.
                     m_FileDialogInitialDir = this.folderBrowserDialog1.SelectedPath;
@@ -444,6 +444,25 @@ namespace SecurePack.Controls
                     if (this.openFileDialog1.FileNames.Length > 0) { m_FileDialogInitialDir = Path.GetDirectoryName(this.openFileDialog1.FileNames[0]); }
                 }
             }
+        }
+
+        private static string[] GetReadableFiles(string root)
+        {
+            List<string> files = new List<string>();
+            Stack<string> dirs = new Stack<string>();
+            dirs.Push(root);
+            while (dirs.Count > 0)
+            {
+                string dir = dirs.Pop();
+                try
+                {
+                    files.AddRange(Directory.GetFiles(dir));
+                    foreach (string sub in Directory.GetDirectories(dir))
+                    { dirs.Push(sub); }
+                }
+                catch (UnauthorizedAccessException) { }
+            }
+            return files.ToArray();
         }
 
         private void AddDocuments(string[] filenames)
@@ -669,12 +688,17 @@ namespace SecurePack.Controls
                     }
                 }
 
+                List<string> oldFiles = _SelectedFiles;
                 _SelectedFiles = newList;
 
                 //jestliže je aktivní ShellList, vymaž i položku z tohoto listu
                 if (this.UseGlobalShellList)
                 {
-                    SMainForm._Instance.ShellFilesList = _SelectedFiles;
+                    foreach (string item in oldFiles)
+                    {
+                        if (!newList.Contains(item))
+                        { SMainForm._Instance.ShellFilesList.Remove(item); }
+                    }
                 }
             }
         }
