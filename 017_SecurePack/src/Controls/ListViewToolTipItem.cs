@@ -29,7 +29,7 @@ namespace SecurePack.Controls {
 
                 // Show the tooltip on the specified item.
                 toolTipInfoDefault.ToolTipText =
-                    "This is a node. It's text is: ";
+                    "This is a node. It's text is: " + item.Text;
 
                 // Set the location of the tooltip to the element
                 // position on the screen.

@@ -191,6 +191,7 @@ namespace Infragistics.Win.UltraWinListView
         internal readonly ListViewItem View = new ListViewItem();
 
         public object Value { get { return value; } set { this.value = value; Update(); } }
+        public string Text { get { return value == null ? string.Empty : value.ToString(); } }
         public object Tag { get; set; }
         public SubItemsCollection SubItems { get { return subItems; } }
         public Appearance Appearance { get { return appearance; } }
