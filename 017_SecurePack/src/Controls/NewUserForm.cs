@@ -47,6 +47,7 @@ namespace SecurePack.Controls
             this.AuditPermissionCheckBox.Checked = m_User.IsAuditor;
             this.tbEmail.Value = m_User.Email;
             SetAutoLoggingCheckBox();
+            SetIsBlockedCheckBox();
             this.btnClose.Focus();
             this.btnClose.Select();
             this.pnlUserRole.Visible = false;
@@ -101,7 +102,7 @@ namespace SecurePack.Controls
                 {
                     SecurePack.Logic.UsersOperations.SetUsersAutoLogging(m_User);
                 }
-                else
+                else if (SecurePack.Logic.UsersOperations.GetAutoLoggingUserGuid() == m_User.UserGuid)
                 {
                     SecurePack.Logic.UsersOperations.ClearUsersAutoLogging();
                 }
