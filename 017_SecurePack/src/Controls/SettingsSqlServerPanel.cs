@@ -183,8 +183,9 @@ namespace SecurePack.Controls
 
                     exportSettings.Save(this.sfdExport.FileName);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    MessageBox.Show(this, "Export nastavení se nezdařil. " + ex.Message, "Export nastavení", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
         }
