@@ -65,8 +65,9 @@ namespace SecurePack.Controls.Sign
                 neCoordY.Value = value.CoorY;
                 cheUpperNotLower.Value = value.UpperPagePosNotLower;
                 cheLeftNotRight.Value = value.LeftPagePosNotRight;
-                // backgroundImagePath is not restored from the settings. Until the user picks a
-                // file, the getter returns whatever path this instance already holds.
+                // backgroundImagePath is restored from the settings before the check box is set, so
+                // the recalculated button states already see it.
+                backgroundImagePath = value.BackgroundImagePath;
                 chkUseBackgroundImage.Value = value.UseBackgroundImage;
                 backgroundImageHeight = value.BackgroundImageHeight;
                 backgroundImageWidth = value.BackgroundImageWidth;
