@@ -56,8 +56,7 @@ namespace SecurePack.Controls
 
       cbUsers.Value = SMainForm._Instance._LoggedUser.UserGuid;
 
-      if (SMainForm._Instance._LoggedUser.Role == User.UserRole.user)
-        pnlUsers.Visible = false;
+      pnlUsers.Visible = SMainForm._Instance._LoggedUser.Role != User.UserRole.user;
     }
 
     public event EventHandler NavigatorPanelInfoUpdated;
