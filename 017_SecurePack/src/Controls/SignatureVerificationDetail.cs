@@ -43,20 +43,27 @@ namespace SecurePack.Controls
         /// <summary>
         /// Label in label_color, normal weight; value bold in value_color, or bold in
         /// emphasized_color when item_value_emphasized is true. Callers set the flag when a check
-        /// fails, so with the defaults a failing value is red. Label and value are inserted
-        /// unescaped.
+        /// fails, so with the defaults a failing value is red. Label and value are escaped before
+        /// they are inserted.
         /// </summary>
         private string GetFormattedValue(string item_label, string item_value, bool item_value_emphasized,
             Color label_color, Color value_color, Color emphasized_color)
         {
             StringBuilder sbv = new StringBuilder();
             sbv.Append("<span style=\"color:" + label_color.Name + "; font-style:normal;\"><span style=\"font-weight:normal;\">");
-            sbv.Append(item_label);
+            sbv.Append(EscapeMarkup(item_label));
             sbv.Append(item_value_emphasized ? "</span></span><span style=\"color:" + emphasized_color.Name + "; font-weight:bold;\">" :
                 "</span></span><span style=\"color:" + value_color.Name + ";font-style:normal; font-weight:bold;\">");
-            sbv.Append(item_value);
+            sbv.Append(EscapeMarkup(item_value));
             sbv.Append("</span>");
             return sbv.ToString();
+        }
+
+        private static string EscapeMarkup(string text)
+        {
+            if (text == null)
+                return text;
+            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
 
         private string GetFormattedValue(string item_label, string item_value, bool item_value_emphasized)
@@ -290,9 +297,9 @@ namespace SecurePack.Controls
                                 !tms.SignerCertValidation.IsTimeValid));
                         }
                     }
-                    else
-                        throw new Exception("Unsupported object type!");
                 }
+                else
+                    throw new Exception("Unsupported object type!");
                 // Runs after each item, so earlier items are expanded even if a later one aborts.
                 if (ultraTree1.Nodes.Count > 0)
                 {
