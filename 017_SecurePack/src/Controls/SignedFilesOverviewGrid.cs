@@ -198,6 +198,7 @@ namespace SecurePack.Controls
             bandMultipleSigning.Columns["TimeType"].Header.Caption = "Zdroj času";
             bandMultipleSigning.Columns["TimeType"].Header.VisiblePosition = 2;
             bandMultipleSigning.Columns["TimeType"].Width = 120;
+            bandMultipleSigning.Columns["TimeType"].Hidden = false;
 
             /* UserLogin */
             bandMultipleSigning.Columns["UserLogin"].Hidden = true;
