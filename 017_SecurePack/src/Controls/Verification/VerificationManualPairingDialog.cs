@@ -147,9 +147,14 @@ namespace SecurePack.Controls.Verification
 
         private void ListViewUnpaired_QueryContinueDrag(object sender, QueryContinueDragEventArgs e)
         {
-            // Every drag from the unpaired list continues, whatever keys or buttons change during
-            // it.
-            e.Action = DragAction.Continue;
+            // A drag from the unpaired list is cancelled by Escape, dropped when the mouse buttons
+            // are released, and otherwise continues.
+            if (e.EscapePressed)
+                e.Action = DragAction.Cancel;
+            else if ((e.KeyState & (1 | 2 | 16)) == 0)
+                e.Action = DragAction.Drop;
+            else
+                e.Action = DragAction.Continue;
         }
 
         #endregion
