@@ -288,11 +288,13 @@ namespace SecurePack.Controls
       catch (SecurePackLibrary.EncapsulatingException ex)
       {
         SecurePackCommon.Logging.Log.Error(ex.Message, ex, true);
+        return;
       }
       catch (System.IO.IOException)
       {
         System.Windows.Forms.MessageBox.Show("Soubor nelze uložit, protože úložiště není dostupné.", "Úložiště není dostupné.",
             MessageBoxButtons.OK, MessageBoxIcon.Error);
+        return;
       }
       e.Result = multipleVerification;
     }
@@ -341,6 +343,11 @@ namespace SecurePack.Controls
       else
       {
         this.m_MultipleVerificationResult = (SecurePackLibrary.Verification.MultipleVerification)e.Result;
+        if (this.m_MultipleVerificationResult == null)
+        {
+          this.OnActionCompleted(this, new ActionEventArgs(false, string.Empty));
+          return;
+        }
         if (!this.silent)
           System.Windows.Forms.MessageBox.Show("Ověřování dokončeno!", "Průvodce ověřováním podpisů", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
         this.OnActionCompleted(this, new ActionEventArgs(true, string.Empty));
