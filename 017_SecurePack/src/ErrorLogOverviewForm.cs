@@ -166,9 +166,10 @@ namespace SecurePack
             catch( Exception ex )
             {
                 SecurePackCommon.Logging.Log.Error( ex, true );
-                // Any other read failure is logged and the form is closed rather than left showing
-                // a partial log.
-                Close();
+                // Any other read failure is logged and, once the form has a handle, the form is
+                // closed rather than left showing a partial log.
+                if( IsHandleCreated )
+                    Close();
             }
             finally
             {
