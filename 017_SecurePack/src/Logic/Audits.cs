@@ -300,7 +300,14 @@ namespace SecurePack.Logic
                 signingProgressForm.Close();
                 signingProgressForm.Dispose();
 
-                if (e.Result != null)
+                if (e.Error != null)
+                {
+                    System.Windows.Forms.MessageBox.Show(e.Error.Message, "Chyba podepisování",
+                        System.Windows.Forms.MessageBoxButtons.OK,
+                        System.Windows.Forms.MessageBoxIcon.Hand);
+                    OnSigningErrorOccured(EventArgs.Empty);
+                }
+                else if (e.Result != null)
                 {
                     // The struct is boxed in e.Result, so an as-cast to the nullable type tests
                     // for it without throwing.
@@ -354,6 +361,7 @@ namespace SecurePack.Logic
             /// </summary>
             private bool DetermineFileVersionToSign(SignatureConfig cfg, string signedFileExtension)
             {
+                signedFileExtension = signedFileExtension.ToLowerInvariant();
                 return (cfg.PDFSignature.InnerSignature && signedFileExtension == ".pdf") ||
                        (cfg.OOXMLSignatureConfig.InnerSignature &&
                          (signedFileExtension == ".docx" || signedFileExtension == ".xlsx" ||
