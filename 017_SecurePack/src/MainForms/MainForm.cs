@@ -758,6 +758,11 @@ namespace SecurePack.MainForms
             }
 
             TElX509Certificate cert = CertUtils.GetTElX509StoreCertificate(CertSource.systemStorage, signatureConfig.SignerCertificate.CurrentCertThumbprint, null, null);
+            if (cert == null)
+            {
+                MessageBox.Show("Certifikát pro podpis nebyl nalezen!", "Podepisování souborů", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             if (!CertUtils.IsCertTimeValid(cert))
             {
                 Log.Info(string.Format("Časová platnost certifikátu vypršela! CommonName: {0} ValidFrom: {1} ValidTo: {2} Thumbprint: {3}",
@@ -800,6 +805,7 @@ namespace SecurePack.MainForms
                                     SMainForm._Instance._ConfigUser.Config.Conversion,
                                     SMainForm._Instance._ConfigUser.Config.FileExtensions);
 
+            hiddenBackgroudSigner = new BackgroundWorker();
             hiddenBackgroudSigner.WorkerReportsProgress = false;
             hiddenBackgroudSigner.WorkerSupportsCancellation = false;
             hiddenBackgroudSigner.DoWork += new DoWorkEventHandler(hiddenBackgroudSigner_DoWork);
