@@ -92,6 +92,9 @@ namespace SecurePack.Tests
       AssertSigned(files);
       string log = Directory.GetFiles(Path.Combine(dir, "in"), "*.ok").OrderBy(f => f).Last();
       Assert.Equal(new[] { "a.txt: Podepsáno.", "b.txt: Podepsáno." }, File.ReadAllLines(log).OrderBy(line => line));
+
+      args[7] = Path.Combine(dir, "missing", "*.txt");
+      Assert.Equal(5, ChildProgram.Run(dir, ChildProgram.Program, args, out output, store));
     }
 
     [Fact]

@@ -334,6 +334,10 @@ namespace SecurePack
             {
                 return 5;
             }
+            catch (DirectoryNotFoundException ex)
+            {
+                return 5;
+            }
             
 
             if (paths.Count == 0)
