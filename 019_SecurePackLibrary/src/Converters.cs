@@ -149,9 +149,11 @@ namespace SecurePackLibrary
         }
 
         /// <summary>
-        /// Digits become their numeric values and any other character keeps its raw byte value. The
-        /// year is always 2000 plus the first two digits. A length of 13 or 17 means seconds are
-        /// present, and 17 also carries a sign and a four-digit offset.
+        /// Digits become their numeric values and any other character keeps its raw byte value. For
+        /// UTCTime the year is always 2000 plus the first two digits; for GeneralizedTime the first
+        /// four digits give the year. Not counting the two extra year digits of GeneralizedTime, a
+        /// length of 13 or 17 means seconds are present, and 17 also carries a sign and a four-digit
+        /// offset.
         /// </summary>
         public static DateTime GetDateTime(byte[] content, bool isGeneralizedTime)
         {
@@ -167,7 +169,14 @@ namespace SecurePackLibrary
                     : content[i];
             }
 
-            int year = 2000 + codedContent[0] * 10 + codedContent[1];
+            int century = 0;
+            if (isGeneralizedTime)
+            {
+                century = codedContent[0] * 10 + codedContent[1];
+                codedContent = codedContent.Skip(2).ToArray();
+            }
+
+            int year = (isGeneralizedTime ? century * 100 : 2000) + codedContent[0] * 10 + codedContent[1];
             int month = codedContent[2] * 10 + codedContent[3];
             int day = codedContent[4] * 10 + codedContent[5];
             int hour = codedContent[6] * 10 + codedContent[7];
