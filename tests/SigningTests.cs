@@ -123,6 +123,11 @@ namespace SecurePack.Tests
       MultipleSigning signing = pki.Sign(pki.Valid, s, NewFile("doc.txt", "text"));
       Assert.False(signing.IsOverallOK);
       Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.StoreFileIOException, signing.FilesToSignAndTimestamp[0].SigningResult);
+
+      s.Timestamp = pki.Tsa(true);
+      signing = pki.Sign(pki.Valid, s, NewFile("stamped.txt", "text"));
+      Assert.False(signing.IsOverallOK);
+      Assert.Equal(FileToSignAndTimestamp.SigningResultEnum.StoreFileIOException, signing.FilesToSignAndTimestamp[0].SigningResult);
     }
 
     [Fact]

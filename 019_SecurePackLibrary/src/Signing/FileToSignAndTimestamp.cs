@@ -497,7 +497,7 @@ namespace SecurePackLibrary.Signing
 		public string GetSignedFilePath()
 		{
 			return signedFileName == null ? null :
-				(cipherSignedFileName == null ? Path.Combine(outSignedPath, signedFileName) : GetFilePath(signedFileName, cipherSignedFileName, false));
+				(cipherSignedFileName == null ? Path.Combine(outSignedPath == null ? originalDirectoryPath : outSignedPath, signedFileName) : GetFilePath(signedFileName, cipherSignedFileName, false));
 		}
 
 		public string GetSignaturePath()
@@ -898,7 +898,7 @@ namespace SecurePackLibrary.Signing
 			{
 				string originalFileName = ProcessResultingFiles(fileBuffer, fileExtension, externalSignature);
 
-				if (timestampConfig != null && timestampConfig.Value.UseTimestamp && timestampConfig.Value.External)
+				if (!signatureErrorOccured && timestampConfig != null && timestampConfig.Value.UseTimestamp && timestampConfig.Value.External)
 				{
 					// The external timestamp covers the bytes just produced: the signed file, or
 					// the detached signature. fileBuffer is replaced with the timestamp token.
@@ -1774,10 +1774,9 @@ namespace SecurePackLibrary.Signing
 					{
 						ProcessTimestampException(ex);
 						SetSigningResult(ex);
+						return null;
 					}
-					// If Sign failed with an error that ProcessTimestampException or
-					// SetSigningResult did not rethrow, execution still reaches here. The copy is
-					// then returned unsigned or partly signed, with signingResult set to an error.
+					// Execution reaches here only when Sign and Flush succeeded.
 					this.timestampingResult = (XAdESProcessor == null || XAdESProcessor.TSPClient == null) ? TimestampingResultEnum.None : TimestampingResultEnum.Ok;
 				}
 				finally
@@ -2178,7 +2177,7 @@ namespace SecurePackLibrary.Signing
 			// When the system proxy is used, HTTPS URLs go through a CONNECT tunnel and plain HTTP
 			// URLs through an HTTP proxy. Credentials are passed on only when they are
 			// NetworkCredential, otherwise the cast throws.
-			if (WebRequest.DefaultWebProxy != null)
+			if (WebRequest.DefaultWebProxy != null && !WebRequest.DefaultWebProxy.IsBypassed(new Uri(timestampConfig.TimestampAuthorityServerURL)))
 			{
 				IWebProxy proxy = WebRequest.DefaultWebProxy;
 				Uri proxyForUrl = proxy.GetProxy(new Uri(timestampConfig.TimestampAuthorityServerURL));
