@@ -424,20 +424,24 @@ namespace SecurePackLibrary.Signing
         /// <summary>
         /// Follows issuers up from the signer certificate through the given storage. The signer
         /// itself is not included. Returns null rather than an empty array when no issuer is found.
-        /// The loop ends only when an issuer is missing, so a self-signed root found in the storage
-        /// would keep matching itself.
+        /// The loop ends when an issuer is missing or when a certificate is found to be its own
+        /// issuer, so a self-signed root is added only once.
         /// </summary>
         public TElX509Certificate[] FindChainCerts(TElCustomCertStorage storage)
         {
             int index = -1;
+            int prevIndex = -1;
             List<TElX509Certificate> chainCertsList = null;
 
             TElX509Certificate cert = this.cert;
             do
             {
                 index = storage.GetIssuerCertificate(cert);
+                if (index == prevIndex)
+                    break;
                 if (index >= 0)
                 {
+                    prevIndex = index;
                     cert = storage.Certificates[index];
                     if (chainCertsList == null)
                         chainCertsList = new List<TElX509Certificate>(1);
