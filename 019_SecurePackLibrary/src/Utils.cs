@@ -82,7 +82,7 @@ namespace SecurePackLibrary
         }
 
         /// <summary>
-        /// Copying stops after the first read that returns fewer than 4096 bytes.
+        /// Copying stops when a read returns no bytes.
         /// </summary>
         public static void CopyStream(Stream source, Stream destiny)
         {
@@ -96,7 +96,7 @@ namespace SecurePackLibrary
                 destiny.Write(buffer, 0, (int)countOfReadBytes);
                 iBytesRemaining += (int)countOfReadBytes;
             }
-            while (countOfReadBytes == 4096); // EOF
+            while (countOfReadBytes > 0); // EOF
         }
 
         public static void CopyBufferToStream(byte[] source, Stream destiny)
@@ -137,8 +137,8 @@ namespace SecurePackLibrary
 
         /// <summary>
         /// Needs a stream that supports Length and Position, and reads from the current position to
-        /// the end. Example: 5000 remaining bytes are read as 4096, then 904. The loop ends at the
-        /// first read shorter than 4096.
+        /// the end. Example: 5000 remaining bytes are read as 4096, then 904. The loop ends when the
+        /// buffer is full or a read returns no bytes.
         /// </summary>
         public static Byte[] CopyStreamToBuffer(Stream source)
         {
@@ -151,7 +151,7 @@ namespace SecurePackLibrary
                 size = source.Read(destiny, count, ((destiny.Length - count) < 4096) ? (int)(destiny.Length - count) : 4096);
                 count += size;
             }
-            while (size == 4096);
+            while (size > 0 && count < destiny.Length);
 
             return destiny;
         }
