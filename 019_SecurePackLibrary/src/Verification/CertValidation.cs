@@ -178,7 +178,15 @@ namespace SecurePackLibrary.Verification
             int i1 = URL.IndexOf(@"://") + @"://".Length;
             int i2 = URL.IndexOf('?');
 
-            return Path.Combine(_CRLpath, (i2 > 0) ? URL.Substring(i1, i2 - i1).Replace('/', '\\') : URL.Substring(i1).Replace('/', '\\'));
+            string path = Path.Combine(_CRLpath, (i2 > 0) ? URL.Substring(i1, i2 - i1).Replace('/', '\\') : URL.Substring(i1).Replace('/', '\\'));
+
+            if (!Path.GetFullPath(path.Replace('\\', Path.DirectorySeparatorChar)).StartsWith(Path.GetFullPath(_CRLpath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar, StringComparison.OrdinalIgnoreCase))
+            {
+                certResult = CertResultEnum.InvalidURLFormatOfCRLAddress;
+                throw new CertValidationException(@"Nesprávný URL formát adresy CRL (" + URL + ").");
+            }
+
+            return path;
         }
 
         protected TElX509Certificate cert;
@@ -263,7 +271,7 @@ namespace SecurePackLibrary.Verification
             get
             {
                 if (issuedCertValidation != null)
-                    return true;
+                    return isTrusted && isTimeValid && isIntegrity && (issuerCertValidation == null || issuerCertValidation.IsOverallValid);
 
                 bool iciValid = (issuerCertValidation == null || issuerCertValidation.IsOverallValid) && (_CRLinfo.CRLUniformResourceIdentifier == null
                     || _CRLinfo.isNotRevoked);
@@ -419,7 +427,7 @@ namespace SecurePackLibrary.Verification
             {
                 var specificationOID = Converters.convertByteArrayToObjectIdentifierString(cert.Extensions.CertificatePolicies.get_PolicyInformation(0).PolicyIdentifier);
 
-                if (specificationOID == "1.2.203.27112489.1.10.2.")
+                if ((specificationOID + ".").StartsWith("1.2.203.27112489.1.10.2.", StringComparison.Ordinal))
                     specification = CertSpecificationEnum.System;
                 else
                     if (cert.SubjectName.Organization == "eIdentity a,s")
