@@ -39,6 +39,11 @@ namespace SecurePackLibrary.Verification
         protected FileExtensionsConfig fileExtensions;
 
         /// <summary>
+        /// Number of signatures handled by the last CertRequestHandlerXML call.
+        /// </summary>
+        private int lastXMLSignatureCount;
+
+        /// <summary>
         /// Constructor for verification of file and its signatures.
         /// </summary>
         /// <param name="cipherFileName">Path and name of this file (with .enc file extension).</param>
@@ -153,10 +158,13 @@ namespace SecurePackLibrary.Verification
                 catch (Exception ex) 
                 {
                     officeOpenXMLDocument.Dispose();                   
-                    // The document is disposed here only when Open fails.
+                    // If Open fails the document is disposed here before the error is raised.
+                    fileStream.Close();
                     throw new FileVerificationException("Nesprávný formát OOXML souboru " + filePathAndName + ".", ex);
                 }
                 
+                try
+                {
                 for (int sigHandlerIndex = 0; sigHandlerIndex < officeOpenXMLDocument.SignatureHandlerCount; sigHandlerIndex++)
                 {
                     TElOfficeOpenXMLBaseSignatureHandler sigHandler = (TElOfficeOpenXMLBaseSignatureHandler)officeOpenXMLDocument.get_SignatureHandlers(sigHandlerIndex);
@@ -166,6 +174,12 @@ namespace SecurePackLibrary.Verification
                     sigVerification.SetOOXMLSigHandler(sigHandler);
                     sigVerification.VerifyAndSetResult(false);
                     sigVerification.AdditionallySetCerts();
+                }
+                }
+                finally
+                {
+                    officeOpenXMLDocument.Dispose();
+                    fileStream.Close();
                 }
             }
             else if (fileExt == ".xml" || fileExt == ".isdoc" || fileExt == ".fo")
@@ -195,6 +209,7 @@ namespace SecurePackLibrary.Verification
                                         // Strict XML mode applies to ISDOC content, whether it
                                         // comes as a bare .isdoc file or packed inside .isdocx.
                                         CertRequestHandlerXML(ms, firstNonDetachedSigVerificationIndex, fileExt == ".isdocx");
+                                        firstNonDetachedSigVerificationIndex += lastXMLSignatureCount;
                                         bZFORead = true;
                                     }
                                 }
@@ -236,6 +251,7 @@ namespace SecurePackLibrary.Verification
                     sigVerification.AdditionallySetCerts();
                     sigIndex++;
                 }
+                lastXMLSignatureCount = sigIndex;
             }
             finally
             {
@@ -375,6 +391,7 @@ namespace SecurePackLibrary.Verification
                 catch (Exception e)
                 {
                     officeOpenXMLDocument.Dispose();
+                    fileStream.Close();
                     throw new FileVerificationException("Nesprávný formát OOXML souboru " + filePathAndName + ".", e);
                 }
                
