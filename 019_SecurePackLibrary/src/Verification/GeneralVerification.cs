@@ -339,12 +339,11 @@ namespace SecurePackLibrary.Verification
                     {
                         certVal = new CertValidation(certStorage.get_Certificates(i), signingCert);
                         certVal.Validate(verifiedCreationTime);
-                        // nextVerificationTime only moves later. A lifted comparison with a null
-                        // nextVerificationTime is false, so a first CRL time is never taken while
+                        // nextVerificationTime only moves later. A first CRL time is taken while
                         // the value is still null.
                         if (certVal.CRLinfo.HasValue)
                         {
-                            if (certVal.CRLinfo.Value.reliableCRLUpdateTime > nextVerificationTime)
+                            if (!nextVerificationTime.HasValue || certVal.CRLinfo.Value.reliableCRLUpdateTime > nextVerificationTime)
                                 nextVerificationTime = certVal.CRLinfo.Value.reliableCRLUpdateTime;
                         }
                     }
