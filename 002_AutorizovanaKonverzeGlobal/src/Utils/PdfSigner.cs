@@ -322,7 +322,7 @@ namespace AutorizovanaKonverze.Global.Utils
             }
 
             // Zjistíme, zda je v systému nastaven HTTP(S) proxy server pro požadované URL
-            if (WebRequest.DefaultWebProxy != null)
+            if (WebRequest.DefaultWebProxy != null && !WebRequest.DefaultWebProxy.IsBypassed(new Uri(timestampConfig.TimestampAuthorityServerURL)))
             {
                 IWebProxy proxy = WebRequest.DefaultWebProxy;
                 Uri uri = proxy.GetProxy(new Uri(timestampConfig.TimestampAuthorityServerURL));
