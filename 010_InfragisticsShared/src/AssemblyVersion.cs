@@ -85,15 +85,15 @@ class AssemblyRef
 	/// Assembly name and product title are both built from this prefix, so changing it renames both
 	/// together; the description below and BaseResourceName do not use it.
 	/// </summary>
-	internal const string AssemblyPrefix = "Fensarix";
+	internal const string AssemblyPrefix = "Infragistics";
 	/// <summary>
-	/// Compile-time concatenation gives "Fensarix.Documents.Core.v12.1"; the version part is written
+	/// Compile-time concatenation gives "Infragistics.Documents.Core.v12.1"; the version part is written
 	/// out here rather than taken from AssemblyVersion.MajorMinor, so the two must be kept in step
 	/// by hand.
 	/// </summary>
 	internal const string AssemblyName = AssemblyPrefix + ".Documents.Core.v12.1";
 	/// <summary>
-	/// The same prefix without the version part gives "Fensarix.Documents.Core", so this title stays
+	/// The same prefix without the version part gives "Infragistics.Documents.Core", so this title stays
 	/// the same across releases.
 	/// </summary>
 	internal const string AssemblyProduct = AssemblyPrefix + ".Documents.Core";

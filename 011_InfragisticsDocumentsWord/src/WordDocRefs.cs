@@ -13,14 +13,14 @@ class AssemblyRef
     /// <summary>
     /// Assembly name prefix
     /// </summary>
-	internal const string AssemblyPrefix = "Fensarix";
+	internal const string AssemblyPrefix = "Infragistics";
 
     /// <summary>
     /// The fully qualified product assembly name.
     /// </summary>
-	internal const string AssemblyName		= "Fensarix.Documents.Word.v12.1";
+	internal const string AssemblyName		= "Infragistics.Documents.Word.v12.1";
 
-	internal const string AssemblyProduct = "Fensarix.Documents.Word";
+	internal const string AssemblyProduct = "Infragistics.Documents.Word";
 
     /// <summary>
     /// The base name for the resources which were moved out.

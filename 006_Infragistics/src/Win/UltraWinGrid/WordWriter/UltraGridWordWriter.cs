@@ -20,7 +20,7 @@ namespace Infragistics.Win.UltraWinGrid.WordWriter
     /// Provides the functionality to export to Word from the UltraWinGrid.
     /// </summary>
     [ToolboxItemFilter("System.Windows.Forms", ToolboxItemFilterType.Allow)]
-    [Designer("Infragistics.Shared.UltraComponentDesigner, Fensarix.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
+    [Designer("Infragistics.Shared.UltraComponentDesigner, Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
     [Infragistics.Shared.UltraLicenseAttribute("UltraGridWordWriter")]
     [ToolboxBitmap(typeof(UltraGridWordWriter), "ToolboxBitmaps.CLR3.UltraGridWordWriter30.png")]
     [LocalizedDescription("LD_UltraGridWordWriter")]

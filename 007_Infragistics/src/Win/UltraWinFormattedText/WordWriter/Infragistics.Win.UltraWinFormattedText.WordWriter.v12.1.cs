@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinFormattedText.WordWriter {
 	/// </summary>
 	[DefaultEvent("ExportStarted")]
 	[ToolboxBitmap(typeof(UltraFormattedTextWordWriter), "ToolboxBitmaps.CLR3.UltraFormattedTextWordWriter30.png")]
-	[System.ComponentModel.Designer("Infragistics.Shared.UltraComponentDesigner, Fensarix.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
+	[System.ComponentModel.Designer("Infragistics.Shared.UltraComponentDesigner, Infragistics.Win.v12.1.Design, Version=12.1.20121.2135, Culture=neutral, PublicKeyToken=7dd5c3163f2cd0cb")]
 	[System.ComponentModel.LicenseProvider(typeof(Infragistics.Shared.UltraLicenseProvider))]
 	[System.ComponentModel.ToolboxItemFilter("System.Windows.Forms" , System.ComponentModel.ToolboxItemFilterType.Allow)]
 	[Infragistics.Shared.UltraLicense("UltraFormattedTextWordWriter")]
