@@ -1,5 +1,5 @@
 // Stand-in for ExpertPdf's PDFMerge (namespace ExpertPdf.MergePdf) with only the members that
-// 002_AutorizovanaKonverzeGlobal (Utils/PdfOperations.cs) calls. The merge is done by
+// AutorizovanaKonverzeGlobal (Utils/PdfOperations.cs) calls. The merge is done by
 // iTextSharp.LGPLv2.Core: every appended PDF or image is kept as PDF bytes and the pages are
 // copied into one document on save.
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the shared Office type (Microsoft.Office.Core) that 015_Syneza sets on Word and
+// Stand-in for the shared Office type (Microsoft.Office.Core) that Syneza sets on Word and
 // Excel before it opens a document.
 namespace Microsoft.Office.Core
 {

@@ -1,5 +1,5 @@
 // Stand-in for the Microsoft Office Excel interop types (Microsoft.Office.Interop.Excel) that
-// 015_Syneza calls. Excel is a host program that is not installed here: starting it throws the
+// Syneza calls. Excel is a host program that is not installed here: starting it throws the
 // COMException Windows gives for an unregistered COM class, which 015 reports as text.
 using System.Runtime.InteropServices;
 

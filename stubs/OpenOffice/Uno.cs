@@ -1,5 +1,5 @@
 // Stand-in for the OpenOffice CLI-UNO .NET API (cli_*.dll: uno.Any, uno.util.Bootstrap and the
-// unoidl.com.sun.star interfaces) with only the members 015_Syneza calls. The office behind it is
+// unoidl.com.sun.star interfaces) with only the members Syneza calls. The office behind it is
 // Debian's LibreOffice: storing a loaded document runs
 // `soffice --headless --convert-to pdf:<FilterName> --outdir <dir> <file>` with a private profile.
 using System;
