@@ -392,8 +392,8 @@ namespace DBLibrary
                     {
                         if (isTmsCert)
                         {
-                            CertValidation tmp = new CertValidation(certThumbprintTms, certIsIntegrityTms,
-                                certIsTrustedTms, certIsQualifiedTms, certIsTimeValidTms, certIsNotRevokedTms,
+                            CertValidation tmp = new CertValidation(certThumbprintTms, certIsNotRevokedTms,
+                                certIsTrustedTms, certIsQualifiedTms, certIsTimeValidTms, certIsIntegrityTms,
                                 certReliableCrlUpdateTimeTms, isCertSignerTms, certResultTms);
                             if (isCertSignerTms)
                                 certValInTms = tmp;
@@ -402,8 +402,8 @@ namespace DBLibrary
                         }
                         else if (certThumbprintSig != null)
                         {
-                            CertValidation tmp = new CertValidation(certThumbprintSig, certIsIntegritySig,
-                                certIsTrustedSig, certIsQualifiedSig, certIsTimeValidSig, certIsNotRevokedSig,
+                            CertValidation tmp = new CertValidation(certThumbprintSig, certIsNotRevokedSig,
+                                certIsTrustedSig, certIsQualifiedSig, certIsTimeValidSig, certIsIntegritySig,
                                 certReliableCrlUpdateTimeSig, isCertSignerSig, certResultSig);
                             // For a timestamp as the outer verification the signer certificate is
                             // kept apart; for a signature every certificate, the signer's
@@ -425,11 +425,11 @@ namespace DBLibrary
                             {
                                 isTmsCert = true;
                                 certThumbprintTms = mulVerDT[dtInd].CertThumbprint;
-                                certIsIntegrityTms = mulVerDT[dtInd].CertIsNotRevoked;
+                                certIsNotRevokedTms = mulVerDT[dtInd].CertIsNotRevoked;
                                 certIsTrustedTms = mulVerDT[dtInd].CertIsTrusted;
                                 certIsQualifiedTms = mulVerDT[dtInd].CertIsQualified;
                                 certIsTimeValidTms = mulVerDT[dtInd].CertIsTimeValid;
-                                certIsNotRevokedTms = mulVerDT[dtInd].CertIsIntegrity;
+                                certIsIntegrityTms = mulVerDT[dtInd].CertIsIntegrity;
                                 certReliableCrlUpdateTimeTms = !mulVerDT[dtInd].IsCertReliableCRLUpdateTimeNull() ?
                                     (DateTime?)mulVerDT[dtInd].CertReliableCRLUpdateTime : null;
                                 certResultTms = (CertValidation.CertResultEnum)mulVerDT[dtInd].CertResult;
@@ -438,11 +438,11 @@ namespace DBLibrary
                             else
                             {
                                 certThumbprintSig = mulVerDT[dtInd].CertThumbprint;
-                                certIsIntegritySig = mulVerDT[dtInd].CertIsNotRevoked;
+                                certIsNotRevokedSig = mulVerDT[dtInd].CertIsNotRevoked;
                                 certIsTrustedSig = mulVerDT[dtInd].CertIsTrusted;
                                 certIsQualifiedSig = mulVerDT[dtInd].CertIsQualified;
                                 certIsTimeValidSig = mulVerDT[dtInd].CertIsTimeValid;
-                                certIsNotRevokedSig = mulVerDT[dtInd].CertIsIntegrity;
+                                certIsIntegritySig = mulVerDT[dtInd].CertIsIntegrity;
                                 certReliableCrlUpdateTimeSig = !mulVerDT[dtInd].IsCertReliableCRLUpdateTimeNull() ?
                                     (DateTime?)mulVerDT[dtInd].CertReliableCRLUpdateTime : null;
                                 certResultSig = (CertValidation.CertResultEnum)mulVerDT[dtInd].CertResult;
