@@ -203,7 +203,7 @@ namespace AutorizovanaKonverze.Global.Utils
                     certStorage.Add(cert, true);
 
                     PDFsecHandler.CertStorage = certStorage;
-                    PDFsecHandler.SignatureType = (TSBPDFPublicKeySignatureType)1;
+                    PDFsecHandler.SignatureType = TSBPDFPublicKeySignatureType.sbpstPKCS7Detached;
                     PDFsecHandler.CustomName = "Adobe.PPKMS";
                     PDFsecHandler.HashAlgorithm = GetTElHashAlgorithm(PDFSignatureConfig.HashAlgorithm);
 
@@ -481,7 +481,7 @@ namespace AutorizovanaKonverze.Global.Utils
             sig.WidgetProps.AutoSize = sig.WidgetProps.AutoText = sig.WidgetProps.AutoPos = sig.WidgetProps.AutoFontSize = false;
             sig.WidgetProps.Height = widgetHeight;
             sig.WidgetProps.Width = widgetWidth;
-            sig.WidgetProps.BackgroundStyle = (TSBPDFWidgetBackgroundStyle)1;
+            sig.WidgetProps.BackgroundStyle = TSBPDFWidgetBackgroundStyle.sbpwbsNone;
                        
             if (PDFSignatureConfig.SigWidgetOnFirstPage)
             {
