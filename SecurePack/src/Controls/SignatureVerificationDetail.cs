@@ -51,19 +51,12 @@ namespace SecurePack.Controls
         {
             StringBuilder sbv = new StringBuilder();
             sbv.Append("<span style=\"color:" + label_color.Name + "; font-style:normal;\"><span style=\"font-weight:normal;\">");
-            sbv.Append(EscapeMarkup(item_label));
+            sbv.Append(System.Security.SecurityElement.Escape(item_label));
             sbv.Append(item_value_emphasized ? "</span></span><span style=\"color:" + emphasized_color.Name + "; font-weight:bold;\">" :
                 "</span></span><span style=\"color:" + value_color.Name + ";font-style:normal; font-weight:bold;\">");
-            sbv.Append(EscapeMarkup(item_value));
+            sbv.Append(System.Security.SecurityElement.Escape(item_value));
             sbv.Append("</span>");
             return sbv.ToString();
-        }
-
-        private static string EscapeMarkup(string text)
-        {
-            if (text == null)
-                return text;
-            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;").Replace("\"", "&quot;");
         }
 
         private string GetFormattedValue(string item_label, string item_value, bool item_value_emphasized)

@@ -80,11 +80,7 @@ namespace SecurePack.Controls
             cbUsers.ValueMember = "UserGuid";
             // Defaults the filter to the logged-in user.
             cbUsers.Value = SMainForm._Instance._LoggedUser.UserGuid;
-            pnlUsers.Visible = true;
-            if (SMainForm._Instance._LoggedUser.Role == User.UserRole.user)
-            {
-                pnlUsers.Visible = false;
-            }
+            pnlUsers.Visible = SMainForm._Instance._LoggedUser.Role != User.UserRole.user;
 
 
         }
