@@ -403,6 +403,7 @@ namespace DBSqlLibrary
                 mtSgn.UserGuid = mulSig.UserGuid;
                 mtSgn.Signer = mulSig.SignerCN;
                 mtSgn.CUZKNumber = mulSig.CUZKNumber;
+                mtSgn.Encrypt = mulSig.Encrypt;
 
                 // The batch row is submitted first so it has its key before file and signature
                 // rows refer to it.
