@@ -33,6 +33,8 @@ namespace SecurePack.Tests
         string first = Run(host, dir);
         Assert.Contains("new account: " + Login + "\nlogin: " + Login + "\n" + main, first);
         Assert.True(File.Exists(Path.Combine(dir, "ProgramData", "Database", "SecurePackDB.mdb")), first);
+        // The account keeps a salted hash of its password, not its plain SHA-1.
+        Assert.DoesNotContain(SecurePackLibrary.Crypto.GetSHA1Hash(Password), File.ReadAllText(Path.Combine(dir, "ProgramData", "Config", "config_global.dat")));
 
         string second = Run(host, dir);
         Assert.DoesNotContain("new account", second);

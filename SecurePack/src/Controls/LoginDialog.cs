@@ -96,13 +96,15 @@ namespace SecurePack.Controls
                 MessageBox.Show(this, "Tento uživatel je blokovaný. Kontaktujte prosím administrátora.", "Přihlášení", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
             }
-            if (!(user != null && user.PasswordHash == SecurePackLibrary.Crypto.GetSHA1Hash(tbPassword.Value)))
+            if (!(user != null && SecurePackLibrary.Crypto.VerifyPasswordHash(tbPassword.Value, user.PasswordHash)))
             {
                 MessageBox.Show(this, "Heslo není správné. Zadejte prosím správné heslo.", "Přihlášení", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return false;
 	        }
 
             userToLog = user;
+            // An account stored with the old SHA-1 hash is saved below in the salted form.
+            user.PasswordHash = SecurePackLibrary.Crypto.GetPasswordHash(tbPassword.Value);
 
             // Jestliže je zvoleno přihlašování automaticky
             if (chkAutoLogging.Checked)

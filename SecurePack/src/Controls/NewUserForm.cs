@@ -90,7 +90,7 @@ namespace SecurePack.Controls
                 m_User.Login = tbLogin.Value;
                 if (!m_IsAccountUpdate || (m_IsAccountUpdate && tbPassword.Value != m_FakePasswdString))
                 {
-                    m_User.PasswordHash = SecurePackLibrary.Crypto.GetSHA1Hash(tbPassword.Value);
+                    m_User.PasswordHash = SecurePackLibrary.Crypto.GetPasswordHash(tbPassword.Value);
                 }
                 m_User.ForgottenPasswordHint = tbForgottenPasswordHint.Value;
                 m_User.Role = GetUserRole();

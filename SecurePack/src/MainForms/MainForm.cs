@@ -86,7 +86,7 @@ namespace SecurePack.MainForms
             if (!string.IsNullOrEmpty(userName) && !string.IsNullOrEmpty(userPassword))
             {
                 User user = UsersOperations.FindUserByLogin(userName);
-                if (user != null && user.PasswordHash == Crypto.GetSHA1Hash(userPassword))
+                if (user != null && Crypto.VerifyPasswordHash(userPassword, user.PasswordHash))
                     SMainForm._Instance._LoggedUser = user;
                 else
                 {
