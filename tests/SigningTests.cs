@@ -1,6 +1,17 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Security;
+using System.Net.Sockets;
+using System.Security.Cryptography.X509Certificates;
+using System.Threading;
+using System.Threading.Tasks;
+using Org.BouncyCastle.Asn1.X509;
+using Org.BouncyCastle.Crypto;
+using Org.BouncyCastle.Crypto.Generators;
+using Org.BouncyCastle.Pkcs;
+using Org.BouncyCastle.Security;
 using SecurePack;
 using SecurePackLibrary.Signing;
 using SecurePackLibrary.Verification;
@@ -63,6 +74,87 @@ namespace SecurePack.Tests
       Assert.Equal(timestamp, stamps != null);
       if (timestamp)
         Assert.Equal(GeneralVerification.VerificationResultEnum.Ok, stamps.Single().VerificationResult);
+    }
+
+    [Fact]
+    public void TimestampServerMustBeIssuedForItsHost()
+    {
+      var s = new SigningSettings();
+      IWebProxy proxy = WebRequest.DefaultWebProxy;
+      WebRequest.DefaultWebProxy = null;
+      try
+      {
+        foreach (string host in new[] { "localhost", "tsa.example.com" })
+          using (var tls = new TlsFront(host, pki.Server.Port))
+          {
+            TimestampConfig tsa = pki.Tsa();
+            tsa.TimestampAuthorityServerURL = "https://localhost:" + tls.Port + "/";
+            s.Timestamp = tsa;
+            Assert.Equal(host == "localhost", pki.Sign(pki.Valid, s, NewFile(host + ".txt", "text")).IsOverallOK);
+          }
+      }
+      finally
+      {
+        WebRequest.DefaultWebProxy = proxy;
+      }
+    }
+
+    /// <summary>
+    /// HTTPS in front of the stand-in server: a certificate issued to host, trusted while it runs, and each connection
+    /// relayed to the server.
+    /// </summary>
+    sealed class TlsFront : IDisposable
+    {
+      readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+      readonly X509Store trust = new X509Store(StoreName.Root, StoreLocation.CurrentUser);
+      readonly X509Certificate2 cert;
+      public int Port { get { return ((IPEndPoint)listener.LocalEndpoint).Port; } }
+
+      public TlsFront(string host, int serverPort)
+      {
+        var keys = new RsaKeyPairGenerator();
+        keys.Init(new KeyGenerationParameters(new SecureRandom(), 2048));
+        AsymmetricCipherKeyPair key = keys.GenerateKeyPair();
+        var name = new X509Name("CN=" + host);
+        var pfx = new Pkcs12StoreBuilder().Build();
+        pfx.SetKeyEntry("server", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(TestPki.Issue(name, key.Public, name, key, 1, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow.AddDays(1), false)) });
+        var bytes = new MemoryStream();
+        pfx.Save(bytes, "test".ToCharArray(), new SecureRandom());
+        cert = new X509Certificate2(bytes.ToArray(), "test", X509KeyStorageFlags.Exportable);
+        trust.Open(OpenFlags.ReadWrite);
+        trust.Add(new X509Certificate2(cert.RawData));
+        listener.Start();
+        new Thread(() =>
+        {
+          try
+          {
+            while (true)
+            {
+              TcpClient client = listener.AcceptTcpClient();
+              Task.Run(() =>
+              {
+                using (client)
+                using (var ssl = new SslStream(client.GetStream()))
+                using (var server = new TcpClient("127.0.0.1", serverPort))
+                {
+                  ssl.AuthenticateAsServer(cert);
+                  Task.WaitAny(ssl.CopyToAsync(server.GetStream()), server.GetStream().CopyToAsync(ssl));
+                }
+              });
+            }
+          }
+          catch (SocketException)
+          {
+          }
+        }) { IsBackground = true }.Start();
+      }
+
+      public void Dispose()
+      {
+        listener.Stop();
+        trust.Remove(new X509Certificate2(cert.RawData));
+        trust.Close();
+      }
     }
 
     [Fact]

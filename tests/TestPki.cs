@@ -76,7 +76,7 @@ namespace SecurePack.Tests
       return cert;
     }
 
-    static BcCertificate Issue(X509Name subject, AsymmetricKeyParameter key, X509Name issuer, AsymmetricCipherKeyPair issuerKey, long serial, DateTime from, DateTime to, bool ca)
+    internal static BcCertificate Issue(X509Name subject, AsymmetricKeyParameter key, X509Name issuer, AsymmetricCipherKeyPair issuerKey, long serial, DateTime from, DateTime to, bool ca)
     {
       var g = new X509V3CertificateGenerator();
       g.SetSerialNumber(BigInteger.ValueOf(serial));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using SBUtils;
 
@@ -77,6 +78,21 @@ namespace AutorizovanaKonverze.Global.Utils
         public static bool IsNotQualifiedOk(this X509Certificate2 cert)
         {
             return !cert.HasTrustedIssuerForJALSAREN() && cert.HasPrivateKey && cert.IsTimeValid(DateTime.Now);
+        }
+
+        /// <summary>
+        /// Whether the certificate is issued for the host: a DNS name of its subject alternative
+        /// name (without one, its common name) is the host, or as "*.domain" one label of it.
+        /// </summary>
+        public static bool IsIssuedForHost(this X509Certificate2 cert, string host)
+        {
+            var altNames = new Org.BouncyCastle.X509.X509CertificateParser().ReadCertificate(cert.RawData).GetSubjectAlternativeNames();
+            IEnumerable<string> names = altNames == null
+                ? new[] { cert.GetNameInfo(X509NameType.SimpleName, false) }
+                : altNames.Where(name => (int)name[0] == Org.BouncyCastle.Asn1.X509.GeneralName.DnsName).Select(name => (string)name[1]);
+            int dot = host.IndexOf('.');
+            return names.Any(name => string.Equals(name, host, StringComparison.OrdinalIgnoreCase)
+                || (name.StartsWith("*.") && dot > 0 && string.Equals(name.Substring(1), host.Substring(dot), StringComparison.OrdinalIgnoreCase)));
         }
 
         public static X509Certificate2Collection GetX509CertificatesFromStore()

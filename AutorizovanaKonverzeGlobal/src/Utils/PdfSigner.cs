@@ -117,6 +117,12 @@ namespace AutorizovanaKonverze.Global.Utils
         private static TElX509Certificate neededCert;
 
         /// <summary>
+        /// The time-stamp authority's address, set by CreateHTTPTSPClient; HTTPClient_OnCertificateValidate
+        /// accepts only a server certificate issued for its host.
+        /// </summary>
+        private static string timestampURL;
+
+        /// <summary>
         /// Must be set before AppendSignitureToPDF runs, because cli_OnTimestampNeeded calls it
         /// without a null check. It is cleared after every successful timestamp, so each signing
         /// needs it set again.
@@ -297,6 +303,7 @@ namespace AutorizovanaKonverze.Global.Utils
             // vyžadován je HTTPS klient
             TElHTTPSClient HTTPClient = new TElHTTPSClient();
             HTTPClient.OnCertificateValidate += HTTPClient_OnCertificateValidate;
+            timestampURL = timestampConfig.TimestampAuthorityServerURL;
 
             // The authentication mode "none" configures neither a client certificate nor a name
             // and password.
@@ -372,14 +379,15 @@ namespace AutorizovanaKonverze.Global.Utils
         private static void HTTPClient_OnCertificateValidate(object Sender, TElX509Certificate X509Certificate, ref bool Validate)
         {
             // Validation starts as rejected and is accepted only if Windows can build a chain for
-            // the server certificate. An exception during the check also rejects it.
+            // the server certificate and it is issued for the time-stamp authority's host. An
+            // exception during the check also rejects it.
             Validate = false;
             if (X509Certificate == null)
                 return;
             try
             {
                 var serverCert = new System.Security.Cryptography.X509Certificates.X509Certificate2(X509Certificate.CertificateBinary);
-                Validate = new System.Security.Cryptography.X509Certificates.X509Chain().Build(serverCert);
+                Validate = new System.Security.Cryptography.X509Certificates.X509Chain().Build(serverCert) && serverCert.IsIssuedForHost(new Uri(timestampURL).Host);
             }
             catch (Exception)
             {

@@ -2227,10 +2227,12 @@ namespace SecurePackLibrary.Signing
 		{
 			X509Certificate2 serverCert = new X509Certificate2(X509Certificate.CertificateBinary);
 			X509Chain chain = new X509Chain();
-			// The server certificate is accepted when a chain can be built to a trusted root.
-			// Revocation is not checked.
-			chain.ChainPolicy.RevocationMode = X509RevocationMode.NoCheck;
-			Validate = chain.Build(serverCert);
+			// The server certificate is accepted when a chain can be built to a trusted root, no
+			// certificate of the chain is revoked and it is issued for the time-stamp authority's host.
+			// A chain whose revocation can't be learnt (no CRL to be had) is not refused for that alone.
+			chain.ChainPolicy.RevocationMode = X509RevocationMode.Online;
+			Validate = (chain.Build(serverCert) || chain.ChainStatus.All(status => (status.Status & ~(X509ChainStatusFlags.RevocationStatusUnknown | X509ChainStatusFlags.OfflineRevocation)) == 0))
+				&& AutorizovanaKonverze.Global.Utils.CertUtils.IsIssuedForHost(serverCert, new Uri(timestampConfig.Value.TimestampAuthorityServerURL).Host);
 		}
 
 		private static int TryToParseTimestampingErrorNum(string str)
