@@ -27,10 +27,9 @@ namespace SecurePack.Tests
       new ConnectionConfig { ConnectionType = ConnectionType.CustomProxy, CustomProxyURL = "http://127.0.0.1:" + pki.Server.Port }.Apply();
       string list = Path.Combine(pki.Dir, "data", "tsl.gov.cz", "publ", "TSL_CZ.xtsl");
       Directory.CreateDirectory(Path.GetDirectoryName(list));
+      // A qualified CA whose service is granted, and one whose service is withdrawn.
       File.WriteAllText(list, "<tsl:TrustServiceStatusList xmlns:tsl=\"http://uri.etsi.org/02231/v2#\"><tsl:TrustServiceProviderList><tsl:TrustServiceProvider>"
-        + "<tsl:TSPServices><tsl:TSPService><tsl:ServiceInformation><tsl:ServiceDigitalIdentity><tsl:DigitalId><tsl:X509Certificate>"
-        + Convert.ToBase64String(pki.CACerts[0].CertificateBinary)
-        + "</tsl:X509Certificate></tsl:DigitalId></tsl:ServiceDigitalIdentity></tsl:ServiceInformation></tsl:TSPService></tsl:TSPServices>"
+        + "<tsl:TSPServices>" + Service(0, "granted") + Service(1, "withdrawn") + "</tsl:TSPServices>"
         + "</tsl:TrustServiceProvider></tsl:TrustServiceProviderList></tsl:TrustServiceStatusList>");
       try
       {
@@ -43,6 +42,14 @@ namespace SecurePack.Tests
         // Verification tests of the collection read the Czech list too.
         File.Delete(list);
       }
+    }
+
+    string Service(int ca, string status)
+    {
+      return "<tsl:TSPService><tsl:ServiceInformation><tsl:ServiceTypeIdentifier>http://uri.etsi.org/TrstSvc/Svctype/CA/QC</tsl:ServiceTypeIdentifier>"
+        + "<tsl:ServiceDigitalIdentity><tsl:DigitalId><tsl:X509Certificate>" + Convert.ToBase64String(pki.CACerts[ca].CertificateBinary)
+        + "</tsl:X509Certificate></tsl:DigitalId></tsl:ServiceDigitalIdentity>"
+        + "<tsl:ServiceStatus>http://uri.etsi.org/TrstSvc/TrustedList/Svcstatus/" + status + "</tsl:ServiceStatus></tsl:ServiceInformation></tsl:TSPService>";
     }
   }
 }

@@ -103,10 +103,14 @@ namespace SecurePackLibrary
                     xnm.AddNamespace("xades", "http://uri.etsi.org/01903/v1.3.2#");
                     xnm.AddNamespace("xsi", "http://www.w3.org/2001/XMLSchema-instance");
 
-                    string queryX509Cert = "//tsl:TrustServiceProviderList/tsl:TrustServiceProvider/tsl:TSPServices/tsl:TSPService/tsl:ServiceInformation/tsl:ServiceDigitalIdentity/tsl:DigitalId/tsl:X509Certificate";
+                    // Takes the certificates of the services that issue qualified certificates (CA/QC)
+                    // and whose status is granted (before ETSI TS 119 612 v2: under supervision, in
+                    // cessation or accredited), of every provider.
+                    string queryX509Cert = "//tsl:TrustServiceProviderList/tsl:TrustServiceProvider/tsl:TSPServices/tsl:TSPService/tsl:ServiceInformation"
+                        + "[tsl:ServiceTypeIdentifier = 'http://uri.etsi.org/TrstSvc/Svctype/CA/QC'"
+                        + " and contains(' granted undersupervision supervisionincessation accredited ', concat(' ', substring-after(tsl:ServiceStatus, 'Svcstatus/'), ' '))]"
+                        + "/tsl:ServiceDigitalIdentity/tsl:DigitalId/tsl:X509Certificate";
 
-                    // Takes every certificate of every service of every provider. Service type and
-                    // status are not checked.
                     foreach (XmlNode certNode in xmlDocument.SelectNodes(queryX509Cert, xnm))
                     {
                         TElX509Certificate certificateDecoded = GetCertFromString(certNode.InnerText);
