@@ -98,12 +98,8 @@ namespace SecurePack.Tests
     {
       AsymmetricCipherKeyPair key = keys.GenerateKeyPair();
       BcCertificate cert = Issue(new X509Name("CN=" + name + ",C=CZ"), key.Public, ca.SubjectDN, caKey, serial, from, to, false);
-      var pfx = new Pkcs12StoreBuilder().SetUseDerEncoding(true).Build();
-      pfx.SetKeyEntry("signer", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(cert) });
-      var bytes = new MemoryStream();
-      pfx.Save(bytes, "test".ToCharArray(), new SecureRandom());
       string file = Path.Combine(Dir, name);
-      File.WriteAllBytes(file + ".pfx", bytes.ToArray());
+      File.WriteAllBytes(file + ".pfx", Pfx(key, cert));
       File.WriteAllBytes(file + ".cer", cert.GetEncoded());
       // Mono's store keeps no key given to X509Store.Add: its certmgr imports both.
       CertMgr("-importKey -c -p test My \"" + file + ".pfx\"");
@@ -117,6 +113,16 @@ namespace SecurePack.Tests
         store.RemoveRange(kept);
       store.Close();
       return hasKey ? thumbprint : AddSigner(name, serial, from, to, keys, ca, caKey);
+    }
+
+    /// <summary>The certificate with its key as a PKCS#12 file, password "test".</summary>
+    internal static byte[] Pfx(AsymmetricCipherKeyPair key, BcCertificate cert)
+    {
+      var pfx = new Pkcs12StoreBuilder().SetUseDerEncoding(true).Build();
+      pfx.SetKeyEntry("key", new AsymmetricKeyEntry(key.Private), new[] { new X509CertificateEntry(cert) });
+      var bytes = new MemoryStream();
+      pfx.Save(bytes, "test".ToCharArray(), new SecureRandom());
+      return bytes.ToArray();
     }
 
     static void CertMgr(string arguments)
